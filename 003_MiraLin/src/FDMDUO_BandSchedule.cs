@@ -1,0 +1,3 @@
+namespace MiraLin
+{
+} // FDMDUO_BandSchedule.cs
