@@ -8,8 +8,8 @@ using System.IO;
 partial class Module1
 {
     /// <summary>
-    /// Fills in a caller-allocated channel: sample rate at offset 28, noise blanker at 0, notch
-    /// filters at 4 and 8, four receiver pointers from 12, the spectrum flag at 131104 and four
+    /// Fills in a caller-allocated channel: sample rate at offset 28, the noise blanker, the two
+    /// notch filters and four receiver pointers, the spectrum flag at 131104 and four
     /// receiver-active bytes from 131105.
     /// </summary>
     internal unsafe static Channel* InitChannel(Channel* InputChannel, float SampleRate)
@@ -44,9 +44,9 @@ partial class Module1
             if (!ok)
                 delete(noiseBlankerMem);
         }
-        *(CplxNoiseBlanker**)InputChannel = SharedMem0;
+        InputChannel->NoiseBlanker = SharedMem0;
 
-        CplxNotchFilter* notchMem1 = (CplxNotchFilter*)@new(294936u);
+        CplxNotchFilter* notchMem1 = (CplxNotchFilter*)@new((uint)sizeof(CplxNotchFilter));
         ok3 = false;
         try
         {
@@ -65,9 +65,9 @@ partial class Module1
             if (!ok3)
                 delete(notchMem1);
         }
-        *(CplxNotchFilter**)((byte*)InputChannel + 4) = CplxTransverterMem1;
+        InputChannel->Notch1 = CplxTransverterMem1;
 
-        CplxNotchFilter* notchMem2 = (CplxNotchFilter*)@new(294936u);
+        CplxNotchFilter* notchMem2 = (CplxNotchFilter*)@new((uint)sizeof(CplxNotchFilter));
         ok4 = false;
         try
         {
@@ -86,12 +86,12 @@ partial class Module1
             if (!ok4)
                 delete(notchMem2);
         }
-        *(CplxNotchFilter**)((byte*)InputChannel + 8) = CplxTransverterMem2;
+        InputChannel->Notch2 = CplxTransverterMem2;
 
         // All four slots start empty and inactive; receivers are added later through
         // CreateReceiver.
         i = 0;
-        receivers = (Receiver**)((byte*)InputChannel + 12);
+        receivers = &InputChannel->Receiver0;
         receiverActive = (byte*)InputChannel + 131105;
         do
         {
@@ -116,26 +116,26 @@ partial class Module1
         Receiver** receivers;
         byte* receiverActive;
 
-        SharedMem0 = *(CplxNoiseBlanker**)InputChannel;
+        SharedMem0 = InputChannel->NoiseBlanker;
         if (SharedMem0 != null)
         {
             DestroyNoiseBlanker(SharedMem0);
             delete(SharedMem0);
         }
-        CplxTransverterMem1 = *(CplxNotchFilter**)((byte*)InputChannel + 4);
+        CplxTransverterMem1 = InputChannel->Notch1;
         if (CplxTransverterMem1 != null)
         {
             FreeNotchFilter(CplxTransverterMem1);
             delete(CplxTransverterMem1);
         }
-        CplxTransverterMem2 = *(CplxNotchFilter**)((byte*)InputChannel + 8);
+        CplxTransverterMem2 = InputChannel->Notch2;
         if (CplxTransverterMem2 != null)
         {
             FreeNotchFilter(CplxTransverterMem2);
             delete(CplxTransverterMem2);
         }
         i = 0;
-        receivers = (Receiver**)((byte*)InputChannel + 12);
+        receivers = &InputChannel->Receiver0;
         receiverActive = (byte*)InputChannel + 131105;
         do
         {
@@ -200,13 +200,13 @@ partial class Module1
         {
             if (*((byte*)InputChannel + IdxVirtualRx + 131105) == 0)
             {
-                Receiver* receiverMem = (Receiver*)@new(6022976u);
+                Receiver* receiverMem = (Receiver*)@new(ReceiverAllocSize);
                 bool ok2 = false;
                 try
                 {
                     if (receiverMem != null)
                     {
-                        receiver = Init_Receiver(receiverMem, *(float*)((byte*)InputChannel + 28), DrmPermitted, RxOfflineMode, RxPlayDataType);
+                        receiver = Init_Receiver(LayoutReceiver(receiverMem), *(float*)((byte*)InputChannel + 28), DrmPermitted, RxOfflineMode, RxPlayDataType);
                     }
                     else
                     {
@@ -219,7 +219,7 @@ partial class Module1
                     if (!ok2)
                         delete(receiverMem);
                 }
-                *(Receiver**)((byte*)InputChannel + IdxVirtualRx * 4 + 12) = receiver;
+                (&InputChannel->Receiver0)[IdxVirtualRx] = receiver;
                 *((byte*)InputChannel + IdxVirtualRx + 131105) = 1;
                 return 1;
             }
@@ -243,7 +243,7 @@ partial class Module1
             if (*((byte*)InputChannel + IdxVirtualRx + 131105) == 1)
             {
                 *((byte*)InputChannel + IdxVirtualRx + 131105) = 0;
-                receiver = *(Receiver**)((byte*)InputChannel + IdxVirtualRx * 4 + 12);
+                receiver = (&InputChannel->Receiver0)[IdxVirtualRx];
                 if (receiver != null)
                 {
                     ReleaseResources(receiver);
@@ -269,10 +269,10 @@ partial class Module1
         switch (NotchIdx)
         {
             case 1:
-                SetNotchFilter(*(CplxNotchFilter**)((byte*)InputChannel + 4), NotchOnOff, NotchFrequency, NotchBW, *(float*)((byte*)InputChannel + 28));
+                SetNotchFilter(InputChannel->Notch1, NotchOnOff, NotchFrequency, NotchBW, *(float*)((byte*)InputChannel + 28));
                 break;
             case 2:
-                SetNotchFilter(*(CplxNotchFilter**)((byte*)InputChannel + 8), NotchOnOff, NotchFrequency, NotchBW, *(float*)((byte*)InputChannel + 28));
+                SetNotchFilter(InputChannel->Notch2, NotchOnOff, NotchFrequency, NotchBW, *(float*)((byte*)InputChannel + 28));
                 break;
         }
     }
@@ -290,7 +290,7 @@ partial class Module1
         int* numPtr;
         PushInputSamples(InputChannel, Ipp32fcInputBuffer);
         numPtr = ReceiversAudioDataChunkIdx;
-        receivers = (Receiver**)((byte*)InputChannel + 12);
+        receivers = &InputChannel->Receiver0;
         receiverActive = (byte*)InputChannel + 131105;
         i = 0;
         do
@@ -311,7 +311,7 @@ partial class Module1
         Receiver** receivers;
         byte* receiverActive;
         int* numPtr = ReceiversAudioDataChunkIdx;
-        receivers = (Receiver**)((byte*)InputChannel + 12);
+        receivers = &InputChannel->Receiver0;
         receiverActive = (byte*)InputChannel + 131105;
         i = 0;
         do
@@ -342,7 +342,7 @@ partial class Module1
         byte* receiverActive;
         *(float*)((byte*)InputChannel + 28) = SampleRate;
 
-        receivers = (Receiver**)((byte*)InputChannel + 12);
+        receivers = &InputChannel->Receiver0;
         receiverActive = (byte*)InputChannel + 131105;
         i = 0;
         do
@@ -372,7 +372,7 @@ partial class Module1
         int l;
         float* volume_ptr;
         i = 0;
-        receivers = (Receiver**)((byte*)InputChannel + 12);
+        receivers = &InputChannel->Receiver0;
         receiverActive = (byte*)InputChannel + 131105;
         do
         {
@@ -382,7 +382,7 @@ partial class Module1
                 ptr = (int*)SoundcardBuffer;
                 // This mixer reads receiver audio at offset 221184; the 192 kHz and 48 kHz
                 // variants read at 98304 and 196608.
-                receiverAudio = (int*)((byte*)receivers[i] + 221184);
+                receiverAudio = receivers[i]->AudioData + 55296;
                 l = BufferLen;
                 do
                 {
@@ -414,7 +414,7 @@ partial class Module1
         int NofSamples;
         float* ptr;
         i = 0;
-        receivers = (Receiver**)((byte*)InputChannel + 12);
+        receivers = &InputChannel->Receiver0;
         receiverActive = (byte*)InputChannel + 131105;
         do
         {
@@ -422,7 +422,7 @@ partial class Module1
             {
                 ptr = (float*)((byte*)ReceiversVolumeVector + i * 8);
                 ptr3 = (int*)SoundcardBufferIf192kHz;
-                receiverAudio = (int*)((byte*)receivers[i] + 98304);
+                receiverAudio = receivers[i]->AudioData + 24576;
                 NofSamples = BufferLen;
                 do
                 {
@@ -454,7 +454,7 @@ partial class Module1
         int NofSamples;
         float* ptr5;
         num = 0;
-        receivers = (Receiver**)((byte*)InputChannel + 12);
+        receivers = &InputChannel->Receiver0;
         receiverActive = (byte*)InputChannel + 131105;
         do
         {
@@ -462,7 +462,7 @@ partial class Module1
             {
                 ptr5 = (float*)((byte*)ReceiversVolumeVector + num * 8);
                 ptr3 = (int*)SoundcardBufferIf48kHz;
-                receiverAudio = (int*)((byte*)receivers[num] + 196608);
+                receiverAudio = receivers[num]->AudioData + 49152;
                 NofSamples = BufferLen;
                 do
                 {
@@ -500,11 +500,11 @@ partial class Module1
     {
         byte* semaphoreSpectrum = (byte*)InputChannel + 131104;
         Ipp32fc* localSpectrumBuffer = (Ipp32fc*)((byte*)InputChannel + 32);
-        CplxNotchFilter* CplxTransverterMem1 = *(CplxNotchFilter**)((byte*)InputChannel + 4);
-        CplxNotchFilter* CplxTransverterMem2 = *(CplxNotchFilter**)((byte*)InputChannel + 8);
+        CplxNotchFilter* CplxTransverterMem1 = InputChannel->Notch1;
+        CplxNotchFilter* CplxTransverterMem2 = InputChannel->Notch2;
         // noise blanker
         var NBon = true;
-        ProcessNoiseBlanker(*(CplxNoiseBlanker**)InputChannel, Ipp32fcInputBuffer);
+        ProcessNoiseBlanker(InputChannel->NoiseBlanker, Ipp32fcInputBuffer);
         // notch 1
         if (IsNotchFilterOn(CplxTransverterMem1) == NBon)
         {
@@ -542,7 +542,7 @@ partial class Module1
         byte* receiverActive;
         int* numPtr;
         numPtr = ReceiversAudioDataChunkIdx;
-        receivers = (Receiver**)((byte*)InputChannel + 12);
+        receivers = &InputChannel->Receiver0;
         receiverActive = (byte*)InputChannel + 131105;
         i = 0;
         do
@@ -564,7 +564,7 @@ partial class Module1
         byte* receiverActive;
         int* numPtr;
         numPtr = ReceiversAudioDataChunkIdx;
-        receivers = (Receiver**)((byte*)InputChannel + 12);
+        receivers = &InputChannel->Receiver0;
         receiverActive = (byte*)InputChannel + 131105;
         i = 0;
         do
@@ -628,7 +628,7 @@ partial class Module1
 
     internal unsafe static void FreeNotchFilter(CplxNotchFilter* CplxNotchFil_ptr)
     {
-        ippsIIRFree_32fc(*(IppsIIRState_32fc**)((byte*)CplxNotchFil_ptr + 20));
+        ippsIIRFree_32fc(CplxNotchFil_ptr->IIRState);
     }
 
     internal unsafe static void SetNotchFilter(CplxNotchFilter* CplxNotchFil_ptr, [MarshalAs(UnmanagedType.U1)] bool NotchOnOff, int NotchFrequency, int NotchBW, float InputSampleRate)
@@ -684,9 +684,9 @@ partial class Module1
 
         var temporaryPhasorVec = (Ipp32fc*)((byte*)Processor_ptr + 196632);
         ippsMul_32fc(CplxInput, startupPhasorVec, temporaryPhasorVec, 12288);
-        // The IIR state at offset 20 keeps its history across calls; it is released only by
+        // The IIR state keeps its history across calls; it is released only by
         // FreeNotchFilter.
-        ippsIIR_32fc_I(temporaryPhasorVec, 12288, *(IppsIIRState_32fc**)((byte*)Processor_ptr + 20));
+        ippsIIR_32fc_I(temporaryPhasorVec, 12288, Processor_ptr->IIRState);
         ippsMul_32fc(temporaryPhasorVec, ConjPhasorVec, CplxInput, 12288);
 
         *flagSemaphore = 0;

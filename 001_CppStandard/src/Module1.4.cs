@@ -11,7 +11,7 @@ internal partial class Module1
 	{
 		// The switch is on factor minus one, so case 0 is factor 1, case 1 is factor 2, up to case
 		// 1023 for factor 1024.
-		switch (((*(int*)((nint)t + 540712)) - 1))
+		switch (((t->DspAudioRatio) - 1))
 		{
 			case 0:
 				// With a factor of 1 there is no filtering, and the input passes straight to the
@@ -22,152 +22,152 @@ internal partial class Module1
 			case 1:
 				// Every chain ends with the stage whose state is at 540776, whatever the depth.
 				// Its count is the final output length.
-				Module1.ippsFIR_32fc(InputDataSamples, Ipp32fcFIRHalfBandOut, DataLen / 2, *(FIRState_32fc**)((nint)t + 540776));
+				Module1.ippsFIR_32fc(InputDataSamples, Ipp32fcFIRHalfBandOut, DataLen / 2, t->Filter.TransFIRDC);
 				break;
 
 			case 3:
 			{
 				// Each stage is given half the count of the one before. With DataLen 12288 and
 				// factor 8, the counts are 6144, 3072 and 1536.
-				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)((nint)t + 540788), DataLen / 2, *(FIRState_32fc**)((nint)t + 540740));
+				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)t->HalfBand1, DataLen / 2, t->Filter.TransFIRp);
 				// Intermediate results go to fixed scratch areas inside the receiver block. A
 				// stage must not reuse the buffer it is reading from.
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 540788), Ipp32fcFIRHalfBandOut, DataLen / 4, *(FIRState_32fc**)((nint)t + 540776));
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand1, Ipp32fcFIRHalfBandOut, DataLen / 4, t->Filter.TransFIRDC);
 				break;
 			}
 
 			case 7:
 			{
-				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)((nint)t + 540788), DataLen / 2, *(FIRState_32fc**)((nint)t + 540740));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 540788), (Ipp32fc*)((nint)t + 589940), DataLen / 4, *(FIRState_32fc**)((nint)t + 540744));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 589940), Ipp32fcFIRHalfBandOut, DataLen / 8, *(FIRState_32fc**)((nint)t + 540776));
+				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)t->HalfBand1, DataLen / 2, t->Filter.TransFIRp);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand1, (Ipp32fc*)t->HalfBand2, DataLen / 4, t->Filter.TransFIRq);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand2, Ipp32fcFIRHalfBandOut, DataLen / 8, t->Filter.TransFIRDC);
 				break;
 			}
 
 			case 15:
 			{
-				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)((nint)t + 540788), DataLen / 2, *(FIRState_32fc**)((nint)t + 540740));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 540788), (Ipp32fc*)((nint)t + 589940), DataLen / 4, *(FIRState_32fc**)((nint)t + 540744));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 589940), (Ipp32fc*)((nint)t + 614516), DataLen / 8, *(FIRState_32fc**)((nint)t + 540748));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 614516), Ipp32fcFIRHalfBandOut, DataLen / 16, *(FIRState_32fc**)((nint)t + 540776));
+				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)t->HalfBand1, DataLen / 2, t->Filter.TransFIRp);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand1, (Ipp32fc*)t->HalfBand2, DataLen / 4, t->Filter.TransFIRq);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand2, (Ipp32fc*)t->HalfBand3, DataLen / 8, t->Filter.TransFIRr);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand3, Ipp32fcFIRHalfBandOut, DataLen / 16, t->Filter.TransFIRDC);
 				break;
 			}
 
 			case 31:
 			{
-				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)((nint)t + 540788), DataLen / 2, *(FIRState_32fc**)((nint)t + 540740));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 540788), (Ipp32fc*)((nint)t + 589940), DataLen / 4, *(FIRState_32fc**)((nint)t + 540744));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 589940), (Ipp32fc*)((nint)t + 614516), DataLen / 8, *(FIRState_32fc**)((nint)t + 540748));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 614516), (Ipp32fc*)((nint)t + 626804), DataLen / 16, *(FIRState_32fc**)((nint)t + 540752));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 626804), Ipp32fcFIRHalfBandOut, DataLen / 32, *(FIRState_32fc**)((nint)t + 540776));
+				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)t->HalfBand1, DataLen / 2, t->Filter.TransFIRp);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand1, (Ipp32fc*)t->HalfBand2, DataLen / 4, t->Filter.TransFIRq);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand2, (Ipp32fc*)t->HalfBand3, DataLen / 8, t->Filter.TransFIRr);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand3, (Ipp32fc*)t->HalfBand4, DataLen / 16, t->Filter.TransFIRp1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand4, Ipp32fcFIRHalfBandOut, DataLen / 32, t->Filter.TransFIRDC);
 				break;
 			}
 
 			case 63:
 			{
-				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)((nint)t + 540788), DataLen / 2, *(FIRState_32fc**)((nint)t + 540740));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 540788), (Ipp32fc*)((nint)t + 589940), DataLen / 4, *(FIRState_32fc**)((nint)t + 540744));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 589940), (Ipp32fc*)((nint)t + 614516), DataLen / 8, *(FIRState_32fc**)((nint)t + 540748));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 614516), (Ipp32fc*)((nint)t + 626804), DataLen / 16, *(FIRState_32fc**)((nint)t + 540752));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 626804), (Ipp32fc*)((nint)t + 632948), DataLen / 32, *(FIRState_32fc**)((nint)t + 540756));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 632948), Ipp32fcFIRHalfBandOut, DataLen / 64, *(FIRState_32fc**)((nint)t + 540776));
+				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)t->HalfBand1, DataLen / 2, t->Filter.TransFIRp);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand1, (Ipp32fc*)t->HalfBand2, DataLen / 4, t->Filter.TransFIRq);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand2, (Ipp32fc*)t->HalfBand3, DataLen / 8, t->Filter.TransFIRr);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand3, (Ipp32fc*)t->HalfBand4, DataLen / 16, t->Filter.TransFIRp1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand4, (Ipp32fc*)t->HalfBand5, DataLen / 32, t->Filter.TransFIRq1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand5, Ipp32fcFIRHalfBandOut, DataLen / 64, t->Filter.TransFIRDC);
 				break;
 			}
 
 			case 127:
 			{
-				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)((nint)t + 540788), DataLen / 2, *(FIRState_32fc**)((nint)t + 540740));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 540788), (Ipp32fc*)((nint)t + 589940), DataLen / 4, *(FIRState_32fc**)((nint)t + 540744));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 589940), (Ipp32fc*)((nint)t + 614516), DataLen / 8, *(FIRState_32fc**)((nint)t + 540748));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 614516), (Ipp32fc*)((nint)t + 626804), DataLen / 16, *(FIRState_32fc**)((nint)t + 540752));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 626804), (Ipp32fc*)((nint)t + 632948), DataLen / 32, *(FIRState_32fc**)((nint)t + 540756));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 632948), (Ipp32fc*)((nint)t + 636020), DataLen / 64, *(FIRState_32fc**)((nint)t + 540760));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 636020), Ipp32fcFIRHalfBandOut, DataLen / 128, *(FIRState_32fc**)((nint)t + 540776));
+				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)t->HalfBand1, DataLen / 2, t->Filter.TransFIRp);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand1, (Ipp32fc*)t->HalfBand2, DataLen / 4, t->Filter.TransFIRq);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand2, (Ipp32fc*)t->HalfBand3, DataLen / 8, t->Filter.TransFIRr);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand3, (Ipp32fc*)t->HalfBand4, DataLen / 16, t->Filter.TransFIRp1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand4, (Ipp32fc*)t->HalfBand5, DataLen / 32, t->Filter.TransFIRq1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand5, (Ipp32fc*)t->HalfBand6, DataLen / 64, t->Filter.TransFIRr1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand6, Ipp32fcFIRHalfBandOut, DataLen / 128, t->Filter.TransFIRDC);
 				break;
 			}
 
 			case 255:
 			{
-				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)((nint)t + 540788), DataLen / 2, *(FIRState_32fc**)((nint)t + 540740));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 540788), (Ipp32fc*)((nint)t + 589940), DataLen / 4, *(FIRState_32fc**)((nint)t + 540744));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 589940), (Ipp32fc*)((nint)t + 614516), DataLen / 8, *(FIRState_32fc**)((nint)t + 540748));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 614516), (Ipp32fc*)((nint)t + 626804), DataLen / 16, *(FIRState_32fc**)((nint)t + 540752));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 626804), (Ipp32fc*)((nint)t + 632948), DataLen / 32, *(FIRState_32fc**)((nint)t + 540756));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 632948), (Ipp32fc*)((nint)t + 636020), DataLen / 64, *(FIRState_32fc**)((nint)t + 540760));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 636020), (Ipp32fc*)((nint)t + 637556), DataLen / 128, *(FIRState_32fc**)((nint)t + 540764));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 637556), Ipp32fcFIRHalfBandOut, DataLen / 256, *(FIRState_32fc**)((nint)t + 540776));
+				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)t->HalfBand1, DataLen / 2, t->Filter.TransFIRp);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand1, (Ipp32fc*)t->HalfBand2, DataLen / 4, t->Filter.TransFIRq);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand2, (Ipp32fc*)t->HalfBand3, DataLen / 8, t->Filter.TransFIRr);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand3, (Ipp32fc*)t->HalfBand4, DataLen / 16, t->Filter.TransFIRp1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand4, (Ipp32fc*)t->HalfBand5, DataLen / 32, t->Filter.TransFIRq1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand5, (Ipp32fc*)t->HalfBand6, DataLen / 64, t->Filter.TransFIRr1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand6, (Ipp32fc*)t->HalfBand7, DataLen / 128, t->Filter.TransFIRp2);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand7, Ipp32fcFIRHalfBandOut, DataLen / 256, t->Filter.TransFIRDC);
 				break;
 			}
 
 			case 511:
 			{
-				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)((nint)t + 540788), DataLen / 2, *(FIRState_32fc**)((nint)t + 540740));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 540788), (Ipp32fc*)((nint)t + 589940), DataLen / 4, *(FIRState_32fc**)((nint)t + 540744));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 589940), (Ipp32fc*)((nint)t + 614516), DataLen / 8, *(FIRState_32fc**)((nint)t + 540748));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 614516), (Ipp32fc*)((nint)t + 626804), DataLen / 16, *(FIRState_32fc**)((nint)t + 540752));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 626804), (Ipp32fc*)((nint)t + 632948), DataLen / 32, *(FIRState_32fc**)((nint)t + 540756));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 632948), (Ipp32fc*)((nint)t + 636020), DataLen / 64, *(FIRState_32fc**)((nint)t + 540760));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 636020), (Ipp32fc*)((nint)t + 637556), DataLen / 128, *(FIRState_32fc**)((nint)t + 540764));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 637556), (Ipp32fc*)((nint)t + 638324), DataLen / 256, *(FIRState_32fc**)((nint)t + 540768));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 638324), Ipp32fcFIRHalfBandOut, DataLen / 512, *(FIRState_32fc**)((nint)t + 540776));
+				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)t->HalfBand1, DataLen / 2, t->Filter.TransFIRp);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand1, (Ipp32fc*)t->HalfBand2, DataLen / 4, t->Filter.TransFIRq);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand2, (Ipp32fc*)t->HalfBand3, DataLen / 8, t->Filter.TransFIRr);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand3, (Ipp32fc*)t->HalfBand4, DataLen / 16, t->Filter.TransFIRp1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand4, (Ipp32fc*)t->HalfBand5, DataLen / 32, t->Filter.TransFIRq1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand5, (Ipp32fc*)t->HalfBand6, DataLen / 64, t->Filter.TransFIRr1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand6, (Ipp32fc*)t->HalfBand7, DataLen / 128, t->Filter.TransFIRp2);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand7, (Ipp32fc*)t->HalfBand8, DataLen / 256, t->Filter.TransFIRq2);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand8, Ipp32fcFIRHalfBandOut, DataLen / 512, t->Filter.TransFIRDC);
 				break;
 			}
 
 			case 1023:
 			{
-				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)((nint)t + 540788), DataLen / 2, *(FIRState_32fc**)((nint)t + 540740));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 540788), (Ipp32fc*)((nint)t + 589940), DataLen / 4, *(FIRState_32fc**)((nint)t + 540744));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 589940), (Ipp32fc*)((nint)t + 614516), DataLen / 8, *(FIRState_32fc**)((nint)t + 540748));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 614516), (Ipp32fc*)((nint)t + 626804), DataLen / 16, *(FIRState_32fc**)((nint)t + 540752));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 626804), (Ipp32fc*)((nint)t + 632948), DataLen / 32, *(FIRState_32fc**)((nint)t + 540756));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 632948), (Ipp32fc*)((nint)t + 636020), DataLen / 64, *(FIRState_32fc**)((nint)t + 540760));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 636020), (Ipp32fc*)((nint)t + 637556), DataLen / 128, *(FIRState_32fc**)((nint)t + 540764));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 637556), (Ipp32fc*)((nint)t + 638324), DataLen / 256, *(FIRState_32fc**)((nint)t + 540768));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 638324), (Ipp32fc*)((nint)t + 638708), DataLen / 512, *(FIRState_32fc**)((nint)t + 540772));
-				Module1.ippsFIR_32fc((Ipp32fc*)((nint)t + 638708), Ipp32fcFIRHalfBandOut, DataLen / 1024, *(FIRState_32fc**)((nint)t + 540776));
+				Module1.ippsFIR_32fc(InputDataSamples, (Ipp32fc*)t->HalfBand1, DataLen / 2, t->Filter.TransFIRp);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand1, (Ipp32fc*)t->HalfBand2, DataLen / 4, t->Filter.TransFIRq);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand2, (Ipp32fc*)t->HalfBand3, DataLen / 8, t->Filter.TransFIRr);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand3, (Ipp32fc*)t->HalfBand4, DataLen / 16, t->Filter.TransFIRp1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand4, (Ipp32fc*)t->HalfBand5, DataLen / 32, t->Filter.TransFIRq1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand5, (Ipp32fc*)t->HalfBand6, DataLen / 64, t->Filter.TransFIRr1);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand6, (Ipp32fc*)t->HalfBand7, DataLen / 128, t->Filter.TransFIRp2);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand7, (Ipp32fc*)t->HalfBand8, DataLen / 256, t->Filter.TransFIRq2);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand8, (Ipp32fc*)t->HalfBand9, DataLen / 512, t->Filter.TransFIRr2);
+				Module1.ippsFIR_32fc((Ipp32fc*)t->HalfBand9, Ipp32fcFIRHalfBandOut, DataLen / 1024, t->Filter.TransFIRDC);
 				break;
 			}
 		}
 		// Picks how the 192 kHz and 48 kHz outputs are filled, by comparing the chosen factor with
 		// the factors stored at 540716 and 540720.
-		int decimation = *(int*)((nint)t + 540712);
-		if (decimation == *(int*)((nint)t + 540716))
+		int decimation = t->DspAudioRatio;
+		if (decimation == t->DemodHilbertDecimationStep)
 		{
 			// The main output already runs at the 192 kHz rate, so it is copied. The 48 kHz output
 			// is zeroed rather than left stale.
-			Module1.ippsCopy_32fc(Ipp32fcFIRHalfBandOut, Ipp32fcFIRHalfBand192kHzOut, *(int*)((nint)t + 540736));
-			Module1.ippsZero_32fc(Ipp32fcFIRHalfBand48kHzOut, *(int*)((nint)t + 540732));
+			Module1.ippsCopy_32fc(Ipp32fcFIRHalfBandOut, Ipp32fcFIRHalfBand192kHzOut, t->DemodHilbertDecimationSamples);
+			Module1.ippsZero_32fc(Ipp32fcFIRHalfBand48kHzOut, t->DemodbbDecimationSamples);
 		}
-		else if (decimation == *(int*)((nint)t + 540720))
+		else if (decimation == t->DemodbbDecimationStep)
 		{
-			Module1.ippsCopy_32fc(Ipp32fcFIRHalfBandOut, Ipp32fcFIRHalfBand48kHzOut, *(int*)((nint)t + 540732));
+			Module1.ippsCopy_32fc(Ipp32fcFIRHalfBandOut, Ipp32fcFIRHalfBand48kHzOut, t->DemodbbDecimationSamples);
 			// A factor of 1 at 540716 means the 192 kHz rate equals the input rate, so the raw
 			// input is copied instead of filtered.
-			if (*(int*)((nint)t + 540716) != 1)
+			if (t->DemodHilbertDecimationStep != 1)
 			{
 				// Reads the stage input through the pointer at 737204, not through
 				// InputDataSamples. That pointer must already refer to the right intermediate
 				// buffer.
-				Module1.ippsFIR_32fc(*(Ipp32fc**)((nint)t + 737204), Ipp32fcFIRHalfBand192kHzOut, *(int*)((nint)t + 540736), *(FIRState_32fc**)((nint)t + 540780));
+				Module1.ippsFIR_32fc(t->Hilbert192In, Ipp32fcFIRHalfBand192kHzOut, t->DemodHilbertDecimationSamples, t->TransFIRp);
 			}
 			else
 			{
-				Module1.ippsCopy_32fc(InputDataSamples, Ipp32fcFIRHalfBand192kHzOut, *(int*)((nint)t + 540736));
+				Module1.ippsCopy_32fc(InputDataSamples, Ipp32fcFIRHalfBand192kHzOut, t->DemodHilbertDecimationSamples);
 			}
 		}
 		else
 		{
-			if (*(int*)((nint)t + 540716) != 1)
+			if (t->DemodHilbertDecimationStep != 1)
 			{
-				Module1.ippsFIR_32fc(*(Ipp32fc**)((nint)t + 737204), Ipp32fcFIRHalfBand192kHzOut, *(int*)((nint)t + 540736), *(FIRState_32fc**)((nint)t + 540780));
+				Module1.ippsFIR_32fc(t->Hilbert192In, Ipp32fcFIRHalfBand192kHzOut, t->DemodHilbertDecimationSamples, t->TransFIRp);
 			}
 			else
 			{
-				Module1.ippsCopy_32fc(InputDataSamples, Ipp32fcFIRHalfBand192kHzOut, *(int*)((nint)t + 540736));
+				Module1.ippsCopy_32fc(InputDataSamples, Ipp32fcFIRHalfBand192kHzOut, t->DemodHilbertDecimationSamples);
 			}
 			// Neither output rate matches here, so the 48 kHz output gets its own filter from the
 			// pointer at 737208.
-			Module1.ippsFIR_32fc(*(Ipp32fc**)((nint)t + 737208), Ipp32fcFIRHalfBand48kHzOut, *(int*)((nint)t + 540732), *(FIRState_32fc**)((nint)t + 540784));
+			Module1.ippsFIR_32fc(t->Bb48In, Ipp32fcFIRHalfBand48kHzOut, t->DemodbbDecimationSamples, t->TransFIRq);
 		}
 	}
 
@@ -179,21 +179,21 @@ internal partial class Module1
 	{
 		// Waits while the flag at 540696 is set, then sets it. This keeps oscillator changes and
 		// mixing from overlapping. The flag must be cleared on every exit.
-		if ((*(byte*)((nint)t + 540696)) == 1)
+		if ((t->NCO.Busy) == 1)
 		{
 			do
 			{
 				Module1.Sleep(1u);
 			}
-			while ((*(byte*)((nint)t + 540696)) == 1);
+			while ((t->NCO.Busy) == 1);
 		}
-		*(sbyte*)((nint)t + 540696) = (sbyte)1;
-		Ipp32fc* toneBuffer = (Ipp32fc*)((nint)t + 344088);
+		*(sbyte*)&t->NCO.Busy = (sbyte)1;
+		Ipp32fc* toneBuffer = (Ipp32fc*)t->ToneBuffer;
 		// The phase at 540708 is passed by pointer and advanced by the call. This keeps the tone
 		// continuous from one block to the next.
-		Module1.ippsTone_Direct_32fc(toneBuffer, 12288, *(float*)((nint)t + 540700), *(float*)((nint)t + 540704), (float*)((nint)t + 540708), (IppHintAlgorithm)0);
+		Module1.ippsTone_Direct_32fc(toneBuffer, 12288, t->NCO.Magnitude, t->NCO.Rate, (float*)&t->NCO.Phase, (IppHintAlgorithm)0);
 		Module1.ippsMul_32fc(CplxInput, toneBuffer, CplxOutput, 12288);
-		*(sbyte*)((nint)t + 540696) = (sbyte)0;
+		*(sbyte*)&t->NCO.Busy = (sbyte)0;
 	}
 
 	/// <summary>
@@ -203,24 +203,24 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void UpdateOverlapBuffer(Receiver* t, Ipp32fc* InputDataSamples, Ipp32fc* FftBuffer, Ipp32fc* OldDataSamples)
 	{
-		Module1.ippsCopy_32fc(OldDataSamples, FftBuffer, *(int*)((nint)t + 2555976));
-		Module1.ippsCopy_32fc(InputDataSamples, (Ipp32fc*)((*(int*)((nint)t + 2555976) * 8) + (nint)FftBuffer), *(int*)((nint)t + 2555980));
+		Module1.ippsCopy_32fc(OldDataSamples, FftBuffer, t->DspSelectedOverlapSamples);
+		Module1.ippsCopy_32fc(InputDataSamples, (Ipp32fc*)((t->DspSelectedOverlapSamples * 8) + (nint)FftBuffer), t->DspNewDataBufferSize);
 		int newLen, shiftLen, keepLen, overlapLen;
-		int frameLen = *(int*)((nint)t + 2555980);
-		overlapLen = *(int*)((nint)t + 2555976);
+		int frameLen = t->DspNewDataBufferSize;
+		overlapLen = t->DspSelectedOverlapSamples;
 		// When the frame is shorter than the overlap, the history slides left by one frame and the
 		// whole frame is appended at its end. For example, with overlap 4096 and frame 1024, the
 		// old samples 1024–4095 move to 0–3071 and the frame fills 3072–4095.
 		if (frameLen < overlapLen)
 		{
-			shiftLen = *(int*)((nint)t + 2555980);
+			shiftLen = t->DspNewDataBufferSize;
 			Module1.ippsMove_32fc((Ipp32fc*)(shiftLen * 8 + (nint)OldDataSamples), OldDataSamples, overlapLen - shiftLen);
-			newLen = *(int*)((nint)t + 2555980);
-			Module1.ippsMove_32fc(InputDataSamples, (Ipp32fc*)(((*(int*)((nint)t + 2555976)) - newLen) * 8 + (nint)OldDataSamples), newLen);
+			newLen = t->DspNewDataBufferSize;
+			Module1.ippsMove_32fc(InputDataSamples, (Ipp32fc*)(((t->DspSelectedOverlapSamples) - newLen) * 8 + (nint)OldDataSamples), newLen);
 		}
 		else
 		{
-			keepLen = *(int*)((nint)t + 2555976);
+			keepLen = t->DspSelectedOverlapSamples;
 			// Otherwise only the last overlap-length samples of the frame are kept.
 			Module1.ippsMove_32fc((Ipp32fc*)(((frameLen - keepLen) * 8) + (nint)InputDataSamples), OldDataSamples, keepLen);
 		}
@@ -232,28 +232,28 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ProcessFrame(Receiver* t, Ipp32fc* InputDataSamples, Ipp32fc* OutputDataSamples, Ipp32fc* OutputDataSamplesEcssLSB)
 	{
-		if ((*(byte*)((nint)t + 1490876)) == 1)
+		if ((t->FilterBusy) == 1)
 		{
 			do
 			{
 				Module1.Sleep(1u);
 			}
-			while ((*(byte*)((nint)t + 1490876)) == 1);
+			while ((t->FilterBusy) == 1);
 		}
-		*(sbyte*)((nint)t + 1490876) = (sbyte)1;
-		Ipp32fc* fftBuffer = (Ipp32fc*)((nint)t + 1621976);
-		UpdateOverlapBuffer(t, InputDataSamples, fftBuffer, (Ipp32fc*)((nint)t + 1753048));
+		*(sbyte*)&t->FilterBusy = (sbyte)1;
+		Ipp32fc* fftBuffer = (Ipp32fc*)t->OverlapFftBuffer;
+		UpdateOverlapBuffer(t, InputDataSamples, fftBuffer, (Ipp32fc*)t->OverlapOld);
 		// In mode 14, the value at 5264584 selects the path. A value of 0 runs only the second
 		// filter, 1 runs only the first, and any other value runs both.
-		if (!(((*(int*)((nint)t + 344080)) == 14) && ((*(int*)((nint)t + 5264584)) == 0)))
+		if (!(((t->DemodulatorType) == 14) && ((t->DspECSSSideband) == 0)))
 		{
-			wi(t, fftBuffer, (Ipp32fc*)((nint)t + 1785816), OutputDataSamples);
+			wi(t, fftBuffer, (Ipp32fc*)t->BandPassFilter, OutputDataSamples);
 		}
-		if (((*(int*)((nint)t + 344080)) == 14) && ((*(int*)((nint)t + 5264584)) != 1))
+		if (((t->DemodulatorType) == 14) && ((t->DspECSSSideband) != 1))
 		{
-			wi(t, fftBuffer, (Ipp32fc*)((nint)t + 1916888), OutputDataSamplesEcssLSB);
+			wi(t, fftBuffer, (Ipp32fc*)t->BandPassFilterLsb, OutputDataSamplesEcssLSB);
 		}
-		*(sbyte*)((nint)t + 1490876) = (sbyte)0;
+		*(sbyte*)&t->FilterBusy = (sbyte)0;
 	}
 
 	/// <summary>
@@ -271,19 +271,19 @@ internal partial class Module1
 	internal static unsafe void ApplyFftConvolution(Receiver* t, float* InputDataSamples)
 	{
 		Receiver* spectrum, secondOutput, firstOutput;
-		Receiver* complexInput = (Receiver*)((nint)t + 2799216);
+		Receiver* complexInput = (Receiver*)t->ConvInput;
 		// Fills the imaginary parts with zero, so the 16384-point complex FFT can take real input.
 		Module1.ippsRealToCplx_32f(InputDataSamples, null, (Ipp32fc*)complexInput, 16384);
-		spectrum = (Receiver*)((nint)t + 2930288);
-		Module1.ippsFFTFwd_CToC_32fc((Ipp32fc*)complexInput, (Ipp32fc*)spectrum, *(FFTSpec_C_32fc**)((nint)t + 1490880), *(byte**)((nint)t + 1490892));
-		firstOutput = (Receiver*)((nint)t + 3192432);
+		spectrum = (Receiver*)t->ConvSpectrum;
+		Module1.ippsFFTFwd_CToC_32fc((Ipp32fc*)complexInput, (Ipp32fc*)spectrum, t->pstFFTSpec0, t->pFFTWorkBuffer0);
+		firstOutput = (Receiver*)t->ConvOutput1;
 		// One spectrum is multiplied by two different frequency responses, giving two filtered
 		// outputs from a single forward FFT.
-		Module1.ippsMul_32fc((Ipp32fc*)((nint)t + 3716720), (Ipp32fc*)spectrum, (Ipp32fc*)firstOutput, 16384);
-		secondOutput = (Receiver*)((nint)t + 3454576);
-		Module1.ippsMul_32fc((Ipp32fc*)((nint)t + 3978864), (Ipp32fc*)spectrum, (Ipp32fc*)secondOutput, 16384);
-		Module1.ippsFFTInv_CToC_32fc_I((Ipp32fc*)firstOutput, *(FFTSpec_C_32fc**)((nint)t + 1490880), *(byte**)((nint)t + 1490892));
-		Module1.ippsFFTInv_CToC_32fc_I((Ipp32fc*)secondOutput, *(FFTSpec_C_32fc**)((nint)t + 1490880), *(byte**)((nint)t + 1490892));
+		Module1.ippsMul_32fc((Ipp32fc*)t->ConvResponse1, (Ipp32fc*)spectrum, (Ipp32fc*)firstOutput, 16384);
+		secondOutput = (Receiver*)t->ConvOutput2;
+		Module1.ippsMul_32fc((Ipp32fc*)t->ConvResponse2, (Ipp32fc*)spectrum, (Ipp32fc*)secondOutput, 16384);
+		Module1.ippsFFTInv_CToC_32fc_I((Ipp32fc*)firstOutput, t->pstFFTSpec0, t->pFFTWorkBuffer0);
+		Module1.ippsFFTInv_CToC_32fc_I((Ipp32fc*)secondOutput, t->pstFFTSpec0, t->pFFTWorkBuffer0);
 	}
 
 	internal static unsafe void ComputeSmoothingCoefficients(Receiver* t)
@@ -292,10 +292,10 @@ internal partial class Module1
 		// is exp(−1/(frames per second × τ)), with τ of 0.01 s and 0.3 s. At 48000 Hz with
 		// 4800-sample frames (10 per second), this gives exp(−10) ≈ 0.0000454 and exp(−1/3) ≈
 		// 0.717.
-		float frameRate = ((*(float*)((nint)t + 2555984)) / (float)(*(int*)((nint)t + 2555980)));
-		*(float*)((nint)t + 2080736) = (float)System.Math.Exp((float)(-1.0 / (frameRate * 0.009999999776482582)));
-		*(float*)((nint)t + 2080740) = (float)System.Math.Exp((float)(-1.0 / (frameRate * 0.30000001192092896)));
-		*(float*)((nint)t + 2080728) = 0.0F;
+		float frameRate = ((t->DspSelectedSampleRate) / (float)(t->DspNewDataBufferSize));
+		t->SmoothFast = (float)System.Math.Exp((float)(-1.0 / (frameRate * 0.009999999776482582)));
+		t->SmoothSlow = (float)System.Math.Exp((float)(-1.0 / (frameRate * 0.30000001192092896)));
+		t->SmoothLevel = 0.0F;
 	}
 
 	/// <summary>
@@ -304,29 +304,29 @@ internal partial class Module1
 	internal static unsafe void UpdateBandPassFilter(Receiver* t, float NewBPNormBW)
 	{
 		float centre = default(float);
-		switch (*(int*)((nint)t + 344080))
+		switch (t->DemodulatorType)
 		{
 			case 0:
-				centre = *(float*)((nint)t + 2535452);
+				centre = t->CwBfoFrequencyNorm;
 				break;
 
 			case 1:
-				centre = *(float*)((nint)t + 2535460);
+				centre = t->CwShDeltaFrequencyNorm;
 				break;
 
 			case 2:
-				centre = (-(*(float*)((nint)t + 2535460)));
+				centre = (-(t->CwShDeltaFrequencyNorm));
 				break;
 
 			case 3:
 			case 14:
 				// Upper sideband: the pass band starts at the offset at 2535436 and is centred
 				// half a bandwidth above it. Mode 4 mirrors this below zero.
-				centre = (float)((double)NewBPNormBW * 0.5 + *(float*)((nint)t + 2535436));
+				centre = (float)((double)NewBPNormBW * 0.5 + t->SsbBandwidthNorm);
 				break;
 
 			case 4:
-				centre = (float)(((-(double)NewBPNormBW) * 0.5) - (*(float*)((nint)t + 2535436)));
+				centre = (float)(((-(double)NewBPNormBW) * 0.5) - (t->SsbBandwidthNorm));
 				break;
 
 			case 5:
@@ -342,7 +342,7 @@ internal partial class Module1
 				break;
 
 			case 11:
-				centre = *(float*)((nint)t + 2535464);
+				centre = t->RttyBfoFrequencyNorm;
 				break;
 
 			// Mode 12 leaves the centre at 0.
@@ -350,22 +350,22 @@ internal partial class Module1
 				break;
 
 			case 13:
-				centre = *(float*)((nint)t + 2535456);
+				centre = t->CwBfoFrequencyNormSmall;
 				break;
 		}
 		// The window and prototype are built before taking the lock, so the lock only covers
 		// writing the shared filters.
-		FillBlackmanHarrisWindow(t, (float*)((nint)t + 2047960), *(int*)((nint)t + 2555976));
-		BuildSincFilter(t, NewBPNormBW, (float*)((nint)t + 2047960), (float*)((nint)t + 2064344), *(int*)((nint)t + 2555976));
-		if ((*(byte*)((nint)t + 1490876)) == 1)
+		FillBlackmanHarrisWindow(t, (float*)t->FilterWindow, t->DspSelectedOverlapSamples);
+		BuildSincFilter(t, NewBPNormBW, (float*)t->FilterWindow, (float*)t->FilterTaps, t->DspSelectedOverlapSamples);
+		if ((t->FilterBusy) == 1)
 		{
 			do
 			{
 				Module1.Sleep(1u);
 			}
-			while ((*(byte*)((nint)t + 1490876)) == 1);
+			while ((t->FilterBusy) == 1);
 		}
-		*(sbyte*)((nint)t + 1490876) = (sbyte)1;
+		*(sbyte*)&t->FilterBusy = (sbyte)1;
 		double phase;
 		int tap;
 		double omega;
@@ -375,18 +375,18 @@ internal partial class Module1
 		int firstTap, mode;
 		Ipp32fc* lsbFilter;
 		int shiftOffset, fftLen;
-		Ipp32fc* filter = (Ipp32fc*)((nint)t + 1785816);
+		Ipp32fc* filter = (Ipp32fc*)t->BandPassFilter;
 		// The FFT length must be at least the tap count. Taps beyond the length at 2555976 stay
 		// zero.
-		Module1.ippsZero_32fc(filter, *(int*)((nint)t + 2555972));
+		Module1.ippsZero_32fc(filter, t->DspSelectedFFTSize);
 		firstTap = 0;
-		if (0 < *(int*)((nint)t + 2555976))
+		if (0 < t->DspSelectedOverlapSamples)
 		{
 			// 6.28318… is 2π. Multiplying the real prototype by e^(jωn) moves its pass band to
 			// centre. The 0.5 scales the shifted taps.
 			omega = ((double)centre * 6.2831854820251465);
-			dst = (float*)((nint)t + 1785820);
-			coeff = (float*)((nint)t + 2064344);
+			dst = ((float*)t->BandPassFilter + 1);
+			coeff = (float*)t->FilterTaps;
 			do
 			{
 				phase = ((double)firstTap * omega);
@@ -396,20 +396,20 @@ internal partial class Module1
 				coeff++;
 				dst += 2;
 			}
-			while (firstTap < *(int*)((nint)t + 2555976));
+			while (firstTap < t->DspSelectedOverlapSamples);
 		}
-		Module1.ippsFFTFwd_CToC_32fc_I(filter, *(FFTSpec_C_32fc**)((nint)t + 2555964), *(byte**)((nint)t + 2555968));
-		fftLen = *(int*)((nint)t + 2555972);
+		Module1.ippsFFTFwd_CToC_32fc_I(filter, t->pstSelectedFFTSpec, t->pSelectedFFTWorkBuffer);
+		fftLen = t->DspSelectedFFTSize;
 		// Places the taps around the middle of the buffer. For example, an FFT length of 8192 with
 		// 4097 taps gives 4096 − 2048 − 1 = 2047.
-		shiftOffset = ((fftLen / 2) - ((*(int*)((nint)t + 2555976)) / 2) - 1);
-		Module1.ippsZero_32fc((Ipp32fc*)((nint)t + 2080744), fftLen);
+		shiftOffset = ((fftLen / 2) - ((t->DspSelectedOverlapSamples) / 2) - 1);
+		Module1.ippsZero_32fc((Ipp32fc*)t->BandPassShifted, fftLen);
 		tap = 0;
-		if (0 < *(int*)((nint)t + 2555976))
+		if (0 < t->DspSelectedOverlapSamples)
 		{
 			omega = ((double)centre * 6.2831854820251465);
-			shiftedCoeff = (float*)((nint)t + 2064344);
-			shiftedDst = (float*)((shiftOffset * 8) + (nint)t + 2080744);
+			shiftedCoeff = (float*)t->FilterTaps;
+			shiftedDst = (float*)(t->BandPassShifted + shiftOffset);
 			do
 			{
 				phase = ((double)tap * omega);
@@ -419,23 +419,23 @@ internal partial class Module1
 				shiftedCoeff++;
 				shiftedDst += 2;
 			}
-			while (tap < *(int*)((nint)t + 2555976));
+			while (tap < t->DspSelectedOverlapSamples);
 		}
 		// Mode 14 builds a second filter at the mirrored centre, below zero, which ProcessFrame
 		// uses for the second output.
-		if ((*(int*)((nint)t + 344080)) == 14)
+		if ((t->DemodulatorType) == 14)
 		{
-			centre = (float)(((-(double)NewBPNormBW) * 0.5) - (*(float*)((nint)t + 2535436)));
-			FillBlackmanHarrisWindow(t, (float*)((nint)t + 2047960), *(int*)((nint)t + 2555976));
-			BuildSincFilter(t, NewBPNormBW, (float*)((nint)t + 2047960), (float*)((nint)t + 2064344), *(int*)((nint)t + 2555976));
-			lsbFilter = (Ipp32fc*)((nint)t + 1916888);
-			Module1.ippsZero_32fc(lsbFilter, *(int*)((nint)t + 2555972));
+			centre = (float)(((-(double)NewBPNormBW) * 0.5) - (t->SsbBandwidthNorm));
+			FillBlackmanHarrisWindow(t, (float*)t->FilterWindow, t->DspSelectedOverlapSamples);
+			BuildSincFilter(t, NewBPNormBW, (float*)t->FilterWindow, (float*)t->FilterTaps, t->DspSelectedOverlapSamples);
+			lsbFilter = (Ipp32fc*)t->BandPassFilterLsb;
+			Module1.ippsZero_32fc(lsbFilter, t->DspSelectedFFTSize);
 			lsbTap = 0;
-			if (0 < *(int*)((nint)t + 2555976))
+			if (0 < t->DspSelectedOverlapSamples)
 			{
 				omega = ((double)centre * 6.2831854820251465);
-				lsbDst = (float*)((nint)t + 1916892);
-				lsbCoeff = (float*)((nint)t + 2064344);
+				lsbDst = ((float*)t->BandPassFilterLsb + 1);
+				lsbCoeff = (float*)t->FilterTaps;
 				do
 				{
 					phase = ((double)lsbTap * omega);
@@ -445,16 +445,16 @@ internal partial class Module1
 					lsbCoeff++;
 					lsbDst += 2;
 				}
-				while (lsbTap < *(int*)((nint)t + 2555976));
+				while (lsbTap < t->DspSelectedOverlapSamples);
 			}
-			Module1.ippsFFTFwd_CToC_32fc_I(lsbFilter, *(FFTSpec_C_32fc**)((nint)t + 2555964), *(byte**)((nint)t + 2555968));
-			Module1.ippsZero_32fc((Ipp32fc*)((nint)t + 2211816), *(int*)((nint)t + 2555972));
+			Module1.ippsFFTFwd_CToC_32fc_I(lsbFilter, t->pstSelectedFFTSpec, t->pSelectedFFTWorkBuffer);
+			Module1.ippsZero_32fc((Ipp32fc*)t->BandPassShiftedLsb, t->DspSelectedFFTSize);
 			tap = 0;
-			if (0 < *(int*)((nint)t + 2555976))
+			if (0 < t->DspSelectedOverlapSamples)
 			{
 				omega = ((double)centre * 6.2831854820251465);
-				lsbShiftedCoeff = (float*)((nint)t + 2064344);
-				lsbShiftedDst = (float*)((shiftOffset * 8) + (nint)t + 2211816);
+				lsbShiftedCoeff = (float*)t->FilterTaps;
+				lsbShiftedDst = (float*)(t->BandPassShiftedLsb + shiftOffset);
 				do
 				{
 					phase = ((double)tap * omega);
@@ -464,10 +464,10 @@ internal partial class Module1
 					lsbShiftedCoeff++;
 					lsbShiftedDst += 2;
 				}
-				while (tap < *(int*)((nint)t + 2555976));
+				while (tap < t->DspSelectedOverlapSamples);
 			}
 		}
-		mode = *(int*)((nint)t + 344080);
+		mode = t->DemodulatorType;
 		switch (mode)
 		{
 			case 9:
@@ -479,7 +479,7 @@ internal partial class Module1
 				UpdatePllLoopFilter(t, NewBPNormBW * 2.0F);
 				break;
 		}
-		*(sbyte*)((nint)t + 1490876) = (sbyte)0;
+		*(sbyte*)&t->FilterBusy = (sbyte)0;
 	}
 
 	/// <summary>
@@ -496,12 +496,12 @@ internal partial class Module1
 
 	internal static unsafe void ApplyRealFftFilter(Receiver* t, float* InputDataSamples, float* FreqDomainFilter, float* OutputDataSamples)
 	{
-		Module1.ippsFFTFwd_RToPack_32f(InputDataSamples, (float*)((nint)t + 2478064), *(FFTSpec_R_32f**)((nint)t + 2473960), *(byte**)((nint)t + 2473964));
+		Module1.ippsFFTFwd_RToPack_32f(InputDataSamples, (float*)t->OverlapSpectrum, t->pstRXFFTSpec_N, t->pstRXFFTInitBuffer);
 		// Pack format holds 4096 real values, so FreqDomainFilter must be a 4096-point pack-format
 		// response.
-		Module1.ippsMulPack_32f_I(FreqDomainFilter, (float*)((nint)t + 2478064), 4096);
+		Module1.ippsMulPack_32f_I(FreqDomainFilter, (float*)t->OverlapSpectrum, 4096);
 		// The inverse transform overwrites InputDataSamples.
-		Module1.ippsFFTInv_PackToR_32f((float*)((nint)t + 2478064), InputDataSamples, *(FFTSpec_R_32f**)((nint)t + 2473960), *(byte**)((nint)t + 2473964));
+		Module1.ippsFFTInv_PackToR_32f((float*)t->OverlapSpectrum, InputDataSamples, t->pstRXFFTSpec_N, t->pstRXFFTInitBuffer);
 		// Overlap-save discards the first 1024 outputs (byte offset 4096), which are corrupted by
 		// circular wrap, and keeps the remaining 3072.
 		Module1.ippsCopy_32f((float*)((nint)InputDataSamples + 4096), OutputDataSamples, 3072);

@@ -74,8 +74,8 @@ internal unsafe partial class Module1
 
     internal static void ConvolveOverlapSave(Receiver* t, float* AudioDataSamples)
     {
-        float* _history = (float*)ReceiverField(t, OffsetOverlapHistory);
-        float* _work = (float*)ReceiverField(t, OffsetOverlapWork);
+        float* _history = t->OverlapHistory;
+        float* _work = t->OverlapWork;
         // Overlap-save with a 4096-point real FFT: the work buffer is the previous 1024 input
         // samples followed by the 3072 new ones.
         ippsCopy_32f(_history, _work, 1024);
@@ -84,12 +84,12 @@ internal unsafe partial class Module1
         // The last 1024 input samples are kept as history before the FFT overwrites the work
         // buffer, so the next call's block starts with them.
         ippsCopy_32f(&AudioDataSamples[2048], _history, 1024);
-        float* _spectrum = (float*)ReceiverField(t, OffsetOverlapSpectrum);
-        ippsFFTFwd_RToPack_32f(_work, _spectrum, *(int*)ReceiverField(t, OffsetRealFftSpec), *(int*)ReceiverField(t, OffsetRealFftBuffer));
+        float* _spectrum = t->OverlapSpectrum;
+        ippsFFTFwd_RToPack_32f(_work, _spectrum, t->pstRXFFTSpec_N, t->pstRXFFTInitBuffer);
         // Multiplying in packed format is a circular convolution, and the first 1024 output points
         // hold wrap-around. Only the 3072 points after them are copied back.
-        ippsMulPack_32f_I((float*)ReceiverField(t, OffsetAudioFilterPacked), _spectrum, 4096);
-        ippsFFTInv_PackToR_32f(_spectrum, _work, *(int*)ReceiverField(t, OffsetRealFftSpec), *(int*)ReceiverField(t, OffsetRealFftBuffer));
+        ippsMulPack_32f_I(t->AudioFilterPacked, _spectrum, 4096);
+        ippsFFTInv_PackToR_32f(_spectrum, _work, t->pstRXFFTSpec_N, t->pstRXFFTInitBuffer);
         // The caller's buffer is overwritten in place with the filtered 3072 samples, so a call
         // must supply exactly 3072 samples, with index 2048 to 3071 still valid when line 86 runs.
         ippsCopy_32f(_newSamples, AudioDataSamples, 3072);
@@ -97,11 +97,11 @@ internal unsafe partial class Module1
 
     internal static void UpdatePllLoopFilter(Receiver* t, float SamPllBwNorm)
     {
-        float* _window = (float*)ReceiverField(t, OffsetWindowScratch);
+        float* _window = t->FilterWindow;
         FillBlackmanHarrisWindow(t, _window, 1024);
-        float* _taps = (float*)ReceiverField(t, OffsetFilterTaps);
+        float* _taps = t->FilterTaps;
         BuildSincFilter(t, SamPllBwNorm, _window, _taps, 1024);
-        Ipp32fc* __pSrcDst = (Ipp32fc*)ReceiverField(t, OffsetPllFreqDomainFilter);
+        Ipp32fc* __pSrcDst = (Ipp32fc*)t->PllFreqDomainFilter;
         // Only the first 1024 of 4096 bins get taps. The rest stay zero, so the kernel is
         // zero-padded to the complex FFT length used for overlap filtering.
         ippsZero_32fc(__pSrcDst, 4096);
@@ -116,19 +116,19 @@ internal unsafe partial class Module1
         }
         // The kernel is transformed in place and stored as a frequency-domain filter. The complex
         // FFT spec and buffer are shared with the AFC filter.
-        ippsFFTFwd_CToC_32fc_I(__pSrcDst, *(int*)ReceiverField(t, OffsetComplexFftSpec), *(int*)ReceiverField(t, OffsetComplexFftBuffer));
+        ippsFFTFwd_CToC_32fc_I(__pSrcDst, t->pstFFTSpec1, t->pFFTWorkBuffer1);
     }
 
     internal static void UpdateAfcLoopFilter(Receiver* t)
     {
-        float* _window = (float*)ReceiverField(t, OffsetWindowScratch);
+        float* _window = t->FilterWindow;
         FillBlackmanHarrisWindow(t, _window, 1024);
-        float* _taps = (float*)ReceiverField(t, OffsetFilterTaps);
+        float* _taps = t->FilterTaps;
         // The cut-off is fixed at 0.004166667 (1/240 of the sample rate), unlike the PLL filter
         // whose bandwidth the caller passes in. The window and tap scratch areas are shared with
         // UpdatePllLoopFilter, so the two must not run concurrently.
         BuildSincFilter(t, 0.004166667f, _window, _taps, 1024);
-        Ipp32fc* __pSrcDst = (Ipp32fc*)ReceiverField(t, OffsetAfcFreqDomainFilter);
+        Ipp32fc* __pSrcDst = (Ipp32fc*)t->AfcFreqDomainFilter;
         ippsZero_32fc(__pSrcDst, 4096);
         double _normalisedFreq = 0d * 2 * 3.1415927f;
         for (int _i = 0; _i < 1024; _i++)
@@ -137,31 +137,31 @@ internal unsafe partial class Module1
             __pSrcDst[_i].re = (float)((float)System.Math.Cos(_phase) * (_taps[_i] * 0.5));
             __pSrcDst[_i].im = (float)((float)System.Math.Sin(_phase) * (_taps[_i] * 0.5));
         }
-        ippsFFTFwd_CToC_32fc_I(__pSrcDst, *(int*)ReceiverField(t, OffsetComplexFftSpec), *(int*)ReceiverField(t, OffsetComplexFftBuffer));
+        ippsFFTFwd_CToC_32fc_I(__pSrcDst, t->pstFFTSpec1, t->pFFTWorkBuffer1);
     }
 
     internal static void ApplyFrequencyFilter(Receiver* t, Ipp32fc* InputDataSamples, Ipp32fc* Ipp32fcSAMFreqDomainFilter, Ipp32fc* OutputDataSamples)
     {
-        Ipp32fc* _overlap = (Ipp32fc*)ReceiverField(t, OffsetFilterOverlapBuffer);
-        UpdateOverlapBuffer(t, InputDataSamples, _overlap, (Ipp32fc*)ReceiverField(t, OffsetFilterOverlapHistory));
+        Ipp32fc* _overlap = (Ipp32fc*)t->FilterOverlapBuffer;
+        UpdateOverlapBuffer(t, InputDataSamples, _overlap, (Ipp32fc*)t->FilterOverlapHistory);
         wi(t, _overlap, Ipp32fcSAMFreqDomainFilter, OutputDataSamples);
     }
 
     internal static void ResetPeakLevels(Receiver* t, float TuningFreq)
     {
-        *(float*)ReceiverField(t, OffsetPeakLevelA) = 0f;
-        *(float*)ReceiverField(t, OffsetPeakLevelB) = 0f;
+        t->PeakLevelA = 0f;
+        t->PeakLevelB = 0f;
     }
 
     internal static void SetSquelchEnabled2(Receiver* t, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool OnOff)
     {
-        if (*(byte*)ReceiverField(t, OffsetSquelchEnabled2) != (OnOff ? 1 : 0))
+        if (*(byte*)&t->SquelchEnabled2 != (OnOff ? 1 : 0))
         {
-            *(bool*)ReceiverField(t, OffsetSquelchEnabled2) = OnOff;
+            t->SquelchEnabled2 = OnOff;
             if (OnOff == true)
             {
-                *(float*)ReceiverField(t, OffsetPeakLevelA) = 0f;
-                *(float*)ReceiverField(t, OffsetPeakLevelB) = 0f;
+                t->PeakLevelA = 0f;
+                t->PeakLevelB = 0f;
             }
         }
     }
@@ -170,10 +170,10 @@ internal unsafe partial class Module1
     {
         // The error is divided by the scale and added to the stored normalised frequency, so
         // corrections build up over calls. A zero scale gives infinity or NaN here.
-        float _deltaFreq = (float)((double)FrequencyError / *(float*)ReceiverField(t, OffsetFreqCorrectionScale) + *(float*)ReceiverField(t, OffsetFreqCorrectionNorm));
-        *(float*)ReceiverField(t, OffsetFreqCorrectionNorm) = _deltaFreq;
-        *(int*)ReceiverField(t, OffsetFreqCorrectionHz) = (int)((double)*(float*)ReceiverField(t, OffsetFreqCorrectionScale) * _deltaFreq + 0.5);
-        SetNcoFrequency(t, (IppNCO*)ReceiverField(t, OffsetTuningNco), _deltaFreq);
+        float _deltaFreq = (float)((double)FrequencyError / t->FreqCorrectionScale + t->FreqCorrectionNorm);
+        t->FreqCorrectionNorm = _deltaFreq;
+        t->FreqCorrectionHz = (int)((double)t->FreqCorrectionScale * _deltaFreq + 0.5);
+        SetNcoFrequency(t, &t->NCO, _deltaFreq);
     }
 
     /// <summary>
@@ -182,14 +182,14 @@ internal unsafe partial class Module1
     /// </summary>
     internal static uint SetDiffEncBitChanged(Receiver* t, byte NewDiffEncBit)
     {
-        if ((NewDiffEncBit == *ReceiverField(t, OffsetDiffEncLastBit)) == false)
+        if ((NewDiffEncBit == t->DiffEncLastBit) == false)
         {
-            *ReceiverField(t, OffsetDiffEncLastBit) = NewDiffEncBit;
+            t->DiffEncLastBit = NewDiffEncBit;
             return 1;
         }
         else
         {
-            *ReceiverField(t, OffsetDiffEncLastBit) = NewDiffEncBit;
+            t->DiffEncLastBit = NewDiffEncBit;
         }
         return 0;
     }
@@ -200,11 +200,11 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void PushSyncBit(Receiver* t, uint NewBit)
     {
-        int* _counter = (int*)ReceiverField(t, OffsetSyncBitCounter);
-        int* _word0 = (int*)ReceiverField(t, OffsetSyncWord0);
-        int* _word1 = (int*)ReceiverField(t, OffsetSyncWord1);
-        int* _word2 = (int*)ReceiverField(t, OffsetSyncWord2);
-        int* _word3 = (int*)ReceiverField(t, OffsetSyncWord3);
+        int* _counter = &t->SyncBitCounter;
+        int* _word0 = &t->SyncWord0;
+        int* _word1 = &t->SyncWord1;
+        int* _word2 = &t->SyncWord2;
+        int* _word3 = &t->SyncWord3;
         (*_counter)--;
         int _remaining = *_counter;
         uint _i = (uint)*_word1;
@@ -241,7 +241,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ApplyDemodIirFilter(Receiver* t, Ipp32fc* DataIn, int DemodulationMode)
     {
-        if (*ReceiverField(t, OffsetDemodIirEnabled) == 1)
+        if (t->DemodIirEnabled == 1)
         {
             switch (DemodulationMode)
             {
@@ -249,20 +249,20 @@ internal unsafe partial class Module1
                     {
                         // The block length field sets the sample count, so DataIn must hold at
                         // least that many samples.
-                        ippsIIR_32fc_I(DataIn, *(int*)ReceiverField(t, OffsetBlockLength), *(int*)ReceiverField(t, OffsetDemodIirStateMode0));
+                        ippsIIR_32fc_I(DataIn, t->DspNewDataBufferSize, t->DemodIirStateMode0);
                         break;
                     }
 
                 case 1:
                 case 2:
                     {
-                        ippsIIR_32fc_I(DataIn, *(int*)ReceiverField(t, OffsetBlockLength), *(int*)ReceiverField(t, OffsetDemodIirStateSideband));
+                        ippsIIR_32fc_I(DataIn, t->DspNewDataBufferSize, t->DemodIirStateSideband);
                         break;
                     }
 
                 case 13:
                     {
-                        ippsIIR_32fc_I(DataIn, *(int*)ReceiverField(t, OffsetBlockLength), *(int*)ReceiverField(t, OffsetDemodIirStateMode13));
+                        ippsIIR_32fc_I(DataIn, t->DspNewDataBufferSize, t->DemodIirStateMode13);
                         break;
                     }
             }
@@ -275,32 +275,32 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void InitAudioLimiter(Receiver* t)
     {
-        *(sbyte*)ReceiverField(t, OffsetLimiterConfigFlag) = 0;
-        *(float*)ReceiverField(t, OffsetLimiterSetting1) = 0.005f;
-        *(float*)ReceiverField(t, OffsetLimiterSetting2) = 0.2f;
-        *(float*)ReceiverField(t, OffsetLimiterSetting3) = 0.015f;
-        *(float*)ReceiverField(t, OffsetLimiterSetting4) = 2f;
-        *(float*)ReceiverField(t, OffsetLimiterSetting5) = 0.025f;
-        *(float*)ReceiverField(t, OffsetLimiterSetting6) = 4f;
-        *(int*)ReceiverField(t, OffsetLimiterDefaultMode) = 0;
-        *(float*)ReceiverField(t, OffsetLimiterDefaultAttack) = (float)System.Math.Exp(-0.005f / 6f);
-        *(float*)ReceiverField(t, OffsetLimiterDefaultDecay) = (float)System.Math.Exp(-0.005f / 960f);
-        *(sbyte*)ReceiverField(t, OffsetLimiterConfigFlag2) = 0;
-        *(float*)ReceiverField(t, OffsetLimiterConfigLevel) = 0.05f;
-        *(int*)ReceiverField(t, OffsetLimiterConfigCounter) = 0;
-        ippsZero_32f((float*)ReceiverField(t, OffsetLimiterConfigBuffer), 480);
+        *(sbyte*)&t->LimiterConfigFlag = 0;
+        t->LimiterSetting1 = 0.005f;
+        t->LimiterSetting2 = 0.2f;
+        t->LimiterSetting3 = 0.015f;
+        t->LimiterSetting4 = 2f;
+        t->LimiterSetting5 = 0.025f;
+        t->LimiterSetting6 = 4f;
+        t->LimiterDefaultMode = 0;
+        t->LimiterDefaultAttack = (float)System.Math.Exp(-0.005f / 6f);
+        t->LimiterDefaultDecay = (float)System.Math.Exp(-0.005f / 960f);
+        *(sbyte*)&t->LimiterConfigFlag2 = 0;
+        t->LimiterConfigLevel = 0.05f;
+        t->LimiterConfigCounter = 0;
+        ippsZero_32f(t->LimiterConfigBuffer, 480);
     }
 
     internal static void ResetAudioLimiter(Receiver* t)
     {
-        *(sbyte*)ReceiverField(t, OffsetLimiterActive) = 1;
-        *(int*)ReceiverField(t, OffsetLimiterMode) = *(int*)ReceiverField(t, OffsetLimiterDefaultMode);
-        *(float*)ReceiverField(t, OffsetLimiterAttack) = *(float*)ReceiverField(t, OffsetLimiterDefaultAttack);
-        *(float*)ReceiverField(t, OffsetLimiterDecay) = *(float*)ReceiverField(t, OffsetLimiterDefaultDecay);
-        *(float*)ReceiverField(t, OffsetLimiterGain) = 0.05f;
-        *(float*)ReceiverField(t, OffsetLimiterTarget) = 0.3f;
-        *(int*)ReceiverField(t, OffsetLimiterDelayIndex) = 0;
-        ippsZero_32f((float*)ReceiverField(t, OffsetLimiterDelayLine), 480);
+        *(sbyte*)&t->LimiterActive = 1;
+        t->LimiterMode = t->LimiterDefaultMode;
+        t->LimiterAttack = t->LimiterDefaultAttack;
+        t->LimiterDecay = t->LimiterDefaultDecay;
+        t->LimiterGain = 0.05f;
+        t->LimiterTarget = 0.3f;
+        t->LimiterDelayIndex = 0;
+        ippsZero_32f(t->LimiterDelayLine, 480);
     }
 
     /// <summary>
@@ -309,9 +309,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ApplyAudioLimiter(Receiver* t, float* AudioDataSamples)
     {
-        float* _delayLine = (float*)ReceiverField(t, OffsetLimiterDelayLine);
-        int* _index = (int*)ReceiverField(t, OffsetLimiterDelayIndex);
-        float* _gainLevel = (float*)ReceiverField(t, OffsetLimiterGain);
+        float* _delayLine = t->LimiterDelayLine;
+        int* _index = &t->LimiterDelayIndex;
+        float* _gainLevel = &t->LimiterGain;
         for (int _n = 0; _n < 3072; _n++)
         {
             _delayLine[*_index] = AudioDataSamples[_n];
@@ -323,8 +323,8 @@ internal unsafe partial class Module1
             float _input = AudioDataSamples[_n];
             float _absin = System.Math.Abs(_input);
             float _gain = *_gainLevel;
-            float _attack = *(float*)ReceiverField(t, OffsetLimiterAttack);
-            float _decay = *(float*)ReceiverField(t, OffsetLimiterDecay);
+            float _attack = t->LimiterAttack;
+            float _decay = t->LimiterDecay;
             // The envelope follows rises with the attack coefficient and falls with the decay
             // coefficient.
             if (_absin > _gain)
@@ -336,7 +336,7 @@ internal unsafe partial class Module1
             // a target of 0.3 and avoids dividing by zero on silence.
             if (_gain < 0.1f)
                 *_gainLevel = 0.1f;
-            AudioDataSamples[_n] = (float)(_delayLine[*_index] * ((double)*(float*)ReceiverField(t, OffsetLimiterTarget) / *_gainLevel));
+            AudioDataSamples[_n] = (float)(_delayLine[*_index] * ((double)t->LimiterTarget / *_gainLevel));
         }
     }
 
@@ -346,51 +346,51 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void PushScaledAudioInput(Receiver* t, AudioSampleInt* InputData, int InputDataStartPoint)
     {
-        while (*ReceiverField(t, OffsetInputBufferBusy) == 1)
+        while (t->InputBufferBusy == 1)
             Sleep(1);
-        *(sbyte*)ReceiverField(t, OffsetInputBufferBusy) = 1;
+        *(sbyte*)&t->InputBufferBusy = 1;
         // The ring is shifted down by 3072 complex samples. The newest 3072 are then written at
         // the end of the shifted region.
-        ippsMove_32fc((Ipp32fc*)ReceiverField(t, OffsetInputRingShifted), (Ipp32fc*)ReceiverField(t, OffsetInputRing), 13312);
+        ippsMove_32fc((t->InputRing + 3072), t->InputRing, 13312);
         AudioSampleInt* _ptrCounter = InputData + InputDataStartPoint;
-        Ipp32fc* _ptrOut = (Ipp32fc*)ReceiverField(t, OffsetInputNewSamples);
+        Ipp32fc* _ptrOut = (t->InputRing + 13312);
         for (int _j = 0; _j < 3072; _j++)
         {
             // Each integer sample is read as an int and divided by the input scale. Only the real
             // part is kept, so the imaginary part of the ring is always zero.
-            _ptrOut[_j].re = (float)(*(int*)(_ptrCounter + _j)) / *(float*)ReceiverField(t, OffsetAudioInputScale);
+            _ptrOut[_j].re = (float)(*(int*)(_ptrCounter + _j)) / t->AudioInputScale;
             _ptrOut[_j].im = 0f;
         }
-        *(sbyte*)ReceiverField(t, OffsetInputBufferBusy) = 0;
+        *(sbyte*)&t->InputBufferBusy = 0;
     }
 
     internal static void PushComplexSamples(Receiver* t, Ipp32fc* InputData)
     {
-        while (*ReceiverField(t, OffsetInputBufferBusy) == 1)
+        while (t->InputBufferBusy == 1)
             Sleep(1);
-        *(sbyte*)ReceiverField(t, OffsetInputBufferBusy) = 1;
-        ippsMove_32fc((Ipp32fc*)ReceiverField(t, OffsetInputRingShifted), (Ipp32fc*)ReceiverField(t, OffsetInputRing), 13312);
-        Ipp32fc* _ptrOut = (Ipp32fc*)ReceiverField(t, OffsetInputNewSamples);
+        *(sbyte*)&t->InputBufferBusy = 1;
+        ippsMove_32fc((t->InputRing + 3072), t->InputRing, 13312);
+        Ipp32fc* _ptrOut = (t->InputRing + 13312);
         for (int _j = 0; _j < 3072; _j++)
         {
             _ptrOut[_j].re = InputData[_j].re;
             // The imaginary part of the input is dropped here as well.
             _ptrOut[_j].im = 0f;
         }
-        *(sbyte*)ReceiverField(t, OffsetInputBufferBusy) = 0;
+        *(sbyte*)&t->InputBufferBusy = 0;
     }
 
     internal static void AppendDemodInput(Receiver* t, Ipp32fc* InputData)
     {
-        while (*ReceiverField(t, OffsetDemodBufferBusy) == 1)
+        while (t->DemodBufferBusy == 1)
             Sleep(1);
-        *(sbyte*)ReceiverField(t, OffsetDemodBufferBusy) = 1;
-        Ipp32fc* _buffer = (Ipp32fc*)ReceiverField(t, OffsetDemodInputBuffer);
-        int* _blockLength = (int*)ReceiverField(t, OffsetBlockLength);
+        *(sbyte*)&t->DemodBufferBusy = 1;
+        Ipp32fc* _buffer = t->DemodInputBuffer;
+        int* _blockLength = &t->DspNewDataBufferSize;
         // Mode 13 uses only the first 2048 samples as a sliding window and zeroes the 14336 after
         // it, so a later FFT over 16384 sees a zero-padded block. The other modes slide over all
         // 16384.
-        if (*(int*)ReceiverField(t, OffsetDemodulationMode) != 13)
+        if (t->DemodulatorType != 13)
         {
             int _j = *_blockLength;
             // The move length is 16384 minus the block length, so the block length must be between
@@ -405,23 +405,23 @@ internal unsafe partial class Module1
             ippsCopy_32fc(InputData, &_buffer[2048 - *_blockLength], *_blockLength);
             ippsZero_32fc(&_buffer[2048], 14336);
         }
-        *(sbyte*)ReceiverField(t, OffsetDemodBufferBusy) = 0;
+        *(sbyte*)&t->DemodBufferBusy = 0;
     }
 
     internal static void AppendEcssSamples(Receiver* t, Ipp32fc* InputData, Ipp32fc* InputDataEcssLSB)
     {
-        while (*ReceiverField(t, OffsetDemodBufferBusy) == 1)
+        while (t->DemodBufferBusy == 1)
             Sleep(1);
-        *(sbyte*)ReceiverField(t, OffsetDemodBufferBusy) = 1;
-        Ipp32fc* _buffer = (Ipp32fc*)ReceiverField(t, OffsetDemodInputBuffer);
-        int* _blockLength = (int*)ReceiverField(t, OffsetBlockLength);
-        switch (*(int*)ReceiverField(t, OffsetDemodulationMode))
+        *(sbyte*)&t->DemodBufferBusy = 1;
+        Ipp32fc* _buffer = t->DemodInputBuffer;
+        int* _blockLength = &t->DspNewDataBufferSize;
+        switch (t->DemodulatorType)
         {
             case 13:
                 {
                     int _j = *_blockLength;
                     ippsMove_32fc(&_buffer[_j], _buffer, 2048 - _j);
-                    ippsCopy_32fc(&InputData[*(int*)ReceiverField(t, OffsetBlockOffset)], &_buffer[2048 - *_blockLength], *_blockLength);
+                    ippsCopy_32fc(&InputData[t->DspSelectedOverlapSamples], &_buffer[2048 - *_blockLength], *_blockLength);
                     ippsZero_32fc(&_buffer[2048], 14336);
                     break;
                 }
@@ -432,17 +432,17 @@ internal unsafe partial class Module1
                 {
                     int _j = *_blockLength;
                     ippsMove_32fc(&_buffer[_j], _buffer, 16384 - _j);
-                    switch (*(int*)ReceiverField(t, OffsetEcssSideband))
+                    switch (t->DspECSSSideband)
                     {
                         case 0:
                             {
-                                ippsCopy_32fc(&InputDataEcssLSB[*(int*)ReceiverField(t, OffsetBlockOffset)], &_buffer[16384 - *_blockLength], *_blockLength);
+                                ippsCopy_32fc(&InputDataEcssLSB[t->DspSelectedOverlapSamples], &_buffer[16384 - *_blockLength], *_blockLength);
                                 break;
                             }
 
                         case 1:
                             {
-                                ippsCopy_32fc(&InputData[*(int*)ReceiverField(t, OffsetBlockOffset)], &_buffer[16384 - *_blockLength], *_blockLength);
+                                ippsCopy_32fc(&InputData[t->DspSelectedOverlapSamples], &_buffer[16384 - *_blockLength], *_blockLength);
                                 break;
                             }
 
@@ -451,7 +451,7 @@ internal unsafe partial class Module1
                                 // The sum is staged just past the 16384-sample window, so the
                                 // buffer must have room for at least one block length beyond it.
                                 Ipp32fc* _tempCounter2 = &_buffer[16384];
-                                int _offset = *(int*)ReceiverField(t, OffsetBlockOffset);
+                                int _offset = t->DspSelectedOverlapSamples;
                                 ippsAdd_32fc(&InputData[_offset], &InputDataEcssLSB[_offset], _tempCounter2, *_blockLength);
                                 ippsCopy_32fc(_tempCounter2, &_buffer[16384 - *_blockLength], *_blockLength);
                                 break;
@@ -465,21 +465,21 @@ internal unsafe partial class Module1
                 {
                     int _j = *_blockLength;
                     ippsMove_32fc(&_buffer[_j], _buffer, 16384 - _j);
-                    ippsCopy_32fc(&InputData[*(int*)ReceiverField(t, OffsetBlockOffset)], &_buffer[16384 - *_blockLength], *_blockLength);
+                    ippsCopy_32fc(&InputData[t->DspSelectedOverlapSamples], &_buffer[16384 - *_blockLength], *_blockLength);
                     break;
                 }
         }
 
-        *(sbyte*)ReceiverField(t, OffsetDemodBufferBusy) = 0;
+        *(sbyte*)&t->DemodBufferBusy = 0;
     }
 
     internal static void PushRealSamples(Receiver* t, float* InputData)
     {
-        while (*ReceiverField(t, OffsetDemodBufferBusy) == 1)
+        while (t->DemodBufferBusy == 1)
             Sleep(1);
-        *(sbyte*)ReceiverField(t, OffsetDemodBufferBusy) = 1;
-        Ipp32fc* _buffer = (Ipp32fc*)ReceiverField(t, OffsetDemodInputBuffer);
-        int* _blockLength = (int*)ReceiverField(t, OffsetBlockLength);
+        *(sbyte*)&t->DemodBufferBusy = 1;
+        Ipp32fc* _buffer = t->DemodInputBuffer;
+        int* _blockLength = &t->DspNewDataBufferSize;
         int _j = *_blockLength;
         ippsMove_32fc(&_buffer[_j], _buffer, 16384 - _j);
         for (int _k = 0; _k < *_blockLength; _k++)
@@ -489,7 +489,7 @@ internal unsafe partial class Module1
             _buffer[_k - *_blockLength + 16384].re = (float)(InputData[_k] * 1.977105975151062);
             _buffer[_k - *_blockLength + 16384].im = 0f;
         }
-        *(sbyte*)ReceiverField(t, OffsetDemodBufferBusy) = 0;
+        *(sbyte*)&t->DemodBufferBusy = 0;
     }
 
     internal static float sqrtf(float _X)
@@ -557,9 +557,9 @@ internal unsafe partial class Module1
         MAX_WAVE_IN_HEADERS = (int)((double)SampleRate * AudioFull * 2d * 4d / (float)WAVE_IN_BUFFER_SIZE);
         SOUNDCRD_SAMPLE_RATE_IN = (int)SampleRate;
         int _headerCount = MAX_WAVE_IN_HEADERS;
-        // Counts above 2^30 - 1 would overflow the four-bytes-per-pointer size, so they map to -1
-        // and become a huge unsigned request that is expected to fail.
-        int _byteCount = (uint)_headerCount <= 1073741823u ? _headerCount << 2 : -1;
+        // Counts whose pointer array would overflow int map to -1 and become a huge unsigned
+        // request that is expected to fail.
+        int _byteCount = (uint)_headerCount <= (uint)(int.MaxValue / sizeof(wavehdr_tag*)) ? _headerCount * sizeof(wavehdr_tag*) : -1;
         WaveInHdr = (wavehdr_tag**)AllocLocaleFacet((uint)_byteCount);
     }
 
@@ -588,16 +588,16 @@ internal unsafe partial class Module1
         {
             do
             {
-                // The pointer is handled as a 32-bit value, which assumes a 32-bit process. Null
-                // slots are skipped, and every slot is nulled anyway.
-                uint _header = (uint)pWaveHdr[_i];
-                if (_header != 0u)
+                // Null slots are skipped, and every slot is nulled anyway. Each header is passed
+                // with the platform's WAVEHDR size.
+                wavehdr_tag* _header = pWaveHdr[_i];
+                if (_header != null)
                 {
                     if (bInput != 0)
-                        waveInUnprepareHeader((HWAVEIN__*)hWave, _header, 32u);
+                        waveInUnprepareHeader((HWAVEIN__*)hWave, _header, (uint)sizeof(wavehdr_tag));
                     else
-                        waveOutUnprepareHeader((HWAVEOUT__*)hWave, _header, 32u);
-                    GlobalFree((int)pWaveHdr[_i]);
+                        waveOutUnprepareHeader((HWAVEOUT__*)hWave, _header, (uint)sizeof(wavehdr_tag));
+                    GlobalFree(pWaveHdr[_i]);
                 }
                 pWaveHdr[_i] = null;
                 _i++;

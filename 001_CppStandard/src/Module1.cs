@@ -102,45 +102,52 @@ internal partial class Module1
   /// Move allows the source and destination to overlap. Copy_32fc does not, so a shift inside one
   /// buffer must use Move.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMove_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsMove_32fc(Ipp32fc* p0, Ipp32fc* p1, Int32 p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsCopy_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsCopy_32fc(Ipp32fc* p0, Ipp32fc* p1, Int32 p2);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, EntryPoint = "Sleep", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern void Sleep(UInt32 p0);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "free", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void delete(void* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "malloc", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern void* @new(UInt32 p0);
+  internal static unsafe extern void* @new(nuint p0);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMagnitude_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsMagnitude_32fc(Ipp32fc* p0, Single* p1, Int32 p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsIIRSetTaps_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsIIRSetTaps_32fc(Ipp32fc* p0, IIRState_32fc* p1);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsIIR_32fc_I")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsIIR_32fc_I(Ipp32fc* p0, Int32 p1, IIRState_32fc* p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMul_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsMul_32fc(Ipp32fc* p0, Ipp32fc* p1, Ipp32fc* p2, Int32 p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsConj_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsConj_32fc(Ipp32fc* p0, Ipp32fc* p1, Int32 p2);
@@ -149,10 +156,12 @@ internal partial class Module1
   /// Makes a complex tone of p1 samples. p4 holds the phase going in and is updated on return, so
   /// passing the same variable each time keeps successive blocks continuous.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsTone_Direct_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsTone_Direct_32fc(Ipp32fc* p0, Int32 p1, Single p2, Single p3, Single* p4, IppHintAlgorithm p5);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsIIRFree_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsIIRFree_32fc(IIRState_32fc* p0);
@@ -162,21 +171,22 @@ internal partial class Module1
   /// releases: IIRFree for IIR states, FIRFree for FIR states and the FFTFree variant for FFT
   /// specs. The general ippsFree is for ippsMalloc buffers only.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsIIRInitAlloc_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsIIRInitAlloc_32fc(IIRState_32fc** p0, Ipp32fc* p1, Int32 p2, Ipp32fc* p3);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "mixerSetControlDetails", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 mixerSetControlDetails(HMIXEROBJ__* p0, tMIXERCONTROLDETAILS* p1, UInt32 p2);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "mixerClose", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 mixerClose(HMIXER__* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "mixerGetControlDetailsW", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 mixerGetControlDetailsW(HMIXEROBJ__* p0, tMIXERCONTROLDETAILS* p1, UInt32 p2);
@@ -185,12 +195,12 @@ internal partial class Module1
   /// The mixer structures carry their own size fields. Set them before each call, or the call fails
   /// with a parameter error.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "mixerGetLineControlsW", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 mixerGetLineControlsW(HMIXEROBJ__* p0, tagMIXERLINECONTROLSW* p1, UInt32 p2);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "mixerGetLineInfoW", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 mixerGetLineInfoW(HMIXEROBJ__* p0, tagMIXERLINEW* p1, UInt32 p2);
@@ -199,22 +209,22 @@ internal partial class Module1
   /// p1 is a device index or handle according to the flags in p4. Every successful open is paired
   /// with mixerClose.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "mixerOpen", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern UInt32 mixerOpen(HMIXER__** p0, UInt32 p1, UInt32 p2, UInt32 p3, UInt32 p4);
+  internal static unsafe extern UInt32 mixerOpen(HMIXER__** p0, UInt32 p1, nuint p2, nuint p3, UInt32 p4);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "free", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void free(void* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "malloc", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern void* malloc(UInt32 p0);
+  internal static unsafe extern void* malloc(nuint p0);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "strrchr", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern SByte* StrAppend(SByte* p0, Int32 p1);
@@ -223,16 +233,16 @@ internal partial class Module1
   /// When the source holds p2 or more characters, the copy does not null-terminate, so set the last
   /// byte yourself.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "strncpy", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern SByte* strncpy(SByte* p0, SByte* p1, UInt32 p2);
+  internal static unsafe extern SByte* strncpy(SByte* p0, SByte* p1, nuint p2);
 
   /// <summary>
   /// p1 non-zero makes a manual-reset event that stays signalled until ResetEvent, and p2 sets the
   /// initial state.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, EntryPoint = "CreateEventW", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void* CreateEventW(_SECURITY_ATTRIBUTES* p0, Int32 p1, Int32 p2, Char* p3);
@@ -241,6 +251,7 @@ internal partial class Module1
   /// Multi-rate FIR state. The up and down factors and phases chosen here fix how many output
   /// samples each input block yields, so the buffers given to ippsFIR_32fc must be sized to suit.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFIRMRInitAlloc_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFIRMRInitAlloc_32fc(FIRState_32fc** p0, Ipp32fc* p1, Int32 p2, Int32 p3, Int32 p4, Int32 p5, Int32 p6, Ipp32fc* p7);
@@ -249,16 +260,17 @@ internal partial class Module1
   /// Writes p2 low-pass taps for a cutoff p0 given as a fraction of the sample rate, so the value
   /// must lie between 0 and 0.5. For example, 0.125 at 48000 Hz gives a 6000 Hz cutoff.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFIRGenLowpass_64f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFIRGenLowpass_64f(Double p0, Double* p1, Int32 p2, IppWinType p3, IppBool p4);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "atoi", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 atoi(SByte* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, EntryPoint = "FreeLibrary", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 FreeLibrary(HINSTANCE__* p0);
@@ -267,47 +279,47 @@ internal partial class Module1
   /// Each successful LoadLibraryW needs exactly one FreeLibrary. Freeing while code from the module
   /// still runs unloads it under the caller.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, EntryPoint = "LoadLibraryW", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern HINSTANCE__* LoadLibraryW(Char* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, EntryPoint = "CloseHandle", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 CloseHandle(void* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, EntryPoint = "SetEvent", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 SetEvent(void* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, EntryPoint = "ResetEvent", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 ResetEvent(void* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "fopen", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern _iobuf* fopen(SByte* p0, SByte* p1);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "strstr", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern SByte* StrCopy(SByte* p0, SByte* p1);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "fclose", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 fclose(_iobuf* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "fflush", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 fflush(_iobuf* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetSystemTime", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void GetSystemTime(_SYSTEMTIME* p0);
@@ -315,7 +327,7 @@ internal partial class Module1
   /// <summary>
   /// Returns 0 when signalled and 0x102 on timeout. Passing 0xFFFFFFFF as p1 waits with no limit.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, EntryPoint = "WaitForSingleObject", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 WaitForSingleObject(void* p0, UInt32 p1);
@@ -324,25 +336,26 @@ internal partial class Module1
   /// Returns the number of whole items read, not bytes. A count below p2 means end of file or an
   /// error.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "fread", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern UInt32 fread(void* p0, UInt32 p1, UInt32 p2, _iobuf* p3);
+  internal static unsafe extern UInt32 fread(void* p0, nuint p1, nuint p2, _iobuf* p3);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "fwrite", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern UInt32 fwrite(void* p0, UInt32 p1, UInt32 p2, _iobuf* p3);
+  internal static unsafe extern UInt32 fwrite(void* p0, nuint p1, nuint p2, _iobuf* p3);
 
   /// <summary>
   /// p2 is the origin, where 0 means start, 1 current and 2 end. The Int32 offset limits positions
   /// to under 2 GB.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "fseek", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern Int32 fseek(_iobuf* p0, Int32 p1, Int32 p2);
+  internal static unsafe extern Int32 fseek(_iobuf* p0, nint p1, Int32 p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsCopy_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsCopy_32f(Single* p0, Single* p1, Int32 p2);
@@ -351,54 +364,67 @@ internal partial class Module1
   /// The p3 work buffer must hold at least the number of bytes reported by ippsFFTGetBufSize_C_32fc
   /// for the same spec. It comes from ippsMalloc_8u and is released with ippsFree.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTFwd_CToC_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTFwd_CToC_32fc(Ipp32fc* p0, Ipp32fc* p1, FFTSpec_C_32fc* p2, Byte* p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsZero_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsZero_32fc(Ipp32fc* p0, Int32 p1);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMulC_32fc_I")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsMulC_32fc_I(Ipp32fc p0, Ipp32fc* p1, Int32 p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsWinBlackman_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsWinBlackman_32fc(Ipp32fc* p0, Ipp32fc* p1, Int32 p2, Single p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsWinHamming_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsWinHamming_32fc(Ipp32fc* p0, Ipp32fc* p1, Int32 p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsWinHann_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsWinHann_32fc(Ipp32fc* p0, Ipp32fc* p1, Int32 p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsSet_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsSet_32fc(Ipp32fc p0, Ipp32fc* p1, Int32 p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsZero_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsZero_32f(Single* p0, Int32 p1);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFIR_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFIR_32fc(Ipp32fc* p0, Ipp32fc* p1, Int32 p2, FIRState_32fc* p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFIRFree_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFIRFree_32fc(FIRState_32fc* p0);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFree")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void ippsFree(void* p0);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTFree_C_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTFree_C_32fc(FFTSpec_C_32fc* p0);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMalloc_8u")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Byte* ippsMalloc_8u(Int32 p0);
@@ -407,6 +433,7 @@ internal partial class Module1
   /// Query this after InitAlloc and before the first transform. A spec of another order needs a new
   /// query.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTGetBufSize_C_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTGetBufSize_C_32fc(FFTSpec_C_32fc* p0, Int32* p1);
@@ -415,6 +442,7 @@ internal partial class Module1
   /// p1 is the order, so the length is 2^p1; order 10 gives 1024 points. p2 picks the scaling flag,
   /// and forward and inverse must use matching flags to return to the input level.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTInitAlloc_C_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTInitAlloc_C_32fc(FFTSpec_C_32fc** p0, Int32 p1, Int32 p2, IppHintAlgorithm p3);
@@ -423,10 +451,12 @@ internal partial class Module1
   /// Selects the code path tuned for the running processor. Call it once before any other ipps
   /// routine here so later calls do not use the generic path.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippInit")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern IppStatus ippInit();
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsAdd_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsAdd_32fc(Ipp32fc* p0, Ipp32fc* p1, Ipp32fc* p2, Int32 p3);
@@ -435,10 +465,12 @@ internal partial class Module1
   /// p3 receives the index of the largest value. For an empty range the outputs are not meaningful,
   /// so p1 must be at least 1.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMaxIndx_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsMaxIndx_32f(Single* p0, Int32 p1, Single* p2, Int32* p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFIRInitAlloc_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFIRInitAlloc_32fc(FIRState_32fc** p0, Ipp32fc* p1, Int32 p2, Ipp32fc* p3);
@@ -447,6 +479,7 @@ internal partial class Module1
   /// Clamps values whose magnitude exceeds p3 to ±p3 with the sign kept. The _I form below does the
   /// same in place.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsThreshold_GTAbs_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsThreshold_GTAbs_32f(Single* p0, Single* p1, Int32 p2, Single p3);
@@ -455,26 +488,32 @@ internal partial class Module1
   /// Adaptive one-sample LMS step. The taps in p3 and the delay line in p6 with index p7 carry
   /// state between calls, so they must persist and must not be reused across channels.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFIRLMSOne_Direct_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFIRLMSOne_Direct_32f(Single p0, Single p1, Single* p2, Single* p3, Int32 p4, Single p5, Single* p6, Int32* p7);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsThreshold_GTAbs_32f_I")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsThreshold_GTAbs_32f_I(Single* p0, Int32 p1, Single p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMinMax_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsMinMax_32f(Single* p0, Int32 p1, Single* p2, Single* p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMulC_32f_I")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsMulC_32f_I(Single p0, Single* p1, Int32 p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsIIROne_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsIIROne_32f(Single p0, Single* p1, IIRState_32f* p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsDiv_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsDiv_32fc(Ipp32fc* p0, Ipp32fc* p1, Ipp32fc* p2, Int32 p3);
@@ -482,6 +521,7 @@ internal partial class Module1
   /// <summary>
   /// Presets the delay line so a filter restart avoids the transient from an all-zero history.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsIIRSetDlyLine_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsIIRSetDlyLine_32f(IIRState_32f* p0, Single* p1);
@@ -490,10 +530,12 @@ internal partial class Module1
   /// The taps in p1 hold 2*(order+1) values, numerators before denominators. ippsIIRSetTaps_32f
   /// later replaces them in place without a new allocation.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsIIRInitAlloc_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsIIRInitAlloc_32f(IIRState_32f** p0, Single* p1, Int32 p2, Single* p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsIIR_32f_I")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsIIR_32f_I(Single* p0, Int32 p1, IIRState_32f* p2);
@@ -501,34 +543,42 @@ internal partial class Module1
   /// <summary>
   /// Dividing by a zero complex constant yields an error status and leaves the data unscaled.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsDivC_32fc_I")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsDivC_32fc_I(Ipp32fc p0, Ipp32fc* p1, Int32 p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMulC_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsMulC_32f(Single* p0, Single p1, Single* p2, Int32 p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsPhase_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsPhase_32fc(Ipp32fc* p0, Single* p1, Int32 p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsConj_32fc_I")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsConj_32fc_I(Ipp32fc* p0, Int32 p1);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsSub_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsSub_32f(Single* p0, Single* p1, Single* p2, Int32 p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsCplxToReal_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsCplxToReal_32fc(Ipp32fc* p0, Single* p1, Single* p2, Int32 p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsAdd_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsAdd_32f(Single* p0, Single* p1, Single* p2, Int32 p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsSampleUp_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsSampleUp_32f(Single* p0, Int32 p1, Single* p2, Int32* p3, Int32 p4, Int32* p5);
@@ -537,56 +587,67 @@ internal partial class Module1
   /// Packed format from RToPack is only understood by the Pack routines, such as MulPack and
   /// PackToR. Convert it before using complex routines on it.
   /// </summary>
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTInv_PackToR_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTInv_PackToR_32f(Single* p0, Single* p1, FFTSpec_R_32f* p2, Byte* p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMulPack_32f_I")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsMulPack_32f_I(Single* p0, Single* p1, Int32 p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTFwd_RToPack_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTFwd_RToPack_32f(Single* p0, Single* p1, FFTSpec_R_32f* p2, Byte* p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTFwd_CToC_32fc_I")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTFwd_CToC_32fc_I(Ipp32fc* p0, FFTSpec_C_32fc* p1, Byte* p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTInv_CToC_32fc_I")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTInv_CToC_32fc_I(Ipp32fc* p0, FFTSpec_C_32fc* p1, Byte* p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMax_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsMax_32f(Single* p0, Int32 p1, Single* p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsRealToCplx_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsRealToCplx_32f(Single* p0, Single* p1, Ipp32fc* p2, Int32 p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTInv_CToC_32fc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTInv_CToC_32fc(Ipp32fc* p0, Ipp32fc* p1, FFTSpec_C_32fc* p2, Byte* p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMul_32fc_I")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsMul_32fc_I(Ipp32fc* p0, Ipp32fc* p1, Int32 p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTFwd_RToPack_32f_I")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTFwd_RToPack_32f_I(Single* p0, FFTSpec_R_32f* p1, Byte* p2);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsIIRSetTaps_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsIIRSetTaps_32f(Single* p0, IIRState_32f* p1);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("DrmCdLib", CallingConvention = CallingConvention.Cdecl, EntryPoint = "DrmCdLibDone", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern Int32 DrmCdLibDone();
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("DrmCdLib", CallingConvention = CallingConvention.Cdecl, EntryPoint = "DrmCdLibClearControl", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 DrmCdLibClearControl(tDrmCdLibControl* p0);
@@ -595,7 +656,7 @@ internal partial class Module1
   /// Must succeed before DrmCdLibProcess is called, and DrmCdLibDone ends the session. The control
   /// block should be cleared with DrmCdLibClearControl before reuse.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("DrmCdLib", CallingConvention = CallingConvention.Cdecl, EntryPoint = "DrmCdLibInit", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 DrmCdLibInit(SByte* p0, SByte* p1);
@@ -604,52 +665,57 @@ internal partial class Module1
   /// Feeds p2 16-bit samples to the decoder. p4 receives how much was written to the buffer in p3
   /// and p5 the status, and both are valid only when the call succeeds.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("DrmCdLib", CallingConvention = CallingConvention.Cdecl, EntryPoint = "DrmCdLibProcess", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 DrmCdLibProcess(tDrmCdLibControl* p0, Int16* p1, Int32 p2, a.DrmCdLibBuffer* p3, Int32* p4, tDrmCdLibStatus* p5);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTFree_R_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTFree_R_32f(FFTSpec_R_32f* p0);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsIIRFree_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsIIRFree_32f(IIRState_32f* p0);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTGetBufSize_R_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTGetBufSize_R_32f(FFTSpec_R_32f* p0, Int32* p1);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTInitAlloc_R_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern IppStatus ippsFFTInitAlloc_R_32f(FFTSpec_R_32f** p0, Int32 p1, Int32 p2, IppHintAlgorithm p3);
 
+  [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsMalloc_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Single* ippsMalloc_32f(Int32 p0);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveOutGetDevCapsW", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveOutGetDevCapsW(UInt32 p0, tagWAVEOUTCAPSW* p1, UInt32 p2);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveOutGetNumDevs", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern UInt32 waveOutGetNumDevs();
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveInGetDevCapsW", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveInGetDevCapsW(UInt32 p0, tagWAVEINCAPSW* p1, UInt32 p2);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveInGetNumDevs", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern UInt32 waveInGetNumDevs();
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, EntryPoint = "GlobalFree", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void* GlobalFree(void* p0);
@@ -658,12 +724,12 @@ internal partial class Module1
   /// Unpreparing fails while the device still owns the buffer, so reset the device first to hand
   /// all queued headers back.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveOutUnprepareHeader", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveOutUnprepareHeader(HWAVEOUT__* p0, wavehdr_tag* p1, UInt32 p2);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveInUnprepareHeader", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveInUnprepareHeader(HWAVEIN__* p0, wavehdr_tag* p1, UInt32 p2);
@@ -672,12 +738,12 @@ internal partial class Module1
   /// A header must be prepared before waveOutWrite or waveInAddBuffer and must stay at the same
   /// address until it is unprepared. The device writes into it asynchronously.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveOutPrepareHeader", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveOutPrepareHeader(HWAVEOUT__* p0, wavehdr_tag* p1, UInt32 p2);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveInPrepareHeader", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveInPrepareHeader(HWAVEIN__* p0, wavehdr_tag* p1, UInt32 p2);
@@ -686,12 +752,12 @@ internal partial class Module1
   /// Memory from GlobalAlloc must be released with GlobalFree, not free or delete. GlobalFree
   /// returns null on success.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, EntryPoint = "GlobalAlloc", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern void* GlobalAlloc(UInt32 p0, UInt32 p1);
+  internal static unsafe extern void* GlobalAlloc(UInt32 p0, nuint p1);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveOutClose", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveOutClose(HWAVEOUT__* p0);
@@ -700,12 +766,12 @@ internal partial class Module1
   /// Reset stops output at once and marks every pending buffer done, so call it before the headers
   /// are unprepared or the device is closed.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveOutReset", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveOutReset(HWAVEOUT__* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveInClose", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveInClose(HWAVEIN__* p0);
@@ -714,22 +780,22 @@ internal partial class Module1
   /// Reset returns all queued input buffers. Stop alone keeps buffers that are not yet filled, so
   /// close requires Reset first.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveInReset", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveInReset(HWAVEIN__* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveInStop", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveInStop(HWAVEIN__* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveOutOpen", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern UInt32 waveOutOpen(HWAVEOUT__** p0, UInt32 p1, tWAVEFORMATEX* p2, UInt32 p3, UInt32 p4, UInt32 p5);
+  internal static unsafe extern UInt32 waveOutOpen(HWAVEOUT__** p0, UInt32 p1, tWAVEFORMATEX* p2, nuint p3, nuint p4, UInt32 p5);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveInStart", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveInStart(HWAVEIN__* p0);
@@ -738,56 +804,57 @@ internal partial class Module1
   /// The flags in p5 decide whether p3 and p4 are read as a callback, a window or an event. The
   /// format in p2 must describe the buffers passed later.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveInOpen", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern UInt32 waveInOpen(HWAVEIN__** p0, UInt32 p1, tWAVEFORMATEX* p2, UInt32 p3, UInt32 p4, UInt32 p5);
+  internal static unsafe extern UInt32 waveInOpen(HWAVEIN__** p0, UInt32 p1, tWAVEFORMATEX* p2, nuint p3, nuint p4, UInt32 p5);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveOutWrite", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveOutWrite(HWAVEOUT__* p0, wavehdr_tag* p1, UInt32 p2);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("winmm", CallingConvention = CallingConvention.StdCall, EntryPoint = "waveInAddBuffer", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern UInt32 waveInAddBuffer(HWAVEIN__* p0, wavehdr_tag* p1, UInt32 p2);
 
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "malloc")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern void* AllocLocaleFacet(UInt32 p0);
+  internal static unsafe extern void* AllocLocaleFacet(nuint p0);
 
-  [DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.ThisCall, EntryPoint = "DestroyLocaleFacet", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void DestroyLocaleFacet(CppStandard.locale.facet* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxQueryExceptionSize", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern Int32 __CxxQueryExceptionSize();
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxDetectRethrow", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 __CxxDetectRethrow(void* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "_CxxThrowException", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxUnregisterExceptionObject", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void __CxxUnregisterExceptionObject(void* p0, Int32 p1);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxExceptionFilter", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 __CxxExceptionFilter(void* p0, void* p1, Int32 p2, void* p3);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "DestroyExceptionObject", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void DestroyExceptionObject(void* p0);
@@ -796,22 +863,22 @@ internal partial class Module1
   /// Register and unregister bracket a caught native exception object. Missing the unregister leaks
   /// the object or destroys it twice.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxRegisterExceptionObject", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 __CxxRegisterExceptionObject(void* p0, void* p1);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "memmove", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern void* memmove(void* p0, void* p1, UInt32 p2);
+  internal static unsafe extern void* memmove(void* p0, void* p1, nuint p2);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__ExceptionPtrCopy", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void __ExceptionPtrCopy(void* p0, void* p1);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ReportFatalError", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void ReportFatalError(SByte* p0);
@@ -820,32 +887,32 @@ internal partial class Module1
   /// Takes the runtime-wide lock of kind p1. Each init must be matched by LockitRelease on every
   /// path, including exceptions.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.ThisCall, EntryPoint = "LockitInit", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern CppStandard._Lockit* LockitInit(CppStandard._Lockit* p0, Int32 p1);
 
-  [DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.ThisCall, EntryPoint = "LockitRelease", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void LockitRelease(CppStandard._Lockit* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "LogFatalMessage", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void LogFatalMessage(SByte* p0);
 
-  [DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.ThisCall, EntryPoint = "CopyException", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern CppStandard.exception* CopyException(CppStandard.exception* p0, CppStandard.exception* p1);
 
-  [DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.ThisCall, EntryPoint = "CopyExceptionMessage", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern CppStandard.exception* CopyExceptionMessage(CppStandard.exception* p0, SByte** p1);
 
-  [DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.ThisCall, EntryPoint = "DestroyException", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void DestroyException(CppStandard.exception* p0);
@@ -854,7 +921,7 @@ internal partial class Module1
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void* _getFiberPtrId();
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_amsg_exit", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern void _amsg_exit(Int32 p0);
@@ -867,12 +934,12 @@ internal partial class Module1
   /// Runs the exit callbacks without ending the process, so it must run only once per domain
   /// shutdown.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_cexit", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern void _cexit();
 
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__FrameUnwindFilter", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static unsafe extern Int32 __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
@@ -880,7 +947,7 @@ internal partial class Module1
   /// <summary>
   /// Ends the process. Nothing after this call runs.
   /// </summary>
-  [DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+  [DllImport("MSVCR100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "terminate", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   internal static extern void terminate();

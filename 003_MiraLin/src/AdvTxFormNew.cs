@@ -5,9 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO;
-using ELADFDUOLib;
 using EladFdmTxInterface;
-using Fleck;
 
 namespace MiraLin
 {
@@ -196,7 +194,7 @@ namespace MiraLin
         public void LoadSettings()
         {
             string DataPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string FileName = string.Format("{0}\\SdrVendor\\FDM-SW2\\FDMSW2TxSetup.xml", DataPath);
+            string FileName = string.Format("{0}\\EVRIVEX\\FDM-SW2\\FDMSW2TxSetup.xml", DataPath);
 
             // A missing file is first written with the current control values, so the read below
             // always has a file to open.
@@ -269,7 +267,7 @@ namespace MiraLin
         public void SaveSettings()
         {
             string DataPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string FileName = string.Format("{0}\\SdrVendor\\FDM-SW2\\FDMSW2TxSetup.xml", DataPath);
+            string FileName = string.Format("{0}\\EVRIVEX\\FDM-SW2\\FDMSW2TxSetup.xml", DataPath);
 
             Xmlconfig Xml = new Xmlconfig(FileName, true);
 
@@ -314,7 +312,7 @@ namespace MiraLin
         public void LoadPlayPresetSettings()
         {
             string DataPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string FileName = string.Format("{0}\\SdrVendor\\FDM-SW2\\FDMSW2TxPlaySetup.xml", DataPath);
+            string FileName = string.Format("{0}\\EVRIVEX\\FDM-SW2\\FDMSW2TxPlaySetup.xml", DataPath);
 
             // When the file is missing, defaults are built and saved before the read below, which
             // rebuilds the list from the file.
@@ -354,7 +352,7 @@ namespace MiraLin
         public void SavePlayPresetSettings()
         {
             string DataPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string FileName = string.Format("{0}\\SdrVendor\\FDM-SW2\\FDMSW2TxPlaySetup.xml", DataPath);
+            string FileName = string.Format("{0}\\EVRIVEX\\FDM-SW2\\FDMSW2TxPlaySetup.xml", DataPath);
 
             Xmlconfig Xml = new Xmlconfig(FileName, true);
             for (int i = 0; i < PlayPresetList.Count; i++)
@@ -727,7 +725,7 @@ namespace MiraLin
         private Button btnCompDefault;
         private CheckBox chkCompOn;
         private CheckBox chkEqOn;
-        private ELAD_ScopePlotterControl plotWave;
+        private EVRIVEX_ScopePlotterControl plotWave;
         private ComboBox comboKnee;
         private Label label17;
         private Label label18;
@@ -738,7 +736,7 @@ namespace MiraLin
         private Label label4;
         private GroupBox panFilter;
         private Label label20;
-        private ELAD_ScopePlotterControl plotComp;
+        private EVRIVEX_ScopePlotterControl plotComp;
         private GroupBox panComp;
         private GroupBox panEq;
         private Label label19;

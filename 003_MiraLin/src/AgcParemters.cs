@@ -1,4 +1,3 @@
-using WaterFallColorDialog;
 using System.Xml.Serialization;
 
 namespace MiraLin

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELADNet;
-using EladFdmTxInterface;
 
 namespace MiraLin
 {
@@ -29,30 +27,30 @@ namespace MiraLin
         /// <summary>
         /// GraphicPos[idx] picks which of the six waterfall names to show, so a slot can show
         /// another display's name. A value outside 0..5 falls through and returns the name of
-        /// eladWaterfall1.
+        /// evrivexWaterfall1.
         /// </summary>
         private string SearchGraphFromIdx(int idx)
         {
-            string result = eladWaterfall1.NameWaterfall;
+            string result = evrivexWaterfall1.NameWaterfall;
             switch(GraphicPos[idx])
             {
                 case 0:
-                    result = eladWaterfall1.NameWaterfall;
+                    result = evrivexWaterfall1.NameWaterfall;
                     break;
                 case 1:
-                    result = eladWaterfall2.NameWaterfall;
+                    result = evrivexWaterfall2.NameWaterfall;
                     break;
                 case 2:
-                    result = eladWaterfall3.NameWaterfall;
+                    result = evrivexWaterfall3.NameWaterfall;
                     break;
                 case 3:
-                    result = eladWaterfall4.NameWaterfall;
+                    result = evrivexWaterfall4.NameWaterfall;
                     break;
                 case 4:
-                    result = eladWaterfall5.NameWaterfall;
+                    result = evrivexWaterfall5.NameWaterfall;
                     break;
                 case 5:
-                    result = eladWaterfall6.NameWaterfall;
+                    result = evrivexWaterfall6.NameWaterfall;
                     break;
             }
             return result;
@@ -82,22 +80,22 @@ namespace MiraLin
             switch(idx)
             {
                 case 0:
-                    eladWaterfall1.NameWaterfall = label;
+                    evrivexWaterfall1.NameWaterfall = label;
                     break;
                 case 1:
-                    eladWaterfall2.NameWaterfall = label;
+                    evrivexWaterfall2.NameWaterfall = label;
                     break;
                 case 2:
-                    eladWaterfall3.NameWaterfall = label;
+                    evrivexWaterfall3.NameWaterfall = label;
                     break;
                 case 3:
-                    eladWaterfall4.NameWaterfall = label;
+                    evrivexWaterfall4.NameWaterfall = label;
                     break;
                 case 4:
-                    eladWaterfall5.NameWaterfall = label;
+                    evrivexWaterfall5.NameWaterfall = label;
                     break;
                 case 5:
-                    eladWaterfall6.NameWaterfall = label;
+                    evrivexWaterfall6.NameWaterfall = label;
                     break;
             }
         }
@@ -194,79 +192,79 @@ namespace MiraLin
         /// can change both pixel positions. Refresh must come last so the redraw uses the new
         /// range.
         /// </summary>
-        private void eladRangeControl5_HiValChanged(object sender, EventArgs e)
+        private void evrivexRangeControl5_HiValChanged(object sender, EventArgs e)
         {
-            eladWaterfall5.MaxValue = eladRangeControl5.HiVal;
-            eladWaterfall5.HiValPixel = eladRangeControl5.HiValPixel;
-            eladWaterfall5.LowValPixel = eladRangeControl5.LowValPixel;
-            eladWaterfall5.Refresh();
+            evrivexWaterfall5.MaxValue = evrivexRangeControl5.HiVal;
+            evrivexWaterfall5.HiValPixel = evrivexRangeControl5.HiValPixel;
+            evrivexWaterfall5.LowValPixel = evrivexRangeControl5.LowValPixel;
+            evrivexWaterfall5.Refresh();
         }
-        private void eladRangeControl5_LowValChanged(object sender, EventArgs e)
+        private void evrivexRangeControl5_LowValChanged(object sender, EventArgs e)
         {
-            eladWaterfall5.MinValue = eladRangeControl5.LowVal;
-            eladWaterfall5.HiValPixel = eladRangeControl5.HiValPixel;
-            eladWaterfall5.LowValPixel = eladRangeControl5.LowValPixel;
-            eladWaterfall5.Refresh();
-        }
-
-        private void eladRangeControl6_HiValChanged(object sender, EventArgs e)
-        {
-            eladWaterfall6.MaxValue = eladRangeControl6.HiVal;
-            eladWaterfall6.HiValPixel = eladRangeControl6.HiValPixel;
-            eladWaterfall6.LowValPixel = eladRangeControl6.LowValPixel;
-            eladWaterfall6.Refresh();
-        }
-        private void eladRangeControl6_LowValChanged(object sender, EventArgs e)
-        {
-            eladWaterfall6.MinValue = eladRangeControl6.LowVal;
-            eladWaterfall6.HiValPixel = eladRangeControl6.HiValPixel;
-            eladWaterfall6.LowValPixel = eladRangeControl6.LowValPixel;
-            eladWaterfall6.Refresh();
+            evrivexWaterfall5.MinValue = evrivexRangeControl5.LowVal;
+            evrivexWaterfall5.HiValPixel = evrivexRangeControl5.HiValPixel;
+            evrivexWaterfall5.LowValPixel = evrivexRangeControl5.LowValPixel;
+            evrivexWaterfall5.Refresh();
         }
 
-        private void eladRangeControl4_HiValChanged(object sender, EventArgs e)
+        private void evrivexRangeControl6_HiValChanged(object sender, EventArgs e)
         {
-            eladWaterfall4.MaxValue = eladRangeControl4.HiVal;
-            eladWaterfall4.HiValPixel = eladRangeControl4.HiValPixel;
-            eladWaterfall4.LowValPixel = eladRangeControl4.LowValPixel;
-            eladWaterfall4.Refresh();
+            evrivexWaterfall6.MaxValue = evrivexRangeControl6.HiVal;
+            evrivexWaterfall6.HiValPixel = evrivexRangeControl6.HiValPixel;
+            evrivexWaterfall6.LowValPixel = evrivexRangeControl6.LowValPixel;
+            evrivexWaterfall6.Refresh();
         }
-        private void eladRangeControl4_LowValChanged(object sender, EventArgs e)
+        private void evrivexRangeControl6_LowValChanged(object sender, EventArgs e)
         {
-            eladWaterfall4.MinValue = eladRangeControl4.LowVal;
-            eladWaterfall4.HiValPixel = eladRangeControl4.HiValPixel;
-            eladWaterfall4.LowValPixel = eladRangeControl4.LowValPixel;
-            eladWaterfall4.Refresh();
-        }
-
-        private void eladRangeControl3_HiValChanged(object sender, EventArgs e)
-        {
-            eladWaterfall3.MaxValue = eladRangeControl3.HiVal;
-            eladWaterfall3.HiValPixel = eladRangeControl3.HiValPixel;
-            eladWaterfall3.LowValPixel = eladRangeControl3.LowValPixel;
-            eladWaterfall3.Refresh();
-        }
-        private void eladRangeControl3_LowValChanged(object sender, EventArgs e)
-        {
-            eladWaterfall3.MinValue = eladRangeControl3.LowVal;
-            eladWaterfall3.HiValPixel = eladRangeControl3.HiValPixel;
-            eladWaterfall3.LowValPixel = eladRangeControl3.LowValPixel;
-            eladWaterfall3.Refresh();
+            evrivexWaterfall6.MinValue = evrivexRangeControl6.LowVal;
+            evrivexWaterfall6.HiValPixel = evrivexRangeControl6.HiValPixel;
+            evrivexWaterfall6.LowValPixel = evrivexRangeControl6.LowValPixel;
+            evrivexWaterfall6.Refresh();
         }
 
-        private void eladRangeControl2_HiValChanged(object sender, EventArgs e)
+        private void evrivexRangeControl4_HiValChanged(object sender, EventArgs e)
         {
-            eladWaterfall2.MaxValue = eladRangeControl2.HiVal;
-            eladWaterfall2.HiValPixel = eladRangeControl2.HiValPixel;
-            eladWaterfall2.LowValPixel = eladRangeControl2.LowValPixel;
-            eladWaterfall2.Refresh();
+            evrivexWaterfall4.MaxValue = evrivexRangeControl4.HiVal;
+            evrivexWaterfall4.HiValPixel = evrivexRangeControl4.HiValPixel;
+            evrivexWaterfall4.LowValPixel = evrivexRangeControl4.LowValPixel;
+            evrivexWaterfall4.Refresh();
         }
-        private void eladRangeControl2_LowValChanged(object sender, EventArgs e)
+        private void evrivexRangeControl4_LowValChanged(object sender, EventArgs e)
         {
-            eladWaterfall2.MinValue = eladRangeControl2.LowVal;
-            eladWaterfall2.HiValPixel = eladRangeControl2.HiValPixel;
-            eladWaterfall2.LowValPixel = eladRangeControl2.LowValPixel;
-            eladWaterfall2.Refresh();
+            evrivexWaterfall4.MinValue = evrivexRangeControl4.LowVal;
+            evrivexWaterfall4.HiValPixel = evrivexRangeControl4.HiValPixel;
+            evrivexWaterfall4.LowValPixel = evrivexRangeControl4.LowValPixel;
+            evrivexWaterfall4.Refresh();
+        }
+
+        private void evrivexRangeControl3_HiValChanged(object sender, EventArgs e)
+        {
+            evrivexWaterfall3.MaxValue = evrivexRangeControl3.HiVal;
+            evrivexWaterfall3.HiValPixel = evrivexRangeControl3.HiValPixel;
+            evrivexWaterfall3.LowValPixel = evrivexRangeControl3.LowValPixel;
+            evrivexWaterfall3.Refresh();
+        }
+        private void evrivexRangeControl3_LowValChanged(object sender, EventArgs e)
+        {
+            evrivexWaterfall3.MinValue = evrivexRangeControl3.LowVal;
+            evrivexWaterfall3.HiValPixel = evrivexRangeControl3.HiValPixel;
+            evrivexWaterfall3.LowValPixel = evrivexRangeControl3.LowValPixel;
+            evrivexWaterfall3.Refresh();
+        }
+
+        private void evrivexRangeControl2_HiValChanged(object sender, EventArgs e)
+        {
+            evrivexWaterfall2.MaxValue = evrivexRangeControl2.HiVal;
+            evrivexWaterfall2.HiValPixel = evrivexRangeControl2.HiValPixel;
+            evrivexWaterfall2.LowValPixel = evrivexRangeControl2.LowValPixel;
+            evrivexWaterfall2.Refresh();
+        }
+        private void evrivexRangeControl2_LowValChanged(object sender, EventArgs e)
+        {
+            evrivexWaterfall2.MinValue = evrivexRangeControl2.LowVal;
+            evrivexWaterfall2.HiValPixel = evrivexRangeControl2.HiValPixel;
+            evrivexWaterfall2.LowValPixel = evrivexRangeControl2.LowValPixel;
+            evrivexWaterfall2.Refresh();
         }
 
         /// <summary>

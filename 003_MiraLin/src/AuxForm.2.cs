@@ -121,8 +121,8 @@ namespace MiraLin
             plotter1.IFCenter = System.Convert.ToInt64(centerFreq);
             // The waterfall gets the same frequency edges as the plot, so the tuning marks line up
             // in both.
-            eladWaterfall1.StartFreq = plotter1.StartFreq;
-            eladWaterfall1.StopFreq = plotter1.StopFreq;
+            evrivexWaterfall1.StartFreq = plotter1.StartFreq;
+            evrivexWaterfall1.StopFreq = plotter1.StopFreq;
 
             // The (int) casts limit these labels to about 2.1 GHz. Larger frequencies overflow.
             plotter1.StartFreqStr = "START " + FormatFreqValue((int)plotter1.StartFreq, 1, FreqUnits.Hz);
@@ -155,8 +155,8 @@ namespace MiraLin
                 plotter2.StartFreq = centerFreq_array[1] - sampleFreq_array[1] / 2;
                 plotter2.StopFreq = centerFreq_array[1] + sampleFreq_array[1] / 2;
                 plotter2.IFCenter = System.Convert.ToInt64(centerFreq_array[1]);
-                eladWaterfall2.StartFreq = plotter2.StartFreq;
-                eladWaterfall2.StopFreq = plotter2.StopFreq;
+                evrivexWaterfall2.StartFreq = plotter2.StartFreq;
+                evrivexWaterfall2.StopFreq = plotter2.StopFreq;
                 plotter2.StartFreqStr = "START " + FormatFreqValue((int)plotter2.StartFreq, 1, FreqUnits.Hz);
                 plotter2.StopFreqStr = "STOP " + FormatFreqValue((int)plotter2.StopFreq, 1, FreqUnits.Hz);
                 plotter2.CenterFreqStr = "CENTER " + FormatFreqValue(centerFreq_array[1], 1, FreqUnits.Hz);
@@ -181,8 +181,8 @@ namespace MiraLin
                 plotter3.StartFreq = centerFreq_array[2] - sampleFreq_array[2] / 2;
                 plotter3.StopFreq = centerFreq_array[2] + sampleFreq_array[2] / 2;
                 plotter3.IFCenter = System.Convert.ToInt64(centerFreq_array[2]);
-                eladWaterfall3.StartFreq = plotter3.StartFreq;
-                eladWaterfall3.StopFreq = plotter3.StopFreq;
+                evrivexWaterfall3.StartFreq = plotter3.StartFreq;
+                evrivexWaterfall3.StopFreq = plotter3.StopFreq;
                 plotter3.StartFreqStr = "START " + FormatFreqValue((int)plotter3.StartFreq, 1, FreqUnits.Hz);
                 plotter3.StopFreqStr = "STOP " + FormatFreqValue((int)plotter3.StopFreq, 1, FreqUnits.Hz);
                 plotter3.CenterFreqStr = "CENTER " + FormatFreqValue(centerFreq_array[2], 1, FreqUnits.Hz);
@@ -209,9 +209,9 @@ namespace MiraLin
                 plotter4.StopFreq = centerFreq_array[3] + sampleFreq_array[3] / 2;
                 plotter4.IFCenter = System.Convert.ToInt64(centerFreq_array[3]);
 
-                eladWaterfall4.StartFreq = plotter4.StartFreq;
+                evrivexWaterfall4.StartFreq = plotter4.StartFreq;
 
-                eladWaterfall4.StopFreq = plotter4.StopFreq;
+                evrivexWaterfall4.StopFreq = plotter4.StopFreq;
                 plotter4.StartFreqStr = "START " + FormatFreqValue((int)plotter4.StartFreq, 1, FreqUnits.Hz);
                 plotter4.StopFreqStr = "STOP " + FormatFreqValue((int)plotter4.StopFreq, 1, FreqUnits.Hz);
                 plotter4.CenterFreqStr = "CENTER " + FormatFreqValue(centerFreq_array[3], 1, FreqUnits.Hz);
@@ -238,9 +238,9 @@ namespace MiraLin
                 plotter5.StopFreq = centerFreq_array[4] + sampleFreq_array[4] / 2;
                 plotter5.IFCenter = System.Convert.ToInt64(centerFreq_array[4]);
 
-                eladWaterfall5.StartFreq = plotter5.StartFreq;
+                evrivexWaterfall5.StartFreq = plotter5.StartFreq;
 
-                eladWaterfall5.StopFreq = plotter5.StopFreq;
+                evrivexWaterfall5.StopFreq = plotter5.StopFreq;
                 plotter5.StartFreqStr = "START " + FormatFreqValue((int)plotter5.StartFreq, 1, FreqUnits.Hz);
                 plotter5.StopFreqStr = "STOP " + FormatFreqValue((int)plotter5.StopFreq, 1, FreqUnits.Hz);
                 plotter5.CenterFreqStr = "CENTER " + FormatFreqValue(centerFreq_array[4], 1, FreqUnits.Hz);
@@ -268,8 +268,8 @@ namespace MiraLin
                 plotter6.StartFreq = centerFreq_array[5] - sampleFreq_array[5] / 2;
                 plotter6.StopFreq = centerFreq_array[5] + sampleFreq_array[5] / 2;
                 plotter6.IFCenter = System.Convert.ToInt64(centerFreq_array[5]);
-                eladWaterfall6.StartFreq = plotter6.StartFreq;
-                eladWaterfall6.StopFreq = plotter6.StopFreq;
+                evrivexWaterfall6.StartFreq = plotter6.StartFreq;
+                evrivexWaterfall6.StopFreq = plotter6.StopFreq;
                 plotter6.StartFreqStr = "START " + FormatFreqValue((int)plotter6.StartFreq, 1, FreqUnits.Hz);
                 plotter6.StopFreqStr = "STOP " + FormatFreqValue((int)plotter6.StopFreq, 1, FreqUnits.Hz);
                 plotter6.CenterFreqStr = "CENTER " + FormatFreqValue(centerFreq_array[5], 1, FreqUnits.Hz);
@@ -292,14 +292,14 @@ namespace MiraLin
         /// </summary>
         private void InitWFall()
         {
-            eladWaterfall1.InitData(PlotSpectrumPointN);
+            evrivexWaterfall1.InitData(PlotSpectrumPointN);
             if (MainMode == 3)
             {
-                eladWaterfall2.InitData(PlotSpectrumPointN_array[1]);
-                eladWaterfall3.InitData(PlotSpectrumPointN_array[2]);
-                eladWaterfall4.InitData(PlotSpectrumPointN_array[3]);
-                eladWaterfall5.InitData(PlotSpectrumPointN_array[4]);
-                eladWaterfall6.InitData(PlotSpectrumPointN_array[5]);
+                evrivexWaterfall2.InitData(PlotSpectrumPointN_array[1]);
+                evrivexWaterfall3.InitData(PlotSpectrumPointN_array[2]);
+                evrivexWaterfall4.InitData(PlotSpectrumPointN_array[3]);
+                evrivexWaterfall5.InitData(PlotSpectrumPointN_array[4]);
+                evrivexWaterfall6.InitData(PlotSpectrumPointN_array[5]);
             }
         }
 
@@ -623,54 +623,54 @@ namespace MiraLin
                     {
                         plotter1.StartTuning1Rx[0] = CalcPoint1(System.Convert.ToDouble(start1));
                         plotter1.StopTuning1Rx[0] = CalcPoint1(System.Convert.ToDouble(stop1));
-                        eladWaterfall1.TuningRx[0] = demodFreq_array[plot];
-                        eladWaterfall1.StartTuning1Rx[0] = System.Convert.ToDouble(start1);
-                        eladWaterfall1.StopTuning1Rx[0] = System.Convert.ToDouble(stop1);
+                        evrivexWaterfall1.TuningRx[0] = demodFreq_array[plot];
+                        evrivexWaterfall1.StartTuning1Rx[0] = System.Convert.ToDouble(start1);
+                        evrivexWaterfall1.StopTuning1Rx[0] = System.Convert.ToDouble(stop1);
                         break;
                     }
                 case 1:
                     {
                         plotter2.StartTuning1Rx[0] = CalcPoint2(System.Convert.ToDouble(start1));
                         plotter2.StopTuning1Rx[0] = CalcPoint2(System.Convert.ToDouble(stop1));
-                        eladWaterfall2.TuningRx[0] = demodFreq_array[plot];
-                        eladWaterfall2.StartTuning1Rx[0] = System.Convert.ToDouble(start1);
-                        eladWaterfall2.StopTuning1Rx[0] = System.Convert.ToDouble(stop1);
+                        evrivexWaterfall2.TuningRx[0] = demodFreq_array[plot];
+                        evrivexWaterfall2.StartTuning1Rx[0] = System.Convert.ToDouble(start1);
+                        evrivexWaterfall2.StopTuning1Rx[0] = System.Convert.ToDouble(stop1);
                         break;
                     }
                 case 2:
                     {
                         plotter3.StartTuning1Rx[0] = CalcPoint3(System.Convert.ToDouble(start1));
                         plotter3.StopTuning1Rx[0] = CalcPoint3(System.Convert.ToDouble(stop1));
-                        eladWaterfall3.TuningRx[0] = demodFreq_array[plot];
-                        eladWaterfall3.StartTuning1Rx[0] = System.Convert.ToDouble(start1);
-                        eladWaterfall3.StopTuning1Rx[0] = System.Convert.ToDouble(stop1);
+                        evrivexWaterfall3.TuningRx[0] = demodFreq_array[plot];
+                        evrivexWaterfall3.StartTuning1Rx[0] = System.Convert.ToDouble(start1);
+                        evrivexWaterfall3.StopTuning1Rx[0] = System.Convert.ToDouble(stop1);
                         break;
                     }
                 case 3:
                     {
                         plotter4.StartTuning1Rx[0] = CalcPoint4(System.Convert.ToDouble(start1));
                         plotter4.StopTuning1Rx[0] = CalcPoint4(System.Convert.ToDouble(stop1));
-                        eladWaterfall4.TuningRx[0] = demodFreq_array[plot];
-                        eladWaterfall4.StartTuning1Rx[0] = System.Convert.ToDouble(start1);
-                        eladWaterfall4.StopTuning1Rx[0] = System.Convert.ToDouble(stop1);
+                        evrivexWaterfall4.TuningRx[0] = demodFreq_array[plot];
+                        evrivexWaterfall4.StartTuning1Rx[0] = System.Convert.ToDouble(start1);
+                        evrivexWaterfall4.StopTuning1Rx[0] = System.Convert.ToDouble(stop1);
                         break;
                     }
                 case 4:
                     {
                         plotter5.StartTuning1Rx[0] = CalcPoint5(System.Convert.ToDouble(start1));
                         plotter5.StopTuning1Rx[0] = CalcPoint5(System.Convert.ToDouble(stop1));
-                        eladWaterfall5.TuningRx[0] = demodFreq_array[plot];
-                        eladWaterfall5.StartTuning1Rx[0] = System.Convert.ToDouble(start1);
-                        eladWaterfall5.StopTuning1Rx[0] = System.Convert.ToDouble(stop1);
+                        evrivexWaterfall5.TuningRx[0] = demodFreq_array[plot];
+                        evrivexWaterfall5.StartTuning1Rx[0] = System.Convert.ToDouble(start1);
+                        evrivexWaterfall5.StopTuning1Rx[0] = System.Convert.ToDouble(stop1);
                         break;
                     }
                 case 5:
                     {
                         plotter6.StartTuning1Rx[0] = CalcPoint6(System.Convert.ToDouble(start1));
                         plotter6.StopTuning1Rx[0] = CalcPoint6(System.Convert.ToDouble(stop1));
-                        eladWaterfall6.TuningRx[0] = demodFreq_array[plot];
-                        eladWaterfall6.StartTuning1Rx[0] = System.Convert.ToDouble(start1);
-                        eladWaterfall6.StopTuning1Rx[0] = System.Convert.ToDouble(stop1);
+                        evrivexWaterfall6.TuningRx[0] = demodFreq_array[plot];
+                        evrivexWaterfall6.StartTuning1Rx[0] = System.Convert.ToDouble(start1);
+                        evrivexWaterfall6.StopTuning1Rx[0] = System.Convert.ToDouble(stop1);
                         break;
                     }
             }

@@ -2,14 +2,10 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using LaMarvin.Widget;
 using System.Drawing.Printing;
 using System.Collections.Generic;
-using ELADdsp2;
 
 using System.Runtime.InteropServices;
-using evrivexInterfaceDevicesUC;
-using LaMarvin.Windows.Forms;
 
 namespace MiraLin
 {

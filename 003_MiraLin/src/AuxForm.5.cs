@@ -4,9 +4,6 @@ using System.Drawing.Imaging;
 using System.Timers;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using MeterBarLib;
-using Fleck;
-using CustomLabelLib;
 
 namespace MiraLin
 {

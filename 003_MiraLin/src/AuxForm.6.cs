@@ -11,9 +11,7 @@ using System.Drawing;
 
 using System.Data.SqlClient;
 
-using EladSpectrum;
 
-using EladFdmTxInterface;
 
 
 
@@ -118,9 +116,9 @@ namespace MiraLin
 
                     // The waterfall copies its span from the plotter that was just updated, so it
                     // must be set after StartFreq/StopFreq.
-                    eladWaterfall1.StartFreq = plotter1.StartFreq;
+                    evrivexWaterfall1.StartFreq = plotter1.StartFreq;
 
-                    eladWaterfall1.StopFreq = plotter1.StopFreq;
+                    evrivexWaterfall1.StopFreq = plotter1.StopFreq;
 
 
 
@@ -172,9 +170,9 @@ namespace MiraLin
 
 
 
-                    eladWaterfall2.StartFreq = plotter2.StartFreq;
+                    evrivexWaterfall2.StartFreq = plotter2.StartFreq;
 
-                    eladWaterfall2.StopFreq = plotter2.StopFreq;
+                    evrivexWaterfall2.StopFreq = plotter2.StopFreq;
 
 
 
@@ -226,9 +224,9 @@ namespace MiraLin
 
 
 
-                    eladWaterfall3.StartFreq = plotter3.StartFreq;
+                    evrivexWaterfall3.StartFreq = plotter3.StartFreq;
 
-                    eladWaterfall3.StopFreq = plotter3.StopFreq;
+                    evrivexWaterfall3.StopFreq = plotter3.StopFreq;
 
 
 
@@ -280,9 +278,9 @@ namespace MiraLin
 
 
 
-                    eladWaterfall4.StartFreq = plotter4.StartFreq;
+                    evrivexWaterfall4.StartFreq = plotter4.StartFreq;
 
-                    eladWaterfall4.StopFreq = plotter4.StopFreq;
+                    evrivexWaterfall4.StopFreq = plotter4.StopFreq;
 
 
 
@@ -334,9 +332,9 @@ namespace MiraLin
 
 
 
-                    eladWaterfall5.StartFreq = plotter5.StartFreq;
+                    evrivexWaterfall5.StartFreq = plotter5.StartFreq;
 
-                    eladWaterfall5.StopFreq = plotter5.StopFreq;
+                    evrivexWaterfall5.StopFreq = plotter5.StopFreq;
 
 
 
@@ -388,9 +386,9 @@ namespace MiraLin
 
 
 
-                    eladWaterfall6.StartFreq = plotter6.StartFreq;
+                    evrivexWaterfall6.StartFreq = plotter6.StartFreq;
 
-                    eladWaterfall6.StopFreq = plotter6.StopFreq;
+                    evrivexWaterfall6.StopFreq = plotter6.StopFreq;
 
 
 
@@ -429,11 +427,11 @@ namespace MiraLin
 
             InitPlotData(0);
 
-            if (eladWaterfall1.Visible)
+            if (evrivexWaterfall1.Visible)
 
             {
 
-                eladWaterfall1.InitData(plotter1.Trace1Length);
+                evrivexWaterfall1.InitData(plotter1.Trace1Length);
 
             }
 
@@ -1662,11 +1660,11 @@ namespace MiraLin
 
                     plotter1.StopTuning1Rx[0] = CalcPoint1(LoP);
 
-                    eladWaterfall1.StartTuning1Rx[0] = HiP;
+                    evrivexWaterfall1.StartTuning1Rx[0] = HiP;
 
-                    eladWaterfall1.StopTuning1Rx[0] = LoP;
+                    evrivexWaterfall1.StopTuning1Rx[0] = LoP;
 
-                    eladWaterfall1.FilterRectTypeRx[0] = 1;
+                    evrivexWaterfall1.FilterRectTypeRx[0] = 1;
 
                     break;
 
@@ -1676,11 +1674,11 @@ namespace MiraLin
 
                     plotter2.StopTuning1Rx[0] = CalcPoint2(LoP);
 
-                    eladWaterfall2.StartTuning1Rx[0] = HiP;
+                    evrivexWaterfall2.StartTuning1Rx[0] = HiP;
 
-                    eladWaterfall2.StopTuning1Rx[0] = LoP;
+                    evrivexWaterfall2.StopTuning1Rx[0] = LoP;
 
-                    eladWaterfall2.FilterRectTypeRx[0] = 1;
+                    evrivexWaterfall2.FilterRectTypeRx[0] = 1;
 
                     break;
 
@@ -1690,11 +1688,11 @@ namespace MiraLin
 
                     plotter3.StopTuning1Rx[0] = CalcPoint3(LoP);
 
-                    eladWaterfall3.StartTuning1Rx[0] = HiP;
+                    evrivexWaterfall3.StartTuning1Rx[0] = HiP;
 
-                    eladWaterfall3.StopTuning1Rx[0] = LoP;
+                    evrivexWaterfall3.StopTuning1Rx[0] = LoP;
 
-                    eladWaterfall3.FilterRectTypeRx[0] = 1;
+                    evrivexWaterfall3.FilterRectTypeRx[0] = 1;
 
                     break;
 
@@ -1704,11 +1702,11 @@ namespace MiraLin
 
                     plotter4.StopTuning1Rx[0] = CalcPoint4(LoP);
 
-                    eladWaterfall4.StartTuning1Rx[0] = HiP;
+                    evrivexWaterfall4.StartTuning1Rx[0] = HiP;
 
-                    eladWaterfall4.StopTuning1Rx[0] = LoP;
+                    evrivexWaterfall4.StopTuning1Rx[0] = LoP;
 
-                    eladWaterfall4.FilterRectTypeRx[0] = 1;
+                    evrivexWaterfall4.FilterRectTypeRx[0] = 1;
 
                     break;
 
@@ -1718,11 +1716,11 @@ namespace MiraLin
 
                     plotter5.StopTuning1Rx[0] = CalcPoint5(LoP);
 
-                    eladWaterfall5.StartTuning1Rx[0] = HiP;
+                    evrivexWaterfall5.StartTuning1Rx[0] = HiP;
 
-                    eladWaterfall5.StopTuning1Rx[0] = LoP;
+                    evrivexWaterfall5.StopTuning1Rx[0] = LoP;
 
-                    eladWaterfall5.FilterRectTypeRx[0] = 1;
+                    evrivexWaterfall5.FilterRectTypeRx[0] = 1;
 
                     break;
 
@@ -1732,11 +1730,11 @@ namespace MiraLin
 
                     plotter6.StopTuning1Rx[0] = CalcPoint6(LoP);
 
-                    eladWaterfall6.StartTuning1Rx[0] = HiP;
+                    evrivexWaterfall6.StartTuning1Rx[0] = HiP;
 
-                    eladWaterfall6.StopTuning1Rx[0] = LoP;
+                    evrivexWaterfall6.StopTuning1Rx[0] = LoP;
 
-                    eladWaterfall6.FilterRectTypeRx[0] = 1;
+                    evrivexWaterfall6.FilterRectTypeRx[0] = 1;
 
                     break;
 
@@ -1775,7 +1773,7 @@ namespace MiraLin
 
             {
 
-                if (((DemodType == (int)DemodMode.Demod_CW_ECSS) && (DemodSubType == (int)DemodCWSubType.CWPHASEMOD_NOSYMB) && (ECSSFilterType == 0) && (!EcssForceSymmBw)))
+                if (((DemodType == (int)DemodMode.ecss) && (DemodSubType == (int)DemodCWSubType.CWPHASEMOD_NOSYMB) && (ECSSFilterType == 0) && (!EcssForceSymmBw)))
 
                 {
 

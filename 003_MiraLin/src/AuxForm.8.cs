@@ -714,7 +714,7 @@ namespace MiraLin
                                 {
                                     // For AM and ECSS the outer edges p1 and p4 both map to drag
                                     // mode 2, so one value changes both sides together.
-                                    if (DemodType == (int)ModeTypes.AM || DemodType == (int)ModeTypes.ECSS)
+                                    if (DemodType == (int)DemodMode.am || DemodType == (int)DemodMode.ecss)
                                     {
                                         if (e.Location.X > p1 - 5 && e.Location.X < p1 + 5 || ((e.Location.X > p4 - 5 && e.Location.X < p4 + 5)))
                                         {
@@ -727,7 +727,7 @@ namespace MiraLin
                                             EnableFilterDrag = 0;
                                         }
                                     }
-                                    else if (DemodType == (int)ModeTypes.ECSS)
+                                    else if (DemodType == (int)DemodMode.ecss)
                                     {
                                         if (DemodSubType == 0)
                                         {
@@ -866,7 +866,7 @@ namespace MiraLin
                                 // CW widths are measured from the shifted carrier demodFreq +
                                 // CwFreqShift, with at least 100 Hz. For example, with demodFreq
                                 // 7000000, shift 700 and the edge at 7000300, the width is 400.
-                                if (DemodType == (int)ModeTypes.CWU)
+                                if (DemodType == (int)DemodMode.cwshp)
                                 {
                                     if ((demodFreq + CwFreqShift) - newLimit < 100)
                                     {
@@ -876,7 +876,7 @@ namespace MiraLin
                                     BwFilterStop = (int)((demodFreq + CwFreqShift) - newLimit);
                                     BwFilterStopSet = BwFilterStop;
                                 }
-                                else if (DemodType == (int)ModeTypes.CWL)
+                                else if (DemodType == (int)DemodMode.cwshm)
                                 {
                                     if ((demodFreq - CwFreqShift) - newLimit < 100)
                                     {
@@ -886,7 +886,7 @@ namespace MiraLin
                                     BwFilterStop = (int)((demodFreq - CwFreqShift) - newLimit);
                                     BwFilterStopSet = BwFilterStop;
                                 }
-                                else if (DemodType == (int)ModeTypes.USB)
+                                else if (DemodType == (int)DemodMode.usb)
                                 {
                                     // The USB start offset is held at least 100 Hz below the stop
                                     // offset and never below 0. For example, with stop 2700 and
@@ -905,7 +905,7 @@ namespace MiraLin
                                     BwFilterStart = delta;
                                     BwFilterStartSet = BwFilterStart;
                                 }
-                                else if (DemodType == (int)ModeTypes.LSB)
+                                else if (DemodType == (int)DemodMode.lsb)
                                 {
                                     // LSB mirrors USB. The distance below demodFreq is kept at
                                     // least 100 Hz above the start offset.
@@ -921,7 +921,7 @@ namespace MiraLin
                                     BwFilterStop = delta;
                                     BwFilterStopSet = BwFilterStop;
                                 }
-                                else if (DemodType == (int)ModeTypes.AM)
+                                else if (DemodType == (int)DemodMode.am)
                                 {
                                     int delta;
 
@@ -940,7 +940,7 @@ namespace MiraLin
                                     BwFilterStart = delta;
                                     BwFilterStartSet = BwFilterStart;
                                 }
-                                else if (DemodType == (int)ModeTypes.ECSS)
+                                else if (DemodType == (int)DemodMode.ecss)
                                 {
                                     int delta;
 
@@ -1004,7 +1004,7 @@ namespace MiraLin
 
                                 // In drag mode 2, CW widths are measured above the shifted
                                 // carrier, with the same 100 Hz floor.
-                                if (DemodType == (int)ModeTypes.CWU)
+                                if (DemodType == (int)DemodMode.cwshp)
                                 {
                                     if (newLimit - (demodFreq + CwFreqShift) < 100)
                                     {
@@ -1014,7 +1014,7 @@ namespace MiraLin
                                     BwFilterStop = (int)(newLimit - (demodFreq + CwFreqShift));
                                     BwFilterStopSet = BwFilterStop;
                                 }
-                                else if (DemodType == (int)ModeTypes.CWL)
+                                else if (DemodType == (int)DemodMode.cwshm)
                                 {
                                     if (newLimit - (demodFreq - CwFreqShift) < 100)
                                     {
@@ -1024,7 +1024,7 @@ namespace MiraLin
                                     BwFilterStop = (int)(newLimit - (demodFreq - CwFreqShift));
                                     BwFilterStopSet = BwFilterStop;
                                 }
-                                else if (DemodType == (int)ModeTypes.USB)
+                                else if (DemodType == (int)DemodMode.usb)
                                 {
                                     // The USB stop offset is held at least 100 Hz above the start
                                     // offset.
@@ -1040,7 +1040,7 @@ namespace MiraLin
                                     BwFilterStop = delta;
                                     BwFilterStopSet = BwFilterStop;
                                 }
-                                else if (DemodType == (int)ModeTypes.LSB)
+                                else if (DemodType == (int)DemodMode.lsb)
                                 {
                                     // For LSB this edge is the start offset. It is taken below
                                     // demodFreq and then held 100 Hz under BwFilterStop.
@@ -1059,7 +1059,7 @@ namespace MiraLin
                                     BwFilterStart = delta;
                                     BwFilterStartSet = BwFilterStart;
                                 }
-                                else if (DemodType == (int)ModeTypes.AM)
+                                else if (DemodType == (int)DemodMode.am)
                                 {
                                     int delta;
 
@@ -1075,7 +1075,7 @@ namespace MiraLin
                                     BwFilterStop = delta;
                                     BwFilterStopSet = BwFilterStop;
                                 }
-                                else if (DemodType == (int)ModeTypes.ECSS)
+                                else if (DemodType == (int)DemodMode.ecss)
                                 {
                                     int delta;
 

@@ -7,8 +7,6 @@ using System.Diagnostics;
 using Microsoft.Win32;
 using System.Security.Permissions;
 using MB.Controls;
-using CustLabelLib;
-using MeterBarLib;
 
 
 namespace MiraLin

@@ -4,12 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
-using ELADNET;
 using System.Resources;
 using Microsoft.Win32;
 using System.IO.Ports;
-using EVRIVEX_DspLibInterface;
-using ColorPicker.Views;
 
 namespace MiraLin
 {
@@ -124,12 +121,7 @@ namespace MiraLin
         private Int64 TuningDragStartX;
         private long TuningDragStartFreq;
 
-        /// <summary>
-        /// The enum values follow declaration order: EXTENDED is 0, NORMAL is 1 and SHORT is 2.
-        /// Reordering them changes those numbers wherever a mode is handled as an int.
-        /// </summary>
-        public enum LabelsDisplayModes { EXTENDED, NORMAL, SHORT };
-        public LabelsDisplayModes labelDisplayMode = LabelsDisplayModes.NORMAL;
+        public LabelsDisplayModes labelDisplayMode = LabelsDisplayModes.None;
 
         private bool LockForm = false;
         public int DemodType = 2;

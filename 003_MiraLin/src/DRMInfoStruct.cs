@@ -12,7 +12,7 @@ namespace MiraLin
     public bool MSC;
     public bool SDC;
 
-    public String DrmLable;
+    public String DrmLabel;
     public String DrmText;
     public String SdcMode;
     public String MscMode;

@@ -213,7 +213,7 @@ namespace MiraLin
       Xsetup.Settings["SoundCardRecBufferSize"].intValue = this.SoundCardRecBufferSize;
       Xsetup.Settings["TMate2MainEncKeyFunc"].intValue = this.TMate2MainEncKeyFunc;
       // Only Main is stored as 0; every other panel position collapses to 1.
-      Xsetup.Settings["DuoPanelPosition"].intValue = this.DuoPanelPosition != Form1.FdmDuoPanelPosition.Main ? 1 : 0;
+      Xsetup.Settings["DuoPanelPosition"].intValue = this.DuoPanelPosition != Form1.FdmDuoPanelPosition.Overlap ? 1 : 0;
       Xsetup.Settings["UnMuteSelectedRxFlag"].intValue = this.UnMuteSelectedRxFlag ? 1 : 0;
       Xsetup.Settings["SameTxAndRxMode"].intValue = this.SameTxAndRxMode ? 1 : 0;
       Xsetup.Settings["CwSkimmerInterfaceEnabled"].intValue = this.CwSkimmerInterfaceEnabled ? 1 : 0;

@@ -5,8 +5,6 @@ using System.IO ;
 using System.Diagnostics ;
 using System.Drawing.Drawing2D ;
 
-using Fleck ;
-using ELAD_DspLibInterface ;
 
 namespace MiraLin
 {
@@ -15,7 +13,7 @@ namespace MiraLin
    #region  FDM-SW2 SN Setup
 
 		/// <summary>
-		/// Read FDM-SW2SwSetup_SN(.).xml from my document\ELAD\FDM-SW2
+		/// Read FDM-SW2SwSetup_SN(.).xml from my document\EVRIVEX\FDM-SW2
 		/// </summary>
 		private void Read_FDMSW2SwSetup_SN(int IdxFlux, bool OpenVrx, bool forceFreqDuo, PanAdapterProperties panloaded, bool forcePan)
 		{
@@ -28,7 +26,7 @@ namespace MiraLin
 				// One file per device serial number under the user's documents folder. Most keys
 				// carry the flux index as a suffix, so one file holds several receivers side by
 				// side; keys with no suffix, or a fixed "F0", are shared by all of them.
-				var filename = string.Format("{0}\\ELAD\\FDM-SW2\\FDMSW2SwSetup_{1}.xml", Environment.GetFolderPath(Environment.SpecialFolder.Personal), OKSerialNumber);
+				var filename = string.Format("{0}\\EVRIVEX\\FDM-SW2\\FDMSW2SwSetup_{1}.xml", Environment.GetFolderPath(Environment.SpecialFolder.Personal), OKSerialNumber);
 
 				// A missing file is written out first from the current field values, so the
 				// Xmlconfig below always opens an existing file.
@@ -293,19 +291,19 @@ namespace MiraLin
 				plotter1.DivY = Convert.ToInt32(PlotDivNumber);
 				plotter1.RedrawGrid();
 
-				try { eladWaterfall1.MaxValue = Convert.ToDouble(xs_FDMSW2SwSetup_SN.Settings[string.Format("WfallMaxF{0}", IdxFlux)].intValue); }
+				try { evrivexWaterfall1.MaxValue = Convert.ToDouble(xs_FDMSW2SwSetup_SN.Settings[string.Format("WfallMaxF{0}", IdxFlux)].intValue); }
 				catch { }
-				try { eladWaterfall1.MinValue = Convert.ToDouble(xs_FDMSW2SwSetup_SN.Settings[string.Format("WfallMinF{0}", IdxFlux)].intValue); }
+				try { evrivexWaterfall1.MinValue = Convert.ToDouble(xs_FDMSW2SwSetup_SN.Settings[string.Format("WfallMinF{0}", IdxFlux)].intValue); }
 				catch { }
 
-				eladRangeControl1.HiVal = (int)eladWaterfall1.MaxValue;
-				eladRangeControl1.LowVal = (int)eladWaterfall1.MinValue;
+				evrivexRangeControl1.HiVal = (int)evrivexWaterfall1.MaxValue;
+				evrivexRangeControl1.LowVal = (int)evrivexWaterfall1.MinValue;
 				// The pixel positions must be recomputed from the new levels before they are
 				// copied to the waterfall.
-				eladRangeControl1.CalcHiAndLowPixel();
-				eladWaterfall1.HiValPixel = eladRangeControl1.HiValPixel;
-				eladWaterfall1.LowValPixel = eladRangeControl1.LowValPixel;
-				eladWaterfall1.Refresh();
+				evrivexRangeControl1.CalcHiAndLowPixel();
+				evrivexWaterfall1.HiValPixel = evrivexRangeControl1.HiValPixel;
+				evrivexWaterfall1.LowValPixel = evrivexRangeControl1.LowValPixel;
+				evrivexWaterfall1.Refresh();
 
 				try { WfallUpdatePeriod = new TimeSpan(0, 0, xs_FDMSW2SwSetup_SN.Settings[string.Format("WfallUpdatePeriodF{0}", IdxFlux)].intValue); }
 				catch { }

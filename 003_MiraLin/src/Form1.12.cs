@@ -3,13 +3,8 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Timers;
-using LaMarvin.Widgets;
 using System.IO.Ports;
-using ELAD_FDM_S3;
-using MB.Controls;
-using Fleck;
 
-using ELAD_DspLibInterface;
 
 
 namespace MiraLin
@@ -28,8 +23,8 @@ namespace MiraLin
 
             // The file lives under the user's documents folder and is keyed only by
             // OKSerialNumber, so two devices with the same serial number share one file. Example:
-            // serial 1234 gives ...\ELAD\FDM-SW2\FDMSW2SwSetup_1234.xml.
-            string fileName = string.Format("{0}\\ELAD\\FDM-SW2\\FDMSW2SwSetup_{1}.xml",
+            // serial 1234 gives ...\EVRIVEX\FDM-SW2\FDMSW2SwSetup_1234.xml.
+            string fileName = string.Format("{0}\\EVRIVEX\\FDM-SW2\\FDMSW2SwSetup_{1}.xml",
                  Environment.GetFolderPath(Environment.SpecialFolder.Personal),
                  OKSerialNumber);
 
@@ -82,8 +77,8 @@ namespace MiraLin
             // same types or the values will not round-trip.
             config.Settings[string.Format("PlotPointPerDivF{0}", IdxFlux)].floatValue = Convert.ToSingle(PlotPointPerDiv);
             config.Settings[string.Format("PlotDivNumberF{0}", IdxFlux)].intValue = Convert.ToInt32(PlotDivNumber);
-            config.Settings[string.Format("WfallMaxF{0}", IdxFlux)].intValue = Convert.ToInt32(eladWaterfall1.MaxValue);
-            config.Settings[string.Format("WfallMinF{0}", IdxFlux)].intValue = Convert.ToInt32(eladWaterfall1.MinValue);
+            config.Settings[string.Format("WfallMaxF{0}", IdxFlux)].intValue = Convert.ToInt32(evrivexWaterfall1.MaxValue);
+            config.Settings[string.Format("WfallMinF{0}", IdxFlux)].intValue = Convert.ToInt32(evrivexWaterfall1.MinValue);
 
             // While plot averaging is disabled, the remembered depth MemPlotAvgDepth is saved
             // instead of the current one, so the user's depth comes back when averaging is

@@ -18,11 +18,6 @@ using System.Drawing.Drawing2D;
 
 
 
-using AudioJog;
-using DeviceId;
-using DspLibFDM;
-using FlexInterfaces;
-using MB.Controls;
 
 namespace MiraLin
 {

@@ -3,9 +3,6 @@ using System.Data;
 using System.IO;
 using System.Timers;
 using System.Windows.Forms;
-using EVRIVEX_DspLibInterface;
-using EvrivexFdmTxInterface;
-using Fleck;
 
 namespace MiraLin
 {

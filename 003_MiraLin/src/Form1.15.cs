@@ -198,7 +198,7 @@ namespace MiraLin
             try
             {
                 // The file lives under the user's Documents folder (SpecialFolder.Personal).
-                string xmlConfigPath = string.Format("{0}\\SdrVendor\\FDM-SW2\\MainColorSetup.xml", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+                string xmlConfigPath = string.Format("{0}\\EVRIVEX\\FDM-SW2\\MainColorSetup.xml", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
 
                 // open settings file
                 Xmlconfig CurrentConfig = new Xmlconfig(xmlConfigPath, false);
@@ -228,7 +228,7 @@ namespace MiraLin
                 plotter1.CursorColor = SettingsUtilities.GetColorFromARGBString(CurrentConfig.Settings["CursorColor"].Value);
 
                 // waterfall tuning line color update
-                Array.Copy(plotter1.TuneLineColorVector, eladWaterfall1.TuneLineColorVector, eladWaterfall1.TuneLineColorVector.Length);
+                Array.Copy(plotter1.TuneLineColorVector, evrivexWaterfall1.TuneLineColorVector, evrivexWaterfall1.TuneLineColorVector.Length);
                 // notches colors
                 this.checkBoxNotch1.ForeColor = plotter1.Notch1LineColor;
                 this.checkBoxNotch2.ForeColor = plotter1.Notch2LineColor;
@@ -266,12 +266,12 @@ namespace MiraLin
                 }
                 // The waterfall and the range control take the same palette, so the range bar
                 // matches the waterfall.
-                eladWaterfall1.ThrValColor = SettingsUtilities.DoubleVectorFromString(CurrentConfig.Settings["PaletteThr"].Value);
-                eladWaterfall1.ColorVector = SettingsUtilities.ColorVectorFromString(CurrentConfig.Settings["PaletteColor"].Value);
+                evrivexWaterfall1.ThrValColor = SettingsUtilities.DoubleVectorFromString(CurrentConfig.Settings["PaletteThr"].Value);
+                evrivexWaterfall1.ColorVector = SettingsUtilities.ColorVectorFromString(CurrentConfig.Settings["PaletteColor"].Value);
 
                 // range control
-                this.eladRangeControl1.ThrValColor = SettingsUtilities.DoubleVectorFromString(CurrentConfig.Settings["PaletteThr"].Value);
-                this.eladRangeControl1.ColorVector = SettingsUtilities.ColorVectorFromString(CurrentConfig.Settings["PaletteColor"].Value);
+                this.evrivexRangeControl1.ThrValColor = SettingsUtilities.DoubleVectorFromString(CurrentConfig.Settings["PaletteThr"].Value);
+                this.evrivexRangeControl1.ColorVector = SettingsUtilities.ColorVectorFromString(CurrentConfig.Settings["PaletteColor"].Value);
 
                 plotter1.GridLabelsColor = SettingsUtilities.GetColorFromARGBString(CurrentConfig.Settings["GridLabelsColor"].Value);
                 // All three frequency bars and FreqBarGridColor share one stored colour. On save
@@ -341,7 +341,7 @@ namespace MiraLin
         /// <param name="invert">InvertPaletteBackground.Yes or InvertPaletteBackground.No</param>
         private void SaveMainFormColors(InvertPaletteBackground invert)
         {
-            string xmlConfigPath = string.Format("{0}\\SdrVendor\\FDM-SW2\\MainColorSetup.xml", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+            string xmlConfigPath = string.Format("{0}\\EVRIVEX\\FDM-SW2\\MainColorSetup.xml", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
             Xmlconfig CurrentConfig = new Xmlconfig(xmlConfigPath, true);
             CurrentConfig.Settings["MainSpectrumColor"].Value = SettingsUtilities.GetARGBColorString(plotter1.DrawColor);
             CurrentConfig.Settings["MainMHColor"].Value = SettingsUtilities.GetARGBColorString(plotter1.DrawColorMH);
@@ -372,8 +372,8 @@ namespace MiraLin
             // A single tuning bar colour is stored, taken from freqScrollBar1.
             CurrentConfig.Settings["TuningBarColor"].Value = SettingsUtilities.GetARGBColorString(freqScrollBar1.GridColor);
             // The threshold vectors are doubles and are written through IntVectorToString.
-            CurrentConfig.Settings["PaletteThr"].Value = SettingsUtilities.IntVectorToString(eladWaterfall1.ThrValColor);
-            CurrentConfig.Settings["PaletteColor"].Value = SettingsUtilities.ColorVectorToString(eladWaterfall1.ColorVector);
+            CurrentConfig.Settings["PaletteThr"].Value = SettingsUtilities.IntVectorToString(evrivexWaterfall1.ThrValColor);
+            CurrentConfig.Settings["PaletteColor"].Value = SettingsUtilities.ColorVectorToString(evrivexWaterfall1.ColorVector);
 
 
 
@@ -387,7 +387,7 @@ namespace MiraLin
                 Color[] aux2 = new Color[plotter1.BgColorVector.Length];
                 Array.Copy(plotter1.BgThrValColor, aux1, plotter1.BgThrValColor.Length);
                 Array.Copy(plotter1.BgColorVector, aux2, plotter1.BgColorVector.Length);
-                ClsDef.InvertBgArrays(ref aux1, ref aux2);
+                clsDefForMiraLin.InvertBgArrays(ref aux1, ref aux2);
                 CurrentConfig.Settings["PaletteThrBg"].Value = SettingsUtilities.IntVectorToString(aux1);
                 CurrentConfig.Settings["PaletteColorBg"].Value = SettingsUtilities.ColorVectorToString(aux2);
             }
@@ -427,12 +427,12 @@ namespace MiraLin
             IFColors.FillerColor = plotter1.FillerColor;
             // New arrays are allocated and then filled, so each colour set owns its data. Later
             // edits to the waterfall do not leak into it.
-            IFColors.ThrValColor = new double[eladWaterfall1.ThrValColor.Length];
-            IFColors.ColorVector = new Color[eladWaterfall1.ColorVector.Length];
+            IFColors.ThrValColor = new double[evrivexWaterfall1.ThrValColor.Length];
+            IFColors.ColorVector = new Color[evrivexWaterfall1.ColorVector.Length];
             // Only the IF working set gets a persistence colour, taken from the filler colour.
             IFColors.PersistanceColor = plotter1.FillerColor;
-            Array.Copy(eladWaterfall1.ThrValColor, IFColors.ThrValColor, eladWaterfall1.ThrValColor.Length);
-            Array.Copy(eladWaterfall1.ColorVector, IFColors.ColorVector, eladWaterfall1.ColorVector.Length);
+            Array.Copy(evrivexWaterfall1.ThrValColor, IFColors.ThrValColor, evrivexWaterfall1.ThrValColor.Length);
+            Array.Copy(evrivexWaterfall1.ColorVector, IFColors.ColorVector, evrivexWaterfall1.ColorVector.Length);
             //- light theme background
             IFColors.ThrValColorBg = new double[plotter1.BgThrValColor.Length];
             IFColors.ColorVectorBg = new Color[plotter1.BgColorVector.Length];
@@ -453,10 +453,10 @@ namespace MiraLin
             AudioColors.StatInfoColor = plotter1.ContactColor;
             AudioColors.PlotInfoColor = plotter1.InfoColor;
             AudioColors.FillerColor = plotter1.FillerColor;
-            AudioColors.ThrValColor = new double[eladWaterfall1.ThrValColor.Length];
-            AudioColors.ColorVector = new Color[eladWaterfall1.ColorVector.Length];
-            Array.Copy(eladWaterfall1.ThrValColor, AudioColors.ThrValColor, eladWaterfall1.ThrValColor.Length);
-            Array.Copy(eladWaterfall1.ColorVector, AudioColors.ColorVector, eladWaterfall1.ColorVector.Length);
+            AudioColors.ThrValColor = new double[evrivexWaterfall1.ThrValColor.Length];
+            AudioColors.ColorVector = new Color[evrivexWaterfall1.ColorVector.Length];
+            Array.Copy(evrivexWaterfall1.ThrValColor, AudioColors.ThrValColor, evrivexWaterfall1.ThrValColor.Length);
+            Array.Copy(evrivexWaterfall1.ColorVector, AudioColors.ColorVector, evrivexWaterfall1.ColorVector.Length);
             //- light theme background
             AudioColors.ThrValColorBg = new double[plotter1.BgThrValColor.Length];
             AudioColors.ColorVectorBg = new Color[plotter1.BgColorVector.Length];
@@ -488,11 +488,11 @@ namespace MiraLin
             MainColorDef.FillerColor = plotter1.FillerColor;
             MainColorDef.NyqColor = plotter1.NyqColor;
             MainColorDef.CursorColor = plotter1.CursorColor;
-            MainColorDef.ThrValColor = new double[eladWaterfall1.ThrValColor.Length];
-            MainColorDef.ColorVector = new Color[eladWaterfall1.ColorVector.Length];
+            MainColorDef.ThrValColor = new double[evrivexWaterfall1.ThrValColor.Length];
+            MainColorDef.ColorVector = new Color[evrivexWaterfall1.ColorVector.Length];
             MainColorDef.FreqBarColor = freqScrollBar1.GridColor;
-            Array.Copy(eladWaterfall1.ThrValColor, MainColorDef.ThrValColor, eladWaterfall1.ThrValColor.Length);
-            Array.Copy(eladWaterfall1.ColorVector, MainColorDef.ColorVector, eladWaterfall1.ColorVector.Length);
+            Array.Copy(evrivexWaterfall1.ThrValColor, MainColorDef.ThrValColor, evrivexWaterfall1.ThrValColor.Length);
+            Array.Copy(evrivexWaterfall1.ColorVector, MainColorDef.ColorVector, evrivexWaterfall1.ColorVector.Length);
             //- light theme background
             MainColorDef.ThrValColorBg = new double[plotter1.BgThrValColor.Length];
             MainColorDef.ColorVectorBg = new Color[plotter1.BgColorVector.Length];
@@ -512,10 +512,10 @@ namespace MiraLin
             IFColorsDef.StatInfoColor = plotter1.ContactColor;
             IFColorsDef.PlotInfoColor = plotter1.InfoColor;
             IFColorsDef.FillerColor = plotter1.FillerColor;
-            IFColorsDef.ThrValColor = new double[eladWaterfall1.ThrValColor.Length];
-            IFColorsDef.ColorVector = new Color[eladWaterfall1.ColorVector.Length];
-            Array.Copy(eladWaterfall1.ThrValColor, IFColorsDef.ThrValColor, eladWaterfall1.ThrValColor.Length);
-            Array.Copy(eladWaterfall1.ColorVector, IFColorsDef.ColorVector, eladWaterfall1.ColorVector.Length);
+            IFColorsDef.ThrValColor = new double[evrivexWaterfall1.ThrValColor.Length];
+            IFColorsDef.ColorVector = new Color[evrivexWaterfall1.ColorVector.Length];
+            Array.Copy(evrivexWaterfall1.ThrValColor, IFColorsDef.ThrValColor, evrivexWaterfall1.ThrValColor.Length);
+            Array.Copy(evrivexWaterfall1.ColorVector, IFColorsDef.ColorVector, evrivexWaterfall1.ColorVector.Length);
             //- light theme background
             IFColorsDef.ThrValColorBg = new double[plotter1.BgThrValColor.Length];
             IFColorsDef.ColorVectorBg = new Color[plotter1.BgColorVector.Length];
@@ -535,10 +535,10 @@ namespace MiraLin
             AudioColorsDef.StatInfoColor = plotter1.ContactColor;
             AudioColorsDef.PlotInfoColor = plotter1.InfoColor;
             AudioColorsDef.FillerColor = plotter1.FillerColor;
-            AudioColorsDef.ThrValColor = new double[eladWaterfall1.ThrValColor.Length];
-            AudioColorsDef.ColorVector = new Color[eladWaterfall1.ColorVector.Length];
-            Array.Copy(eladWaterfall1.ThrValColor, AudioColorsDef.ThrValColor, eladWaterfall1.ThrValColor.Length);
-            Array.Copy(eladWaterfall1.ColorVector, AudioColorsDef.ColorVector, eladWaterfall1.ColorVector.Length);
+            AudioColorsDef.ThrValColor = new double[evrivexWaterfall1.ThrValColor.Length];
+            AudioColorsDef.ColorVector = new Color[evrivexWaterfall1.ColorVector.Length];
+            Array.Copy(evrivexWaterfall1.ThrValColor, AudioColorsDef.ThrValColor, evrivexWaterfall1.ThrValColor.Length);
+            Array.Copy(evrivexWaterfall1.ColorVector, AudioColorsDef.ColorVector, evrivexWaterfall1.ColorVector.Length);
             //- light theme background
             AudioColorsDef.ThrValColorBg = new double[plotter1.BgThrValColor.Length];
             AudioColorsDef.ColorVectorBg = new Color[plotter1.BgColorVector.Length];

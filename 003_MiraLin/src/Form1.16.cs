@@ -9,8 +9,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.IO;
 
-using Fleck;
-using EvrivexFdmTxInterface;
 
 namespace MiraLin
 {
@@ -221,7 +219,7 @@ namespace MiraLin
                 Color[] ColorVectorBg = new Color[IFColors.ColorVectorBg.Length];
                 Array.Copy(IFColors.ThrValColorBg, ThrValColorBg, IFColors.ThrValColorBg.Length);
                 Array.Copy(IFColors.ColorVectorBg, ColorVectorBg, IFColors.ColorVectorBg.Length);
-                ClsDef.InvertBgArrays(ref ThrValColorBg, ref ColorVectorBg);
+                clsDefForMiraLin.InvertBgArrays(ref ThrValColorBg, ref ColorVectorBg);
                 Xm.Settings["PaletteThrBg"].Value = SettingsUtilities.IntVectorToString(ThrValColorBg);
                 Xm.Settings["PaletteColorBg"].Value = SettingsUtilities.ColorVectorToString(ColorVectorBg);
             }
@@ -323,7 +321,7 @@ namespace MiraLin
                 Color[] ColorVectorBg = new Color[AudioColors.ColorVectorBg.Length];
                 Array.Copy(AudioColors.ThrValColorBg, ThrValColorBg, AudioColors.ThrValColorBg.Length);
                 Array.Copy(AudioColors.ColorVectorBg, ColorVectorBg, AudioColors.ColorVectorBg.Length);
-                ClsDef.InvertBgArrays(ref ThrValColorBg, ref ColorVectorBg);
+                clsDefForMiraLin.InvertBgArrays(ref ThrValColorBg, ref ColorVectorBg);
                 Xm.Settings["PaletteThrBg"].Value = SettingsUtilities.IntVectorToString(ThrValColorBg);
                 Xm.Settings["PaletteColorBg"].Value = SettingsUtilities.ColorVectorToString(ColorVectorBg);
             }

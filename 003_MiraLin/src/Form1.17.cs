@@ -8,12 +8,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
-using ColorSlider;
-using FDMdisLib;
 using System.Linq;
 using System.Runtime.InteropServices;
-using LaMarvin.Widget;
-using InfoPanel;
 
 namespace MiraLin
 {
@@ -197,7 +193,7 @@ namespace MiraLin
         /// </summary>
         private void LoadDxClusterBands()
         {
-            string DxBandFile = String.Format(@"{0}\ELAD\FDM-SW2\FDMSW2DxBands.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
+            string DxBandFile = String.Format(@"{0}\EVRIVEX\FDM-SW2\FDMSW2DxBands.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
 
             if (!File.Exists(DxBandFile))
             {
@@ -271,7 +267,7 @@ namespace MiraLin
         /// </summary>
         private void SaveDxClusterBands()
         {
-            String DxBandFile = String.Format(@"{0}\ELAD\FDM-SW2\FDMSW2DxBands.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
+            String DxBandFile = String.Format(@"{0}\EVRIVEX\FDM-SW2\FDMSW2DxBands.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
 
             DataTable DxBandTable = new DataTable("DxClusterBands");
             DxBandTable.Columns.Add("StartFreq");
@@ -354,7 +350,7 @@ namespace MiraLin
 
         private void LoadSPF08Table() 
         {
-            string PresFile = String.Format(@"{0}\ELAD\FDM-SW2\FDMDSW2Presel.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
+            string PresFile = String.Format(@"{0}\EVRIVEX\FDM-SW2\FDMDSW2Presel.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
 
             SPF08Table = new DataTable("PreselTable");
             SPF08Table.Columns.Add("Id");
@@ -386,13 +382,13 @@ namespace MiraLin
 
         private void SaveSPF08Table()
         {
-            string PresFile = String.Format(@"{0}\ELAD\FDM-SW2\FDMDSW2Presel.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
+            string PresFile = String.Format(@"{0}\EVRIVEX\FDM-SW2\FDMDSW2Presel.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
             SPF08Table.WriteXml(PresFile);
         }
 
         private void LoadTableS3()
         {
-            string PresS3File = String.Format(@"{0}\ELAD\FDM-SW2\FDMDSW2PreselS3.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
+            string PresS3File = String.Format(@"{0}\EVRIVEX\FDM-SW2\FDMDSW2PreselS3.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
 
             // This loads into the same SPF08Table field as LoadSPF08Table, so whichever load runs
             // last decides the active preselector table.
@@ -423,14 +419,14 @@ namespace MiraLin
 
         private void SaveTableS3()
         {
-            string PresS3File = String.Format(@"{0}\ELAD\FDM-SW2\FDMDSW2PreselS3.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
+            string PresS3File = String.Format(@"{0}\EVRIVEX\FDM-SW2\FDMDSW2PreselS3.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
             SPF08Table.WriteXml(PresS3File);
         }
 
 
         private void LoadSFETable()
         {
-            string SFEfile = String.Format(@"{0}\ELAD\FDM-SW2\FDMDSW2SFE.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
+            string SFEfile = String.Format(@"{0}\EVRIVEX\FDM-SW2\FDMDSW2SFE.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
 
             SFETable = new DataTable("SfeTable");
             SFETable.Columns.Add("StartFreq");
@@ -451,7 +447,7 @@ namespace MiraLin
 
         private void SaveSFETable()
         {
-            string SFEfile = String.Format(@"{0}\ELAD\FDM-SW2\FDMDSW2SFE.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
+            string SFEfile = String.Format(@"{0}\EVRIVEX\FDM-SW2\FDMDSW2SFE.xml", (Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
             SFETable.WriteXml(SFEfile);
         }
 
@@ -626,7 +622,7 @@ namespace MiraLin
         {
             DataTable table;
 
-            if (memoryType == MemType.FILE_MEM)
+            if (memoryType == MemoryTypes.MemFile)
             {
                 table = GetFileMemoryTable();
             }
@@ -655,7 +651,7 @@ namespace MiraLin
             foreach (DataGridViewRow drv in gridStatList.Rows)
             {
                 freq = 0;
-                if (FreqMeasUnit == FreqMeasUnitType.Hz)
+                if (FreqMeasUnit == FreqUnits.Hz)
                 {
                     freq = Convert.ToDouble(drv.Cells[colFreq.Index].Value);
                 }

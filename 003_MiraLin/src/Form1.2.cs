@@ -3,13 +3,9 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO.Ports;
-using MiraLin.Properties;
 using System.Collections.Generic;
 using System.Security.Cryptography;
-using MeterBarLib;
 using System.Data.Common;
-using Fleck;
-using EVRIVEX_FDM_TXInterface;
 
 namespace MiraLin
 {

@@ -5,18 +5,9 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Media;
-using LaMarvin.Widget;
-using MeterBarLib;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
-using EVRIVEX_DspLibInterface;
-using EvrivexFdmTxInterface;
-using CustomLabelLib;
-using Fleck;
-using WaterfallColors;
-using EvrivexDisplayModes;
 using System.ComponentModel.Design;
-using EvrivexMeterControl;
 
 namespace MiraLin
 {

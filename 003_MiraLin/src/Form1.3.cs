@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using Microsoft.Win32;
-using Fleck;
 
 namespace MiraLin
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using System.IO;
-using EVRIVEX_IQ_Recorder;
 
 namespace MiraLin
 {
@@ -31,7 +30,7 @@ namespace MiraLin
 				    // Offline DRM time is accumulated from wall-clock gaps between heavy passes.
 				    // The first pass only sets the baseline, so time before it is not counted. For
 				    // example, if the previous update was 450 ms ago, 450 ms is added to DrmTime.
-				    if (OfflineMode && DrmProtectionActive && (HwFlux.VRXVector[0].UI_DemodType == (int)DemodMode.DRM))
+				    if (OfflineMode && DrmProtectionActive && (HwFlux.VRXVector[0].UI_DemodType == (int)DemodMode.drm))
 					{
 						if (DrmFirstUpdate)
 						{
@@ -674,10 +673,10 @@ namespace MiraLin
 					lblAgcSat.Visible = ActiveRx.AGCSat;
 					// A squelch icon shows when its receiver is running, squelch is on, and the
 					// signal is below threshold.
-					pictSql1.Visible = (VRXStatusVector[0] != VRXStat.VRX_STOP) && HwFlux.VRXVector[0].UI_SquelchActive && (!HwFlux.VRXVector[0].OverSqlThr);
-					pictSql2.Visible = (VRXStatusVector[1] != VRXStat.VRX_STOP) && HwFlux.VRXVector[1].UI_SquelchActive && (!HwFlux.VRXVector[1].OverSqlThr);
-					pictSql3.Visible = (VRXStatusVector[2] != VRXStat.VRX_STOP) && HwFlux.VRXVector[2].UI_SquelchActive && (!HwFlux.VRXVector[2].OverSqlThr);
-					pictSql4.Visible = (VRXStatusVector[3] != VRXStat.VRX_STOP) && HwFlux.VRXVector[3].UI_SquelchActive && (!HwFlux.VRXVector[3].OverSqlThr);					
+					pictSql1.Visible = (VRXStatusVector[0] != VRXButtonStatus.Off) && HwFlux.VRXVector[0].UI_SquelchActive && (!HwFlux.VRXVector[0].OverSqlThr);
+					pictSql2.Visible = (VRXStatusVector[1] != VRXButtonStatus.Off) && HwFlux.VRXVector[1].UI_SquelchActive && (!HwFlux.VRXVector[1].OverSqlThr);
+					pictSql3.Visible = (VRXStatusVector[2] != VRXButtonStatus.Off) && HwFlux.VRXVector[2].UI_SquelchActive && (!HwFlux.VRXVector[2].OverSqlThr);
+					pictSql4.Visible = (VRXStatusVector[3] != VRXButtonStatus.Off) && HwFlux.VRXVector[3].UI_SquelchActive && (!HwFlux.VRXVector[3].OverSqlThr);					
 					if (labelDisplayMode == LabelsDisplayModes.LOFreq)
 					{
 						string Freq = "";
@@ -698,7 +697,7 @@ namespace MiraLin
 					}
 					// WFM and ECSS show the hardware PLL frequency, and only while it is inside
 					// MinFreq..MaxFreq. Otherwise the label keeps its last value.
-					if (ActiveRx.UI_DemodType == (int)DemodMode.WFM || ActiveRx.UI_DemodType == (int)DemodMode.ECSS)
+					if (ActiveRx.UI_DemodType == (int)DemodMode.wbfm || ActiveRx.UI_DemodType == (int)DemodMode.ecss)
 					{
 						if (ActiveRx.HW_PLL_FREQ >= MinFreq && ActiveRx.HW_PLL_FREQ <= MaxFreq)
 						{
@@ -713,7 +712,7 @@ namespace MiraLin
 					for (int i = 0; i < HwFlux.VRXVector.Length; i++)
 					{
 						VRX VObj = HwFlux.VRXVector[i];
-						if ((ActiveRx.UI_DemodType == (int)DemodMode.WFM) || (ActiveRx.UI_DemodType == (int)DemodMode.ECSS))
+						if ((ActiveRx.UI_DemodType == (int)DemodMode.wbfm) || (ActiveRx.UI_DemodType == (int)DemodMode.ecss))
 						{
 						    if (VObj.DemodFormOpen)
 						    {
@@ -721,7 +720,7 @@ namespace MiraLin
 						    }
 						}
 
-						if ((ActiveRx.UI_DemodType == (int)DemodMode.AM) || (ActiveRx.UI_DemodType == (int)DemodMode.DSB))
+						if ((ActiveRx.UI_DemodType == (int)DemodMode.am) || (ActiveRx.UI_DemodType == (int)DemodMode.dsb))
 						{
 							
 							// EnableSetDemodFormCenter is a one-shot flag. Only the active
@@ -1113,7 +1112,7 @@ namespace MiraLin
 					}
 				}
 
-				if (ActiveRx.UI_DemodType == (int)DemodMode.DRM)
+				if (ActiveRx.UI_DemodType == (int)DemodMode.drm)
 				{
 					// The counter runs 8, 7 … 0 across nine calls, so even values come on five of
 					// every nine calls.
@@ -1125,8 +1124,8 @@ namespace MiraLin
 
 				for (int i = 0; i < HwFlux.VRXVector.Length; i++)
 				{
-					if ((HwFlux.VRXVector[i].UI_DemodType == (int)DemodMode.RDS) ||
-						(HwFlux.VRXVector[i].UI_DemodType == (int)DemodMode.RDS2))
+					if ((HwFlux.VRXVector[i].UI_DemodType == (int)DemodMode.wbfm) ||
+						(HwFlux.VRXVector[i].UI_DemodType == (int)DemodMode.wbfm_p))
 					{
 						if ((UIRefreshCounter % 2) == 0)
 						{ 
@@ -1139,7 +1138,7 @@ namespace MiraLin
 
 				for (int i = 0; i < HwFlux.VRXVector.Length; i++)
 				{
-					if (VRXStatusVector[i] != VRXStat.VRX_STOP)
+					if (VRXStatusVector[i] != VRXButtonStatus.Off)
 					{
 						long minFreq = 0;
 						long maxFreq = 0;
@@ -1155,15 +1154,15 @@ namespace MiraLin
 						// Filter edges are set per mode. The blocks are not exclusive: WFM matches
 						// the first list and is then overwritten by the WFM block, so the later
 						// block wins.
-						if ((VObj.UI_DemodType == (int)DemodMode.AM) ||
-							(VObj.UI_DemodType == (int)DemodMode.SAM) ||
-							(VObj.UI_DemodType == (int)DemodMode.DSB) ||
-							(VObj.UI_DemodType == (int)DemodMode.FM) ||
-							(VObj.UI_DemodType == (int)DemodMode.IQ) ||
-							(VObj.UI_DemodType == (int)DemodMode.RDS) ||
-							(VObj.UI_DemodType == (int)DemodMode.RDS2) ||
-							(VObj.UI_DemodType == (int)DemodMode.DRM) ||
-							(VObj.UI_DemodType == (int)DemodMode.WFM))
+						if ((VObj.UI_DemodType == (int)DemodMode.am) ||
+							(VObj.UI_DemodType == (int)DemodMode.sam) ||
+							(VObj.UI_DemodType == (int)DemodMode.dsb) ||
+							(VObj.UI_DemodType == (int)DemodMode.fm) ||
+							(VObj.UI_DemodType == (int)DemodMode.cw) ||
+							(VObj.UI_DemodType == (int)DemodMode.wbfm) ||
+							(VObj.UI_DemodType == (int)DemodMode.wbfm_p) ||
+							(VObj.UI_DemodType == (int)DemodMode.drm) ||
+							(VObj.UI_DemodType == (int)DemodMode.wbfm))
 						{
 							minFreq = VObj.UI_TuningFreq - (VObj.UI_FilterBW / 2);
 							maxFreq = VObj.UI_TuningFreq + (VObj.UI_FilterBW / 2);
@@ -1171,7 +1170,7 @@ namespace MiraLin
 							// for one band and 1 for two bands.
 							evrivexWaterfall1.FilterRectTypeRx[i] = 1;
 						}
-						if ((VObj.UI_DemodType == (int)DemodMode.CW))
+						if ((VObj.UI_DemodType == (int)DemodMode.cwshp))
 						{
 							// CW is offset by the pitch. For example, tuning 7000000, shift 700
 							// and BW 500 give 7000450 to 7000950.
@@ -1180,21 +1179,21 @@ namespace MiraLin
 							StrtMode = 0;
 							evrivexWaterfall1.FilterRectTypeRx[i] = 2;
 						}
-						if ((VObj.UI_DemodType == (int)DemodMode.CWR))
+						if ((VObj.UI_DemodType == (int)DemodMode.cwshm))
 						{
 							minFreq = VObj.UI_TuningFreq - UI_CwShDeltaFreq - (VObj.UI_FilterBW / 2);
 							maxFreq = VObj.UI_TuningFreq - UI_CwShDeltaFreq + (VObj.UI_FilterBW / 2);
 							StrtMode = 0;
 							evrivexWaterfall1.FilterRectTypeRx[i] = 0;
 						}
-						if ((VObj.UI_DemodType == (int)DemodMode.LSB))
+						if ((VObj.UI_DemodType == (int)DemodMode.lsb))
 						{
 							minFreq = VObj.UI_TuningFreq + VObj.UI_SSBFilterStart;
 							maxFreq = VObj.UI_TuningFreq + VObj.UI_SSBFilterStart + VObj.UI_FilterBW;
 							StrtMode = 0;
 							evrivexWaterfall1.FilterRectTypeRx[i] = 2;
 						}
-						if ((VObj.UI_DemodType == (int)DemodMode.USB))
+						if ((VObj.UI_DemodType == (int)DemodMode.usb))
 						{
 							// For example, tuning 14200000, BW 2700 and start 300 give 14197000 to
 							// 14199700.
@@ -1203,7 +1202,7 @@ namespace MiraLin
 							StrtMode = 0;
 							evrivexWaterfall1.FilterRectTypeRx[i] = 0;
 						}
-						if ((VObj.UI_DemodType == (int)DemodMode.WFM))
+						if ((VObj.UI_DemodType == (int)DemodMode.wbfm))
 						{
 							//just for nice display
 							minFreq = VObj.HW_PLL_FREQ - VObj.UI_FilterBW/2;
@@ -1212,7 +1211,7 @@ namespace MiraLin
 							StrtMode = 0;
 							evrivexWaterfall1.FilterRectTypeRx[i] = 1;
 						}
-						if ((VObj.UI_DemodType == (int)DemodMode.ECSS))
+						if ((VObj.UI_DemodType == (int)DemodMode.ecss))
 						{
 							switch (VObj.HW_ECSSType)
 							{
@@ -1257,20 +1256,20 @@ namespace MiraLin
 						}
 						// Any unlisted mode gets two bands around the tuning frequency, with a gap
 						// of 2 × UI_SSBFilterStart between them.
-						if ((VObj.UI_DemodType != (int)DemodMode.USB) &&
-							(VObj.UI_DemodType != (int)DemodMode.LSB) &&
-							(VObj.UI_DemodType != (int)DemodMode.CW) &&
-							(VObj.UI_DemodType != (int)DemodMode.CWR) &&
-							(VObj.UI_DemodType != (int)DemodMode.AM) &&
-							(VObj.UI_DemodType != (int)DemodMode.SAM) &&
-							(VObj.UI_DemodType != (int)DemodMode.DSB) &&
-							(VObj.UI_DemodType != (int)DemodMode.ECSS) &&
-							(VObj.UI_DemodType != (int)DemodMode.IQ) &&
-							(VObj.UI_DemodType != (int)DemodMode.FM) &&
-							(VObj.UI_DemodType != (int)DemodMode.RDS) &&
-							(VObj.UI_DemodType != (int)DemodMode.RDS2) &&
-							(VObj.UI_DemodType != (int)DemodMode.WFM) &&
-							(VObj.UI_DemodType != (int)DemodMode.DRM))
+						if ((VObj.UI_DemodType != (int)DemodMode.usb) &&
+							(VObj.UI_DemodType != (int)DemodMode.lsb) &&
+							(VObj.UI_DemodType != (int)DemodMode.cwshp) &&
+							(VObj.UI_DemodType != (int)DemodMode.cwshm) &&
+							(VObj.UI_DemodType != (int)DemodMode.am) &&
+							(VObj.UI_DemodType != (int)DemodMode.sam) &&
+							(VObj.UI_DemodType != (int)DemodMode.dsb) &&
+							(VObj.UI_DemodType != (int)DemodMode.ecss) &&
+							(VObj.UI_DemodType != (int)DemodMode.cw) &&
+							(VObj.UI_DemodType != (int)DemodMode.fm) &&
+							(VObj.UI_DemodType != (int)DemodMode.wbfm) &&
+							(VObj.UI_DemodType != (int)DemodMode.wbfm_p) &&
+							(VObj.UI_DemodType != (int)DemodMode.wbfm) &&
+							(VObj.UI_DemodType != (int)DemodMode.drm))
 						{
 							minFreq = VObj.UI_TuningFreq - (VObj.UI_FilterBW / 2);
 							maxFreq = VObj.UI_TuningFreq - VObj.UI_SSBFilterStart;
@@ -1342,40 +1341,40 @@ namespace MiraLin
 				// These bounds feed the tune span at the top of the next call.
 				// StartTuning2/StopTuning2 are only assigned for two-band modes and otherwise keep
 				// their old values.
-				if ((ActiveRx.UI_DemodType == (int)DemodMode.AM) ||
-					(ActiveRx.UI_DemodType == (int)DemodMode.SAM) ||
-					(ActiveRx.UI_DemodType == (int)DemodMode.FM) ||
-					(ActiveRx.UI_DemodType == (int)DemodMode.IQ) ||
-					(ActiveRx.UI_DemodType == (int)DemodMode.RDS) ||
-					(ActiveRx.UI_DemodType == (int)DemodMode.RDS2) ||
-					(ActiveRx.UI_DemodType == (int)DemodMode.WFM) ||
-					(ActiveRx.UI_DemodType == (int)DemodMode.DSB) ||					
-					(ActiveRx.UI_DemodType == (int)DemodMode.DRM))
+				if ((ActiveRx.UI_DemodType == (int)DemodMode.am) ||
+					(ActiveRx.UI_DemodType == (int)DemodMode.sam) ||
+					(ActiveRx.UI_DemodType == (int)DemodMode.fm) ||
+					(ActiveRx.UI_DemodType == (int)DemodMode.cw) ||
+					(ActiveRx.UI_DemodType == (int)DemodMode.wbfm) ||
+					(ActiveRx.UI_DemodType == (int)DemodMode.wbfm_p) ||
+					(ActiveRx.UI_DemodType == (int)DemodMode.wbfm) ||
+					(ActiveRx.UI_DemodType == (int)DemodMode.dsb) ||					
+					(ActiveRx.UI_DemodType == (int)DemodMode.drm))
 				{
 					StartTuning1 = ActiveRx.UI_TuningFreq - (ActiveRx.UI_FilterBW / 2);
 					StopTuning1 = ActiveRx.UI_TuningFreq + (ActiveRx.UI_FilterBW / 2);
 				}
-				if ((ActiveRx.UI_DemodType == (int)DemodMode.CW))
+				if ((ActiveRx.UI_DemodType == (int)DemodMode.cwshp))
 				{
 					StartTuning1 = ActiveRx.UI_TuningFreq + UI_CwShDeltaFreq - (ActiveRx.UI_FilterBW / 2);
 					StopTuning1 = ActiveRx.UI_TuningFreq + UI_CwShDeltaFreq + (ActiveRx.UI_FilterBW / 2);
 				}
-				if ((ActiveRx.UI_DemodType == (int)DemodMode.CWR))
+				if ((ActiveRx.UI_DemodType == (int)DemodMode.cwshm))
 				{
 					StartTuning1 = ActiveRx.UI_TuningFreq - UI_CwShDeltaFreq - (ActiveRx.UI_FilterBW / 2);
 					StopTuning1 = ActiveRx.UI_TuningFreq - UI_CwShDeltaFreq + (ActiveRx.UI_FilterBW / 2);
 				}
-				if ((ActiveRx.UI_DemodType == (int)DemodMode.LSB))
+				if ((ActiveRx.UI_DemodType == (int)DemodMode.lsb))
 				{
 					StartTuning1 = ActiveRx.UI_TuningFreq + ActiveRx.UI_SSBFilterStart;
 					StopTuning1 = ActiveRx.UI_TuningFreq + ActiveRx.UI_SSBFilterStart + ActiveRx.UI_FilterBW;
 				}
-				if ((ActiveRx.UI_DemodType == (int)DemodMode.USB))
+				if ((ActiveRx.UI_DemodType == (int)DemodMode.usb))
 				{
 					StartTuning1 = ActiveRx.UI_TuningFreq - ActiveRx.UI_FilterBW - ActiveRx.UI_SSBFilterStart;
 					StopTuning1 = ActiveRx.UI_TuningFreq - ActiveRx.UI_SSBFilterStart;
 				}
-				if ((ActiveRx.UI_DemodType == (int)DemodMode.ECSS))
+				if ((ActiveRx.UI_DemodType == (int)DemodMode.ecss))
 				{
 					switch (ActiveRx.UI_ECSSType)
 					{
@@ -1407,20 +1406,20 @@ namespace MiraLin
 							break;
 					}
 				}
-				if ((ActiveRx.UI_DemodType != (int)DemodMode.USB) &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.LSB) &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.CW)  &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.CWR)  &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.AM) &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.SAM) &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.DSB) &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.IQ) &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.FM) &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.RDS) &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.RDS2) &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.WFM) &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.ECSS) &&
-					(ActiveRx.UI_DemodType != (int)DemodMode.DRM))
+				if ((ActiveRx.UI_DemodType != (int)DemodMode.usb) &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.lsb) &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.cwshp)  &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.cwshm)  &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.am) &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.sam) &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.dsb) &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.cw) &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.fm) &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.wbfm) &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.wbfm_p) &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.wbfm) &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.ecss) &&
+					(ActiveRx.UI_DemodType != (int)DemodMode.drm))
 				{
 					StartTuning1 = ActiveRx.UI_TuningFreq - (ActiveRx.UI_FilterBW / 2);
 					StopTuning1 = ActiveRx.UI_TuningFreq - ActiveRx.UI_SSBFilterStart;
@@ -1438,45 +1437,45 @@ namespace MiraLin
 					long StFr2 = 0;
 					long SpFr2 = 0;					
 
-					if ((VObj.UI_DemodType == (int)DemodMode.AM) ||
-						(VObj.UI_DemodType == (int)DemodMode.SAM) ||
-						(VObj.UI_DemodType == (int)DemodMode.FM) ||
-						(VObj.UI_DemodType == (int)DemodMode.IQ) ||
-						(VObj.UI_DemodType == (int)DemodMode.RDS) ||
-						(VObj.UI_DemodType == (int)DemodMode.RDS2) ||
-						(VObj.UI_DemodType == (int)DemodMode.WFM) ||
-						(VObj.UI_DemodType == (int)DemodMode.DSB) || 
-						(VObj.UI_DemodType == (int)DemodMode.DRM))
+					if ((VObj.UI_DemodType == (int)DemodMode.am) ||
+						(VObj.UI_DemodType == (int)DemodMode.sam) ||
+						(VObj.UI_DemodType == (int)DemodMode.fm) ||
+						(VObj.UI_DemodType == (int)DemodMode.cw) ||
+						(VObj.UI_DemodType == (int)DemodMode.wbfm) ||
+						(VObj.UI_DemodType == (int)DemodMode.wbfm_p) ||
+						(VObj.UI_DemodType == (int)DemodMode.wbfm) ||
+						(VObj.UI_DemodType == (int)DemodMode.dsb) || 
+						(VObj.UI_DemodType == (int)DemodMode.drm))
 					{
 						StFr1 = VObj.UI_TuningFreq - (VObj.UI_FilterBW / 2);
 						SpFr1 = VObj.UI_TuningFreq + (VObj.UI_FilterBW / 2);
 					}
-					if ((VObj.UI_DemodType == (int)DemodMode.CW))
+					if ((VObj.UI_DemodType == (int)DemodMode.cwshp))
 					{
 						StFr1 = VObj.UI_TuningFreq + UI_CwShDeltaFreq - (VObj.UI_FilterBW / 2);
 						SpFr1 = VObj.UI_TuningFreq + UI_CwShDeltaFreq + (VObj.UI_FilterBW / 2);
 					}
-					if ((VObj.UI_DemodType == (int)DemodMode.CWR))
+					if ((VObj.UI_DemodType == (int)DemodMode.cwshm))
 					{
 						StFr1 = VObj.UI_TuningFreq - UI_CwShDeltaFreq - (VObj.UI_FilterBW / 2);
 						SpFr1 = VObj.UI_TuningFreq - UI_CwShDeltaFreq + (VObj.UI_FilterBW / 2);
 					}
-					if ((VObj.UI_DemodType == (int)DemodMode.LSB))
+					if ((VObj.UI_DemodType == (int)DemodMode.lsb))
 					{
 						StFr1 = VObj.UI_TuningFreq + VObj.UI_SSBFilterStart;
 						SpFr1 = VObj.UI_TuningFreq + VObj.UI_SSBFilterStart + VObj.UI_FilterBW;
 					}
-					if ((VObj.UI_DemodType == (int)DemodMode.USB))
+					if ((VObj.UI_DemodType == (int)DemodMode.usb))
 					{
 						StFr1 = VObj.UI_TuningFreq - VObj.UI_FilterBW - VObj.UI_SSBFilterStart;
 						SpFr1 = VObj.UI_TuningFreq - VObj.UI_SSBFilterStart;
 					}
-					if ((VObj.UI_DemodType == (int)DemodMode.WFM))
+					if ((VObj.UI_DemodType == (int)DemodMode.wbfm))
 					{
 						StFr1 = VObj.HW_PLL_FREQ - VObj.UI_FilterBW / 2; ;
 						SpFr1 = VObj.HW_PLL_FREQ + VObj.UI_FilterBW / 2; ;
 					}
-					if ((VObj.UI_DemodType == (int)DemodMode.ECSS))
+					if ((VObj.UI_DemodType == (int)DemodMode.ecss))
 					{
 						switch (VObj.UI_ECSSType)
 						{
@@ -1509,20 +1508,20 @@ namespace MiraLin
 								break;
 						}
 					}
-					if ((VObj.UI_DemodType != (int)DemodMode.USB) &&
-						(VObj.UI_DemodType != (int)DemodMode.LSB) &&					
-						(VObj.UI_DemodType != (int)DemodMode.CW) &&
-						(VObj.UI_DemodType != (int)DemodMode.CWR)  &&
-						(VObj.UI_DemodType != (int)DemodMode.AM) &&
-						(VObj.UI_DemodType != (int)DemodMode.SAM) &&
-						(VObj.UI_DemodType != (int)DemodMode.DSB) &&
-						(VObj.UI_DemodType != (int)DemodMode.IQ) &&
-						(VObj.UI_DemodType != (int)DemodMode.FM) &&
-						(VObj.UI_DemodType != (int)DemodMode.RDS) &&
-						(VObj.UI_DemodType != (int)DemodMode.RDS2) &&
-						(VObj.UI_DemodType != (int)DemodMode.WFM) &&
-						(VObj.UI_DemodType != (int)DemodMode.ECSS) &&
-						(VObj.UI_DemodType != (int)DemodMode.DRM))
+					if ((VObj.UI_DemodType != (int)DemodMode.usb) &&
+						(VObj.UI_DemodType != (int)DemodMode.lsb) &&					
+						(VObj.UI_DemodType != (int)DemodMode.cwshp) &&
+						(VObj.UI_DemodType != (int)DemodMode.cwshm)  &&
+						(VObj.UI_DemodType != (int)DemodMode.am) &&
+						(VObj.UI_DemodType != (int)DemodMode.sam) &&
+						(VObj.UI_DemodType != (int)DemodMode.dsb) &&
+						(VObj.UI_DemodType != (int)DemodMode.cw) &&
+						(VObj.UI_DemodType != (int)DemodMode.fm) &&
+						(VObj.UI_DemodType != (int)DemodMode.wbfm) &&
+						(VObj.UI_DemodType != (int)DemodMode.wbfm_p) &&
+						(VObj.UI_DemodType != (int)DemodMode.wbfm) &&
+						(VObj.UI_DemodType != (int)DemodMode.ecss) &&
+						(VObj.UI_DemodType != (int)DemodMode.drm))
 					{
 						StFr1 = VObj.UI_TuningFreq - (VObj.UI_FilterBW / 2);
 						SpFr1 = VObj.UI_TuningFreq - VObj.UI_SSBFilterStart;

@@ -5,13 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using ColorSlider;
-using Fleck;
-using LaMarvin.Windows.Forms.ColorPicker;
-using MeterBarLib;
 using Microsoft.Win32;
-using Ports;
-using CustomLabelLib;
 using System.Runtime.InteropServices;
 
 namespace MiraLin
@@ -1419,7 +1413,7 @@ namespace MiraLin
                 {
 
                     // [SQUELCH SET]
-                    if (VRXStatusVector[i] != VRXState.Empty)
+                    if (VRXStatusVector[i] != VRXButtonStatus.Off)
                     {
                         if ((HwFlux.VRXVector[i].UI_SquelchValue != HwFlux.VRXVector[i].HW_SquelchValue) || (RX.ForceSettings))
                         {
@@ -1522,7 +1516,7 @@ namespace MiraLin
             for (int i2 = 0; i2 < HwFlux.VRXVector.Length; i2++)
             {
                 // [action if some rx has vstatus enabled]
-                if (VRXStatusVector[i2] != VRXState.Empty)
+                if (VRXStatusVector[i2] != VRXButtonStatus.Off)
                 {
                     // Only non-empty VRX slots are sent, in parallel indexing with
                     // VRXStatusVector.

@@ -1,12 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CdBlaster;
-using ColorSlider;
-using CustomLabelLib;
-using LaMarvin.Windows.Forms;
-using LaMarvin.Widget;
-using Registry;
-using DttSP;
 using Microsoft.Win32;
 using MiraLin;
 using System.IO.Ports;
@@ -600,7 +593,7 @@ namespace MiraLin
                     if (val < numFilterBW.Minimum) val = (int)numFilterBW.Minimum;
                     if (val > numFilterBW.Maximum) val = (int)numFilterBW.Maximum;
 
-                    if (FreqMeasUnit == FreqUnits.Hertz)
+                    if (FreqMeasUnit == FreqUnits.Hz)
                     {
                         numFilterBW.Value = val;
                     }

@@ -1,4 +1,3 @@
-using DspDll2;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -6,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using LaMarvin.Windows.Forms;
 using MB.Controls;
 
 namespace MiraLin
@@ -321,7 +319,7 @@ namespace MiraLin
 
             if (EnableFindStation)
             {
-                if (labelDisplay == LabelsDisplay.Disabled || labelDisplay == LabelsDisplay.MainAndIF)
+                if (labelDisplay == LabelsDisplay.Main || labelDisplay == LabelsDisplay.MainAndIF)
                 {
                     for (int i = 0; i < StationListTable.Rows.Count; i++)
                     {
@@ -347,7 +345,7 @@ namespace MiraLin
                             // keeps its previous value when nothing matches.
                             statColor = Color.FromArgb(Convert.ToInt32(R, 16), Convert.ToInt32(G, 16), Convert.ToInt32(B, 16));
 
-                            if (FreqMeasUnit == FreqUnits.Freq_Hz)
+                            if (FreqMeasUnit == FreqUnits.Hz)
                                 StationFrequencyString = stat_freq.ToString(FreqFormatStr) + "Hz";
                             else
                             {
@@ -412,7 +410,7 @@ namespace MiraLin
             // Station-type memories open a single station list window. Every other memory type
             // opens the DX log window and the cluster client window. Any window already open is
             // restored from minimized and brought forward instead of being created again.
-            if (memoryType == MemoryTypes.StationList || memoryType == MemoryTypes.EiBi || memoryType == MemoryTypes.SWSkeds)
+            if (memoryType == MemoryTypes.MemFile || memoryType == MemoryTypes.EiBi || memoryType == MemoryTypes.SWSkeds)
             {
                 //==================================================================================
                 if (!MemListFormOpen)
@@ -516,9 +514,9 @@ namespace MiraLin
         private void SetRecvStatList(VRX RX)
         {
 
-            if ((labelDisplayMode != LabelsDisplayModes.Off))
+            if ((labelDisplayMode != LabelsDisplayModes.None))
             {
-                if (memoryType == MemoryTypes.StationList ||
+                if (memoryType == MemoryTypes.MemFile ||
                     memoryType == MemoryTypes.EiBi ||
                     memoryType == MemoryTypes.SWSkeds)
                 {
@@ -583,7 +581,7 @@ namespace MiraLin
 
                 // Labels are drawn on the plotter only in FreqRange mode and only when
                 // labelDisplay is Disabled or MainAndIF. Other modes still build the list.
-                if ((labelDisplay == LabelsDisplay.Disabled || labelDisplay == LabelsDisplay.MainAndIF) &&
+                if ((labelDisplay == LabelsDisplay.Main || labelDisplay == LabelsDisplay.MainAndIF) &&
                      labelDisplayMode == LabelsDisplayModes.FreqRange)
                 {
                     plotter1.DisplayStationContactList = true;
@@ -626,12 +624,12 @@ namespace MiraLin
         private void OpenSaveToMemForm()
         {
             // 0 selects Hz and 1 selects kHz display in the add dialog.
-            int freq_mode = (FreqMeasUnit == FreqUnits.Freq_Hz) ? 0 : 1;
+            int freq_mode = (FreqMeasUnit == FreqUnits.Hz) ? 0 : 1;
             AddToMemForm AddMemForm = new AddToMemForm(ActiveRx.UI_TuningFreq, freq_mode, comboMode.Text);
-            // Only a confirmed dialog in StationList mode reloads the file list and stations, so
+            // Only a confirmed dialog in MemFile mode reloads the file list and stations, so
             // the new entry shows up right away.
             if (AddMemForm.ShowDialog() == DialogResult.OK)
-                if (memoryType == MemoryTypes.StationList)
+                if (memoryType == MemoryTypes.MemFile)
                 {
                     LoadMemFileList();
                     InitStationList(MemFileListTable);

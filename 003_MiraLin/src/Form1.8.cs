@@ -6,16 +6,12 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 using System.Net;
-using ELAD_DspLibInterface;
-using LaMarvin.Widget;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.IO.Ports;
 
 
 
-using Fleck; //Websocket
-using EladFdmTxInterface;
 
 namespace MiraLin
 {
@@ -444,39 +440,39 @@ namespace MiraLin
             }
 
             // $0504 - AM
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_AM) TMate2SetSegment(LCD_Display, SEG_AM, 1);
+            if (ActiveRx.UI_DemodType == (int)DemodMode.am) TMate2SetSegment(LCD_Display, SEG_AM, 1);
             // $000D - SYNC AM
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_SAM_DSB) TMate2SetSegment(LCD_Display, SEG_SAM, 1);
+            if (ActiveRx.UI_DemodType == (int)DemodMode.sam) TMate2SetSegment(LCD_Display, SEG_SAM, 1);
             //$0904 - USB
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_USB) TMate2SetSegment(LCD_Display, SEG_LSB, 1);
+            if (ActiveRx.UI_DemodType == (int)DemodMode.usb) TMate2SetSegment(LCD_Display, SEG_LSB, 1);
             //$080B - LSB
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_LSB) TMate2SetSegment(LCD_Display, SEG_USB, 1);
+            if (ActiveRx.UI_DemodType == (int)DemodMode.lsb) TMate2SetSegment(LCD_Display, SEG_USB, 1);
             // $0101 - CW
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_CW || ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_I_Q_OUT)
+            if (ActiveRx.UI_DemodType == (int)DemodMode.cw || ActiveRx.UI_DemodType == (int)DemodMode.cwn)
                 TMate2SetSegment(LCD_Display, SEG_CW, 1);
             // $0102 - CW+
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_CWU) // CW+
+            if (ActiveRx.UI_DemodType == (int)DemodMode.cwshp) // CW+
             {
                 TMate2SetSegment(LCD_Display, SEG_CW, 1);
                 TMate2SetSegment(LCD_Display, SEG_CW_PLUS, 1);
             }
             //$0202 - CW-
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_CWL)
+            if (ActiveRx.UI_DemodType == (int)DemodMode.cwshm)
             {
                 TMate2SetSegment(LCD_Display, SEG_CW, 1);
                 TMate2SetSegment(LCD_Display, SEG_CW_MINUS, 1);
             }
             //$0603 - FM (NBFM) -- Narrow Band FM
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_FM) TMate2SetSegment(LCD_Display, SEG_FM, 1);
+            if (ActiveRx.UI_DemodType == (int)DemodMode.fm) TMate2SetSegment(LCD_Display, SEG_FM, 1);
             //$0705 - DRM
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_DRM) TMate2SetSegment(LCD_Display, SEG_DRM, 1);
+            if (ActiveRx.UI_DemodType == (int)DemodMode.drm) TMate2SetSegment(LCD_Display, SEG_DRM, 1);
             // $0A10 - DSB
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_AM_DSB) TMate2SetSegment(LCD_Display, SEG_DSB, 1);
+            if (ActiveRx.UI_DemodType == (int)DemodMode.dsb) TMate2SetSegment(LCD_Display, SEG_DSB, 1);
             // DIG L
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_DIGITAL) TMate2SetSegment(LCD_Display, SEG_DIG, 1);
+            if (ActiveRx.UI_DemodType == (int)DemodMode.rtty) TMate2SetSegment(LCD_Display, SEG_DIG, 1);
 
             // $0803 - WFM
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_WFM || ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_WFM_LPR)
+            if (ActiveRx.UI_DemodType == (int)DemodMode.wbfm || ActiveRx.UI_DemodType == (int)DemodMode.wbfm_p)
             {
                 TMate2SetSegment(LCD_Display, SEG_FM, 1);
                 TMate2SetSegment(LCD_Display, SEG_W_FM, 1);
@@ -540,7 +536,7 @@ namespace MiraLin
             TMate2SetSegment(LCD_Display, SEG_E2, 1);
             // The second encoder's high/low choice only applies in USB and LSB. In every other
             // mode the HIGH segment is shown.
-            if (ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_USB || ActiveRx.UI_DemodType == (int)DEMOD_TYPE.DEMOD_LSB)
+            if (ActiveRx.UI_DemodType == (int)DemodMode.usb || ActiveRx.UI_DemodType == (int)DemodMode.lsb)
             {
                 switch (Tmate2Enc2FunctionId)
                 {

@@ -5,8 +5,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Diagnostics;
-using LaMarvin.Widget;
-using Com.HamRadioDeluxe;
 using System.Xml.Serialization;
 using FS = System.IO.FileStream;
 using MM = System.Runtime.InteropServices.Marshal;
@@ -15,8 +13,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Net.Mail;
 using System.Net.Sockets;
-using Fleck;
-using EladFdmTxNamespace;
 
 namespace MiraLin
 {
@@ -34,7 +30,7 @@ namespace MiraLin
         {
             try
             {
-                string FDMSW2SwSetupPath = string.Format("{0}\\ELAD\\FDM-SW2\\FDMSW2SwSetup.xml", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+                string FDMSW2SwSetupPath = string.Format("{0}\\EVRIVEX\\FDM-SW2\\FDMSW2SwSetup.xml", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
 
                 // On first run the file does not exist yet, so it is written first. That way the
                 // constructor below always has a file to open.
@@ -140,7 +136,7 @@ namespace MiraLin
                     // The cluster list is copied from the working directory only when the user's
                     // copy is absent, so an edited list is never overwritten. A failed copy is
                     // ignored.
-                    string DxClusterlistPath = string.Format("{0}\\ELAD\\FDM-SW2\\DxClusterList.txt", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+                    string DxClusterlistPath = string.Format("{0}\\EVRIVEX\\FDM-SW2\\DxClusterList.txt", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
                     if (!File.Exists(DxClusterlistPath))
                         File.Copy(Directory.GetCurrentDirectory() + "\\DxClusterList.txt", DxClusterlistPath);
                 }
@@ -182,8 +178,8 @@ namespace MiraLin
                 int tempFreqUnit = 0;
                 try { tempFreqUnit = a.Settings["FreqMeasUnits"].intValue; }
                 catch { }
-                // Any stored value other than 0 selects Hz. A missing key selects kHz.
-                FreqMeasUnit = tempFreqUnit == 0 ? FreqUnits.KHz : FreqUnits.Hz;
+                // 0 selects Hz and any other stored value kHz, as the writers store them. A missing key selects Hz.
+                FreqMeasUnit = tempFreqUnit == 0 ? FreqUnits.Hz : FreqUnits.kHz;
 
                 try { DefaultRecFname = a.Settings["DefaultRecFnameWcard"].Value; }
                 catch { }
@@ -657,8 +653,8 @@ namespace MiraLin
 
                 // Enum.Parse takes the stored name. An unknown name throws and keeps the current
                 // cursor type.
-                try { plotter1.CursorType = (ELAD_FastPlotterControl.enCursorType)Enum.Parse(typeof(ELAD_FastPlotterControl.enCursorType), a.Settings["Plotter1CursorType"].Value); } catch { }
-                try { eladWaterfall1.CursorType = (ELADWaterfall.enCursorType)Enum.Parse(typeof(ELADWaterfall.enCursorType), a.Settings["WaterfallCursorType"].Value); } catch { }
+                try { plotter1.CursorType = (EVRIVEX_FastPlotterControl.enCursorType)Enum.Parse(typeof(EVRIVEX_FastPlotterControl.enCursorType), a.Settings["Plotter1CursorType"].Value); } catch { }
+                try { evrivexWaterfall1.CursorType = (EVRIVEXWaterfall.enCursorType)Enum.Parse(typeof(EVRIVEXWaterfall.enCursorType), a.Settings["WaterfallCursorType"].Value); } catch { }
 
                 try { FFT_SMOOTHindex = a.Settings["PlotPointSmoothing"].intValue; } catch { }
                 try { EnableN1MM = a.Settings["SendToN1MM"].intValue == 1; } catch { }

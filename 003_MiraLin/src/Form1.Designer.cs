@@ -237,9 +237,9 @@ public partial class Form1
 		this.label28 = new System.Windows.Forms.Label();
 		this.label27 = new System.Windows.Forms.Label();
 		this.colorSlider_AN_par1 = new MB.Controls.ColorSlider();
-		this.freqScrollBar3 = new MiraLin.FreqTuneBar();
-		this.freqScrollBar2 = new MiraLin.FreqTuneBar();
-		this.freqScrollBar1 = new MiraLin.FreqTuneBar();
+		this.freqScrollBar3 = new FreqScrollBarLib.FreqScrollBar();
+		this.freqScrollBar2 = new FreqScrollBarLib.FreqScrollBar();
+		this.freqScrollBar1 = new FreqScrollBarLib.FreqScrollBar();
 		this.panelRFGain = new System.Windows.Forms.Panel();
 		this.label24 = new System.Windows.Forms.Label();
 		this.barRFGain = new MB.Controls.ColorSlider();

@@ -12,14 +12,6 @@ using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using ArdopEngine;
-using ELAD_DspLibInterface;
-using Fleck;
-using InterfaceManager;
-using LaMarvin.Windows.Forms;
-using NativeDspLib.Native;
-using p = MiraLin.Properties.Settings;
-using RigCtrlDotNetLib;
 namespace MiraLin
 {
     public partial class Form1 : Form, IRemoteCmd, InterfaceSetupForm

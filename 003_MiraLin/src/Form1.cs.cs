@@ -1049,7 +1049,7 @@ namespace MiraLin {
             {
 
                 // An inactive receiver returns 0 and reports -1 as its value.
-                if (VRXStatusVector[rxIdx] != VRXButtonStatus.INACTIVE)
+                if (VRXStatusVector[rxIdx] != VRXButtonStatus.Off)
                 {
                     try
                     {
@@ -1168,7 +1168,7 @@ namespace MiraLin {
             rxValue = -150.0f;
             if ((rxIdx >= 0) && (rxIdx < this.HwFlux.VRXVector.Length))
             {
-                if (VRXStatusVector[rxIdx] != VRXButtonStatus.INACTIVE)
+                if (VRXStatusVector[rxIdx] != VRXButtonStatus.Off)
                 {
                     try
                     {
@@ -1380,11 +1380,11 @@ namespace MiraLin {
         private delegate void AddTextDxClusterCb1(string str);
         private delegate void AsyncRefreshButtonCb(System.Windows.Forms.Button ctrl, string strImageName);
         private delegate void BtnVRCkCallback(int id);
-        private delegate void BtnVRX1ChangedCallback();
-        private delegate void BtnVRX2ChangedCallback();
-        private delegate void BtnVRX3ChangedCallback();
-        private delegate void BtnVRX4ChangedCallback();
-        private delegate void BtnVRXChangedCallback(System.Windows.Forms.Button Ctrl, int rxIdx, bool on);
+        internal delegate void BtnVRX1ChangedCallback();
+        internal delegate void BtnVRX2ChangedCallback();
+        internal delegate void BtnVRX3ChangedCallback();
+        internal delegate void BtnVRX4ChangedCallback();
+        internal delegate void BtnVRXChangedCallback(System.Windows.Forms.Button Ctrl, int rxIdx, bool on);
 
         /// <summary>
         /// Values must match the recorder status codes that RemoteCmdSetRecState compares against.
@@ -1396,11 +1396,11 @@ namespace MiraLin {
             WAIT_STOP = 2,
         }
 
-        private delegate void ChkFreqLockAbsChangedCallback(bool isLockAbs);
-        private delegate void ChkFreqLockChangedCallback(bool isLockToCf);
-        private delegate void ChkSnapChangedCallback(bool isSnap);
+        internal delegate void ChkFreqLockAbsChangedCallback(bool isLockAbs);
+        internal delegate void ChkFreqLockChangedCallback(bool isLockToCf);
+        internal delegate void ChkSnapChangedCallback(bool isSnap);
 
-        private struct DUOPanelADV
+        public struct DUOPanelADV
         {
             public bool ActiveRx;
             public string ADVmode;
@@ -1417,18 +1417,18 @@ namespace MiraLin {
         private delegate void FDMDuoSyncDisplayOffsetsDel(int CjOffset, int EEpromOffset);
         private delegate void FDMDuoSyncUpdateUiDel();
 
-        private enum FdmDuoPanelPosition
+        public enum FdmDuoPanelPosition
         {
             Overlap = 0,
             Stack = 1,
         }
 
-        private delegate void FreqStepPresCb(int value);
+        internal delegate void FreqStepPresCb(int value);
         private delegate void FreqStepPresCb2(int value, int n);
         private delegate void InfoToolTip_Delegate_ShowInfoOnSpectrum(string infoOnSpectrum);
         private delegate void InfoToolTip_Delegate_ShowInfoOnWaterfall(string infoOnWaterfall);
         private delegate bool InputBoxEnterCb();
-        private delegate void LoadRxGUIDelegate(VRX RX, bool ApplyFreqRelatedSettings, bool ShowIF);
+        internal delegate void LoadRxGUIDelegate(VRX RX, bool ApplyFreqRelatedSettings, bool ShowIF);
         private delegate void LockBkgRefreshDelegate();
 
         private enum OperationDayType
@@ -1444,24 +1444,24 @@ namespace MiraLin {
         private delegate void RefreshListFormCb(System.Data.DataTable dt);
         private delegate bool RefreshListFormContactListCb();
         private delegate void RefreshListFormContactListMainFormCb();
-        private delegate void RestoreWindowCb();
-        private delegate int SelectVrxCb(int vrxIdx);
-        private delegate void SetAllPlotStatCb();
+        internal delegate void RestoreWindowCb();
+        internal delegate int SelectVrxCb(int vrxIdx);
+        internal delegate void SetAllPlotStatCb();
         private delegate void SetBoolValCb(bool value);
         private delegate void SetChkBoxDelegate(System.Windows.Forms.CheckBox Ctrl, bool val);
         private delegate void SetComboBoxDelegate(System.Windows.Forms.ComboBox Ctrl, int SelIdx);
-        private delegate void SetCustomChkBoxDelegate(RoundedBasicCheckbox Ctrl, bool val);
-        private delegate int SetDemodCb(int value);
+        internal delegate void SetCustomChkBoxDelegate(RoundedBasicCheckbox Ctrl, bool val);
+        internal delegate int SetDemodCb(int value);
         private delegate int SetFdmOffsetCb(long freq, FdmOffsets val);
-        private delegate int SetIntCb(int val);
-        private delegate void SetLabelCb(string value);
+        internal delegate int SetIntCb(int val);
+        internal delegate void SetLabelCb(string value);
         private delegate void SetLedCb(int Led, int status);
-        private delegate void SetLoFreqCallback(long freq);
+        internal delegate void SetLoFreqCallback(long freq);
         private delegate void SetOmniRigControlCB();
         private delegate void SetOmnirigTxtCb(int rig, string value);
         private delegate void SetRecBtnBackCb();
-        private delegate void SetSqlBarDel(MB.Controls.ColorSlider bar, int val);
-        private delegate void SetTuneFreqCb(VRX RX, long freq, bool ConfigDefault, bool NoSnap);
+        internal delegate void SetSqlBarDel(MB.Controls.ColorSlider bar, int val);
+        internal delegate void SetTuneFreqCb(VRX RX, long freq, bool ConfigDefault, bool NoSnap);
         private delegate void SetWebCb(int param);
         private delegate void SetWebCb1(string param);
 

@@ -193,6 +193,18 @@ namespace MiraLin
 
         public static string[] ModeNameVector = new string[] { "CW", "CW SH+", "CW SH-", "USB", "LSB", "AM", "FM", "DRM", "WB FM", "SYNC AM", "DSB", "RTTY", "WB FM+", "CW NW", "ECSS" };
 
+        // Mode ids (index in ModeNameVector): CWU/CWL are the shifted CW modes, NFM is FM, SAM is SYNC AM.
+        public const int ID_MODE_CW = (int)DemodMode.cw;
+        public const int ID_MODE_CWU = (int)DemodMode.cwshp;
+        public const int ID_MODE_CWL = (int)DemodMode.cwshm;
+        public const int ID_MODE_USB = (int)DemodMode.usb;
+        public const int ID_MODE_LSB = (int)DemodMode.lsb;
+        public const int ID_MODE_AM = (int)DemodMode.am;
+        public const int ID_MODE_FM = (int)DemodMode.fm;
+        public const int ID_MODE_NFM = (int)DemodMode.fm;
+        public const int ID_MODE_WB_FM = (int)DemodMode.wbfm;
+        public const int ID_MODE_SAM = (int)DemodMode.sam;
+
         /// <summary>
         /// Above 192 kHz sampling, "WB FM" resolves to the "WB FM+" entry. An unknown name returns
         /// -1 from Array.IndexOf.
@@ -234,7 +246,7 @@ namespace MiraLin
         public static void GetCyFwVers(bool DemoMode, ref string CyUsbFwVers, string dspLibVers)
         {
             byte[] data = new byte[3];
-            int versionCompare = ClsDef.CompareVersionString("2.3.0", dspLibVers);
+            int versionCompare = clsDefForMiraLin.CompareVersionString("2.3.0", dspLibVers);
             if (DemoMode)
             {
                 CyUsbFwVers = "1.0";
@@ -628,7 +640,7 @@ namespace MiraLin
         /// length-prefixed strings, an 8-byte service matrix, and four more length-prefixed
         /// strings, all read strictly in that order.
         /// </summary>
-        public static void GetDrmInfo(int IdxFlux, int IdxRx, out DrmInfo DrmInfoStr)
+        public static void GetDrmInfo(int IdxFlux, int IdxRx, out DRMInfoStruct DrmInfoStr)
         {
             byte[] data = new byte[8];
             int offset = 0;
@@ -637,7 +649,7 @@ namespace MiraLin
             offset += bytes.Length;
             bytes = BitConverter.GetBytes(IdxRx);
             Array.Copy(bytes, 0, data, offset, bytes.Length);
-            DrmInfoStr = new DrmInfo();
+            DrmInfoStr = new DRMInfoStruct();
             if (DecodeCmdLib(DSPLIB_CMD_GET_DRM_INFO, ref data) == 0)
             {
                 int length;
@@ -3971,13 +3983,13 @@ namespace MiraLin
             if (DevName == "FDM-S3")
             {
                 // FW 1.8 and HW 3.0 are the minimum versions checked before any I2C transfer.
-                int versionCompare = ClsDef.CompareVersionString("1.8", fwDevVer);
+                int versionCompare = clsDefForMiraLin.CompareVersionString("1.8", fwDevVer);
                 if (versionCompare < 0)
                 {
                     MessageBox.Show("CmdSendI2CdataOnFDMS3: command not available for FW version < 1.8.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return -1;
                 }
-                versionCompare = ClsDef.CompareVersionString("3.0", hwDevVer);
+                versionCompare = clsDefForMiraLin.CompareVersionString("3.0", hwDevVer);
                 if (versionCompare < 0)
                 {
                     MessageBox.Show("CmdSendI2CdataOnFDMS3: command not available for HW version < 3.0.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -4024,13 +4036,13 @@ namespace MiraLin
             int result = -1;
             if (DevName == "FDM-S3")
             {
-                int versionCompare = ClsDef.CompareVersionString("1.8", fwDevVer);
+                int versionCompare = clsDefForMiraLin.CompareVersionString("1.8", fwDevVer);
                 if (versionCompare < 0)
                 {
                     MessageBox.Show("CmdSendI2CdataOnFDMS3: command not available for FW version < 1.8.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return -1;
                 }
-                versionCompare = ClsDef.CompareVersionString("3.0", hwDevVer);
+                versionCompare = clsDefForMiraLin.CompareVersionString("3.0", hwDevVer);
                 if (versionCompare < 0)
                 {
                     MessageBox.Show("CmdSendI2CdataOnFDMS3: command not available for HW version < 3.0.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -4082,13 +4094,13 @@ namespace MiraLin
 
         public static int GetS3GPSData(string devName, string fwVer, string hwVer, int uiS3GpsState, ref byte[] array)
         {
-            int versionCompare = ClsDef.CompareVersionString("1.8", fwVer);
+            int versionCompare = clsDefForMiraLin.CompareVersionString("1.8", fwVer);
             if (versionCompare < 0)
             {
                 MessageBox.Show("GetS3GPSData: command not available for FW version < 1.8.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return -1;
             }
-            versionCompare = ClsDef.CompareVersionString("3.0", hwVer);
+            versionCompare = clsDefForMiraLin.CompareVersionString("3.0", hwVer);
             if (versionCompare < 0)
             {
                 MessageBox.Show("GetS3GPSData: command not available for HW version < 3.0.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -4138,7 +4150,7 @@ namespace MiraLin
             int result = -1;
             if (DevName == "FDM-S3")
             {
-                int versionCompare = ClsDef.CompareVersionString("0.24", extIOdllVer);
+                int versionCompare = clsDefForMiraLin.CompareVersionString("0.24", extIOdllVer);
                 if (versionCompare < 0)
                 {
                     MessageBox.Show("CmdGetFreqBandtablesOnFDMS3: command not available for dll extIO version < 0.24.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -4252,7 +4264,7 @@ namespace MiraLin
             int result = -1;
             if (DevName == "FDM-S3")
             {
-                int versionCompare = ClsDef.CompareVersionString("1.2", extIOdllVer);
+                int versionCompare = clsDefForMiraLin.CompareVersionString("1.2", extIOdllVer);
                 if (versionCompare < 0)
                 {
                     MessageBox.Show("CmdSetRecordingS3ExtIODllThreadSpeed: command not available for dll extIO version < 1.2.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -4285,7 +4297,7 @@ namespace MiraLin
             int result = 0;
             if (DevName == "FDM-S3")
             {
-                int versionCompare = ClsDef.CompareVersionString("1.6", extIOdllVer);
+                int versionCompare = clsDefForMiraLin.CompareVersionString("1.6", extIOdllVer);
                 if (versionCompare < 0)
                 {
                     MessageBox.Show("CmdSetVhfBias2: command not available for dll extIO version < 1.6.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -4308,7 +4320,7 @@ namespace MiraLin
             int result = 0;
             if (DevName == "FDM-S3")
             {
-                int versionCompare = ClsDef.CompareVersionString("1.6", extIOdllVer);
+                int versionCompare = clsDefForMiraLin.CompareVersionString("1.6", extIOdllVer);
                 if (versionCompare < 0)
                 {
                     MessageBox.Show("CmdSetHfBias1: command not available for dll extIO version < 1.6.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -4346,11 +4358,11 @@ namespace MiraLin
             {
                 // When the hardware or ExtIO version gate fails, the call returns 0 silently and
                 // sends nothing.
-                if (ClsDef.CompareVersionString("4.0", fdmHwVersion) < 0)
+                if (clsDefForMiraLin.CompareVersionString("4.0", fdmHwVersion) < 0)
                 {
                     return 0;
                 }
-                if (ClsDef.CompareVersionString("1.9", extIoVersion) < 0)
+                if (clsDefForMiraLin.CompareVersionString("1.9", extIoVersion) < 0)
                 {
                     return 0;
                 }
@@ -4369,11 +4381,11 @@ namespace MiraLin
         {
             if (fdmName == "FDM-S3")
             {
-                if (ClsDef.CompareVersionString("4.0", fdmHwVersion) < 0)
+                if (clsDefForMiraLin.CompareVersionString("4.0", fdmHwVersion) < 0)
                 {
                     return 0;
                 }
-                if (ClsDef.CompareVersionString("1.9", extIoVersion) < 0)
+                if (clsDefForMiraLin.CompareVersionString("1.9", extIoVersion) < 0)
                 {
                     return 0;
                 }
@@ -4393,11 +4405,11 @@ namespace MiraLin
             int result = 0;
             if (fdmName == "FDM-S3")
             {
-                if (ClsDef.CompareVersionString("4.0", fdmHwVersion) < 0)
+                if (clsDefForMiraLin.CompareVersionString("4.0", fdmHwVersion) < 0)
                 {
                     return 0;
                 }
-                if (ClsDef.CompareVersionString("1.10", extIoVersion) < 0)
+                if (clsDefForMiraLin.CompareVersionString("1.10", extIoVersion) < 0)
                 {
                     return 0;
                 }
@@ -4417,11 +4429,11 @@ namespace MiraLin
             int result = 0;
             if (fdmName == "FDM-S3")
             {
-                if (ClsDef.CompareVersionString("4.0", fdmHwVersion) < 0)
+                if (clsDefForMiraLin.CompareVersionString("4.0", fdmHwVersion) < 0)
                 {
                     return 0;
                 }
-                if (ClsDef.CompareVersionString("1.10", extIoVersion) < 0)
+                if (clsDefForMiraLin.CompareVersionString("1.10", extIoVersion) < 0)
                 {
                     return 0;
                 }
@@ -4463,12 +4475,12 @@ namespace MiraLin
             int result = 0;
             if (fdmName == "FDM-S3")
             {
-                if (ClsDef.CompareVersionString("4.0", fdmHwVersion) < 0)
+                if (clsDefForMiraLin.CompareVersionString("4.0", fdmHwVersion) < 0)
                 {
                     MessageBox.Show("Cmd Write DCM Serial not available for S3 HW version " + fdmHwVersion + ".", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return -1;
                 }
-                if (ClsDef.CompareVersionString("1.10", extIoVersion) < 0)
+                if (clsDefForMiraLin.CompareVersionString("1.10", extIoVersion) < 0)
                 {
                     MessageBox.Show("Cmd Write DCM Serial not available for dll extIO version " + extIoVersion + ".", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return -2;

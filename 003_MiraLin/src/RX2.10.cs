@@ -7,10 +7,7 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Resources;
 using System.Windows.Forms;
-using EvrivexFdmTxInterface;
 using MiraLin.Properties;
-using LaMarvin.Windows.Forms;
-using Fleck;
 
 namespace MiraLin
 {

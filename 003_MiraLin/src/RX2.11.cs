@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO.MemoryMappedFiles;
 using System.Windows.Forms;
-using Fleck;
-using EladFdmTxInterface;
 
 namespace MiraLin
 {
@@ -128,7 +126,7 @@ namespace MiraLin
             panelMain.Controls.Add(this.panRx4);
             panelMain.Controls.Add(this.panRx2);
             panelMain.Controls.Add(this.panRx1);
-            panelMain.Controls.Add(this.eladRangeControl1);
+            panelMain.Controls.Add(this.evrivexRangeControl1);
             panelMain.Controls.Add(this.btnShowAF);
             panelMain.Controls.Add(this.btnShowIF);
             panelMain.Controls.Add(this.trackBar1);
@@ -152,7 +150,7 @@ namespace MiraLin
             panelMain.Controls.Add(this.numCwBfoFreq);
             panelMain.Controls.Add(this.freqScrollBar1);
             panelMain.Controls.Add(this.plotter1);
-            panelMain.Controls.Add(this.eladWaterfall1);
+            panelMain.Controls.Add(this.evrivexWaterfall1);
             panelMain.Font = new System.Drawing.Font("Trebuchet MS", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             panelMain.ForeColor = System.Drawing.Color.PaleGreen;
             panelMain.Location = new System.Drawing.Point(3, 49);
@@ -861,16 +859,16 @@ namespace MiraLin
             chkTx1InUsb.UseVisualStyleBackColor = false;
             chkTx1InUsb.CheckedChanged += new System.EventHandler(this.chkTx1InUsb_CheckedChanged);
 
-            eladRangeControl1.BackColor = System.Drawing.Color.Transparent;
-            eladRangeControl1.HiVal = 10;
-            eladRangeControl1.Location = new System.Drawing.Point(ID_MODE_RTTY, 42);
-            eladRangeControl1.LowVal = -70;
-            eladRangeControl1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            eladRangeControl1.Name = "eladRangeControl1";
-            eladRangeControl1.Size = new System.Drawing.Size(ID_MODE_RTTY, 83);
-            eladRangeControl1.TabIndex = 1182;
-            eladRangeControl1.LowValChanged += new System.EventHandler(this.eladRangeControl1_LowValChanged);
-            eladRangeControl1.HiValChanged += new System.EventHandler(this.eladRangeControl1_HiValChanged);
+            evrivexRangeControl1.BackColor = System.Drawing.Color.Transparent;
+            evrivexRangeControl1.HiVal = 10;
+            evrivexRangeControl1.Location = new System.Drawing.Point(ID_MODE_RTTY, 42);
+            evrivexRangeControl1.LowVal = -70;
+            evrivexRangeControl1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            evrivexRangeControl1.Name = "evrivexRangeControl1";
+            evrivexRangeControl1.Size = new System.Drawing.Size(ID_MODE_RTTY, 83);
+            evrivexRangeControl1.TabIndex = 1182;
+            evrivexRangeControl1.LowValChanged += new System.EventHandler(this.evrivexRangeControl1_LowValChanged);
+            evrivexRangeControl1.HiValChanged += new System.EventHandler(this.evrivexRangeControl1_HiValChanged);
  
             trackBar1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             trackBar1.AutoSizeMode = false;

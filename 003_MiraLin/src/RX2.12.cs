@@ -2,14 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using registry;
 
 
 using System.IO.Ports;
 
-using EVRIVEX_DspLibInterface;
 
-using Fleck;
 
 namespace MiraLin
 {

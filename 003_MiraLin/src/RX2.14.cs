@@ -3,10 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Media;
 using System.Data.OleDb;
-using LaMarvin.Windows.Forms;
 using System.Drawing.Drawing2D;
-using MeterBarLib;
-using Fleck;
 
 namespace MiraLin {
 	public partial class RX2 : Form, IRemoteCmd{

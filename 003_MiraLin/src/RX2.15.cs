@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
-using MB.Controls;
-using Fleck;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography.X509Certificates;
-using EladFdmTxInterface;
-using CustomLabelLib;
-using Picker;
+using static MiraLin.Form1;
 
 
 namespace MiraLin
@@ -462,7 +458,7 @@ namespace MiraLin
 			{
 				// Squelch is not pushed for disabled VRX buttons. Their pending value is kept
 				// until the receiver is enabled again.
-				if (VRXStatusVector[i] != VRXButtonStatus.Disabled)
+				if (VRXStatusVector[i] != VRXButtonStatus.Off)
 				{
 					if ((HwFlux.VRXVector[i].UI_SquelchValue != HwFlux.VRXVector[i].HW_SquelchValue) || (RX.ForceSettings == true))
 					{
@@ -520,7 +516,7 @@ namespace MiraLin
 			
 			for (int i = 0; i < HwFlux.VRXVector.Length; i++)
 			{
-				if (VRXStatusVector[i] != VRXButtonStatus.Disabled)
+				if (VRXStatusVector[i] != VRXButtonStatus.Off)
 				{
 					if ( (HwFlux.VRXVector[i].HW_SquelchActive != HwFlux.VRXVector[i].UI_SquelchActive) || (RX.ForceSettings == true))
 					{

@@ -3,9 +3,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using CustomLabelLib;
-using Fleck;
-using EVRIVEX_DspLibInterface;
 
 namespace MiraLin 
 {

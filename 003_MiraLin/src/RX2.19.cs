@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Fleck;
-using MiraLin.Properties;
-using ELAD_DspLibInterface;
 
 namespace MiraLin
 {
@@ -49,7 +46,7 @@ namespace MiraLin
                             // DragTuneEnabled is -1 unless MouseMove last found the cursor inside
                             // an active receiver's passband, so a press elsewhere never starts a
                             // drag.
-                            if ((DragTuneEnabled >= 0) && (!menuPlot.Visible) && (!RightButtonOnPlot) && (VRXStatusVector[DragTuneEnabled] != VRXButtonStatus.VRXSTAT_OFF))
+                            if ((DragTuneEnabled >= 0) && (!menuPlot.Visible) && (!RightButtonOnPlot) && (VRXStatusVector[DragTuneEnabled] != VRXButtonStatus.Off))
                             {
                                 SelectRx(DragTuneEnabled);
 
@@ -332,7 +329,7 @@ namespace MiraLin
                         }
                         for (int i = 0; i < HwFlux.VRXVector.Length; i++)
                         {
-                            if (VRXStatusVector[i] != VRXButtonStatus.VRXSTAT_OFF)
+                            if (VRXStatusVector[i] != VRXButtonStatus.Off)
                             {
                                 long Freq = 0;
                                 VRX CurRx = HwFlux.VRXVector[i];
@@ -397,8 +394,8 @@ namespace MiraLin
                             }
                         }
 
-                        eladWaterfall1.MousePos = new Point(e.X, e.Y);
-                        eladWaterfall1.MouseOverPlotter = true;
+                        evrivexWaterfall1.MousePos = new Point(e.X, e.Y);
+                        evrivexWaterfall1.MouseOverPlotter = true;
 
                         plotter1.MousePos = new Point(e.X, e.Y);
                         plotter1.MouseOverForm = true;
@@ -426,13 +423,13 @@ namespace MiraLin
                         {
                             default:
                                 break;
-                            case ELAD_FastPlotterControl.enCursorType.DEFAULT:
+                            case EVRIVEX_FastPlotterControl.enCursorType.DEFAULT:
                                 plotter1.Cursor = Cursors.Default;
                                 break;
-                            case ELAD_FastPlotterControl.enCursorType.LARGE_CROSS:
+                            case EVRIVEX_FastPlotterControl.enCursorType.LARGE_CROSS:
                                 plotter1.Cursor = Cursors.Cross;
                                 break;
-                            case ELAD_FastPlotterControl.enCursorType.CROSS:
+                            case EVRIVEX_FastPlotterControl.enCursorType.CROSS:
                                 plotter1.Cursor = Cursors.Cross;
                                 break;
                         }
@@ -525,20 +522,20 @@ namespace MiraLin
         private void DrawFreqCursorWaterfall(MouseEventArgs e, long f)
         {
 
-            eladWaterfall1.CursorStringEnabled = true;
-            eladWaterfall1.CursorStringPoint = new Point(e.Location.X + 10, e.Location.Y);
+            evrivexWaterfall1.CursorStringEnabled = true;
+            evrivexWaterfall1.CursorStringPoint = new Point(e.Location.X + 10, e.Location.Y);
 
             string LabelStr = "";
             if (FreqMeasUnit == FreqUnits.Hz)
             {
                 LabelStr = "Freq " + f.ToString(FreqFormatStr);
-                eladWaterfall1.SetCursorString(LabelStr, plotter1.CursorColor);
+                evrivexWaterfall1.SetCursorString(LabelStr, plotter1.CursorColor);
             }
             if (FreqMeasUnit == FreqUnits.kHz)
             {
                 Double d = f * (0.001);
                 LabelStr = "Freq " + d.ToString(FreqFormatStr);
-                eladWaterfall1.SetCursorString(LabelStr, plotter1.CursorColor);
+                evrivexWaterfall1.SetCursorString(LabelStr, plotter1.CursorColor);
             }
 
 
@@ -706,29 +703,29 @@ namespace MiraLin
                         if (FreqMeasUnit == FreqUnits.Hz) LabelFreq = HwFlux.Mk1Freq;
                         else LabelFreq = HwFlux.Mk1Freq * 0.001;
 
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.FREQ].MeasEnabled = true;
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.FREQ].ParamName = "Freq";
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.FREQ].ParamValue = LabelFreq.ToString(FreqFormatStr) + UnitString;
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.FREQ].MeasEnabled = true;
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.FREQ].ParamName = "Freq";
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.FREQ].ParamValue = LabelFreq.ToString(FreqFormatStr) + UnitString;
 
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.LEVEL].MeasEnabled = true;
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.LEVEL].ParamName = "Level";
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.LEVEL].ParamValue = LevelString;
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.LEVEL].MeasEnabled = true;
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.LEVEL].ParamName = "Level";
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.LEVEL].ParamValue = LevelString;
 
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.SNR].MeasEnabled = showMarkerAdvanceMeasTool.Checked;
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.SNR].ParamName = "SNR";
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.SNR].ParamValue = SNR.ToString("##0.0") + "dB";
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.SNR].MeasEnabled = showMarkerAdvanceMeasTool.Checked;
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.SNR].ParamName = "SNR";
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.SNR].ParamValue = SNR.ToString("##0.0") + "dB";
 
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.SNR_AVERAGE].MeasEnabled = showMarkerAdvanceMeasTool.Checked;
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.SNR_AVERAGE].ParamName = "SNR AVG";
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.SNR_AVERAGE].ParamValue = FilteredSNR.ToString("##0.0") + "dB";
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.SNR_AVERAGE].MeasEnabled = showMarkerAdvanceMeasTool.Checked;
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.SNR_AVERAGE].ParamName = "SNR AVG";
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.SNR_AVERAGE].ParamValue = FilteredSNR.ToString("##0.0") + "dB";
 
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.NOISE_FLOOR].MeasEnabled = showMarkerAdvanceMeasTool.Checked;
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.NOISE_FLOOR].ParamName = "Noise Floor";
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.NOISE_FLOOR].ParamValue = NoiseSpectrumValue.ToString("##0.0") + "dBm";
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.NOISE_FLOOR].MeasEnabled = showMarkerAdvanceMeasTool.Checked;
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.NOISE_FLOOR].ParamName = "Noise Floor";
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.NOISE_FLOOR].ParamValue = NoiseSpectrumValue.ToString("##0.0") + "dBm";
 
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.NOISE_FLOOR_1HZ].MeasEnabled = showMarkerAdvanceMeasTool.Checked;
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.NOISE_FLOOR_1HZ].ParamName = "Noise Floor/Hz";
-                            plotter1.Mk1MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.NOISE_FLOOR_1HZ].ParamValue = NoiseFloor.ToString("##0.0") + "dBm/Hz";
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.NOISE_FLOOR_1HZ].MeasEnabled = showMarkerAdvanceMeasTool.Checked;
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.NOISE_FLOOR_1HZ].ParamName = "Noise Floor/Hz";
+                            plotter1.Mk1MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.NOISE_FLOOR_1HZ].ParamValue = NoiseFloor.ToString("##0.0") + "dBm/Hz";
 
                         plotter1.Mk1Enabled = true;
                     }
@@ -759,18 +756,18 @@ namespace MiraLin
                         if (FreqMeasUnit == FreqUnits.Hz) LabelFreq = HwFlux.Mk2Freq;
                         else LabelFreq = HwFlux.Mk2Freq * 0.001;
 
-                            plotter1.Mk2MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.FREQ].MeasEnabled = true;
-                            plotter1.Mk2MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.FREQ].ParamName = "Freq";
-                            plotter1.Mk2MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.FREQ].ParamValue = LabelFreq.ToString(FreqFormatStr) + UnitString;
+                            plotter1.Mk2MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.FREQ].MeasEnabled = true;
+                            plotter1.Mk2MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.FREQ].ParamName = "Freq";
+                            plotter1.Mk2MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.FREQ].ParamValue = LabelFreq.ToString(FreqFormatStr) + UnitString;
 
-                            plotter1.Mk2MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.LEVEL].MeasEnabled = true;
-                            plotter1.Mk2MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.LEVEL].ParamName = "Level";
-                            plotter1.Mk2MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.LEVEL].ParamValue = LevelString;
+                            plotter1.Mk2MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.LEVEL].MeasEnabled = true;
+                            plotter1.Mk2MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.LEVEL].ParamName = "Level";
+                            plotter1.Mk2MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.LEVEL].ParamValue = LevelString;
 
                             // When marker 1 is shown, marker 2's SNR rows are reused for the
                             // differences from marker 1.
-                            plotter1.Mk2MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.SNR].MeasEnabled = plotter1.Mk1Enabled;
-                            plotter1.Mk2MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.SNR_AVERAGE].MeasEnabled = plotter1.Mk1Enabled;
+                            plotter1.Mk2MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.SNR].MeasEnabled = plotter1.Mk1Enabled;
+                            plotter1.Mk2MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.SNR_AVERAGE].MeasEnabled = plotter1.Mk1Enabled;
 
 
                             if (plotter1.Mk1Enabled)
@@ -785,11 +782,11 @@ namespace MiraLin
                                     LabelFreq2 = MkFreqDiff * 0.001;
 
 
-                                plotter1.Mk2MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.SNR].ParamName = "ΔFreq";
-                                plotter1.Mk2MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.SNR].ParamValue = LabelFreq2.ToString(FreqFormatStr) + UnitString;
+                                plotter1.Mk2MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.SNR].ParamName = "ΔFreq";
+                                plotter1.Mk2MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.SNR].ParamValue = LabelFreq2.ToString(FreqFormatStr) + UnitString;
 
-                                plotter1.Mk2MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.SNR_AVERAGE].ParamName = "ΔLevel";
-                                plotter1.Mk2MeasList[(int)ELAD_FastPlotterControl.enMarkerParams.SNR_AVERAGE].ParamValue = MkLevelDiff.ToString("##0.0") + "dB";
+                                plotter1.Mk2MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.SNR_AVERAGE].ParamName = "ΔLevel";
+                                plotter1.Mk2MeasList[(int)EVRIVEX_FastPlotterControl.enMarkerParams.SNR_AVERAGE].ParamValue = MkLevelDiff.ToString("##0.0") + "dB";
                             }
 
                         plotter1.Mk2Enabled = true;

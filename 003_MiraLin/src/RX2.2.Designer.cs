@@ -172,10 +172,10 @@ namespace MiraLin
             this.panel2 = new System.Windows.Forms.Panel();
             this.btnPanRight = new System.Windows.Forms.Button();
             this.btnPanLeft = new System.Windows.Forms.Button();
-            this.freqScrollBar2 = new FreqTuneBar();
-            this.freqScrollBar3 = new FreqTuneBar();
+            this.freqScrollBar2 = new FreqScrollBarLib.FreqScrollBar();
+            this.freqScrollBar3 = new FreqScrollBarLib.FreqScrollBar();
             this.btnResetZoom = new System.Windows.Forms.Button();
-            this.freqScrollBar1 = new FreqTuneBar();
+            this.freqScrollBar1 = new FreqScrollBarLib.FreqScrollBar();
             this.plotter1 = new EVRIVEX_FastPlotterControl();
             this.evrivexWaterfall1 = new EVRIVEXWaterfall();
             this.lblOVR = new System.Windows.Forms.Label();

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using LaMarvin.Windows.Forms.ColorPicker;
 using System.Diagnostics;
 using System.IO;
 using System.Drawing.Imaging;
+using static MiraLin.Form1;
 
 namespace MiraLin
 {
@@ -261,8 +261,8 @@ namespace MiraLin
                 int FreqMeasUnits = 0;
                 try { FreqMeasUnits = cfg.Settings["FreqMeasUnits"].intValue; }
                 catch { }
-                // Only 0 selects kHz. Any other stored value, negatives included, selects MHz.
-                FreqMeasUnit = FreqMeasUnits == 0 ? FreqUnits.KHz : FreqUnits.MHz;
+                // Only 0 selects Hz. Any other stored value, negatives included, selects kHz.
+                FreqMeasUnit = FreqMeasUnits == 0 ? FreqUnits.Hz : FreqUnits.kHz;
 
 
                 //--- Recording

@@ -3,9 +3,6 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
-using CustomLabelLib;
-using ColorSlider;
-using DspLibInterface;
 
 namespace MiraLin
 {
@@ -601,7 +598,7 @@ namespace MiraLin
 
         public void SaveConfigTable()
         {
-            UserConfig_Write(ClsDef.TFRST_PATH);
+            UserConfig_Write(clsDefForMiraLin.TFRST_PATH);
         }
 		public int ApplySettings(Boolean RestartDemodThread )
 		{
@@ -661,7 +658,7 @@ namespace MiraLin
 				if (NewRxFreqVal < MinFreq) NewRxFreqVal = MinFreq;
 				Rx.UI_TuningFreq = NewRxFreqVal;
 			}
-            if (memoryType == MemoryTypes.MemoriesFile)
+            if (memoryType == MemoryTypes.MemFile)
             {
                 LoadMemFileList();
                 InitStationList(MemFileListTable);
@@ -685,7 +682,7 @@ namespace MiraLin
             }
 
 
-			UserConfig_Load(ClsDef.TFRST_PATH);
+			UserConfig_Load(clsDefForMiraLin.TFRST_PATH);
 
             LoadPresetTable();
 			LoadDxClusterBands();

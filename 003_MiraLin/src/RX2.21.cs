@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Drawing.Printing;
 using System.IO.Ports;
+using static MiraLin.Form1;
 
 
 namespace MiraLin
@@ -911,7 +912,7 @@ namespace MiraLin
 
         /// <summary>
         /// This polls on the background thread. Outside VirtualRXs mode only receiver 0 is
-        /// serviced. A receiver is skipped while its status is VRXSTATUS_NULL. It sleeps for
+        /// serviced. A receiver is skipped while its status is VRXButtonStatus.Off. It sleeps for
         /// RemoteControlPollingTime between passes.
         /// </summary>
         private void RemoteCtrlLoop()
@@ -923,7 +924,7 @@ namespace MiraLin
                     if (CATManager.CAT_Mode != CatMode.VirtualRXs && i > 0)
                         break;
 
-                    if (HwFlux.VRXVector[i].CAT_Active && VRXStatusVector[i] != VRX.VRXStatus.VRXSTATUS_NULL)
+                    if (HwFlux.VRXVector[i].CAT_Active && VRXStatusVector[i] != VRXButtonStatus.Off)
                     {
                         CATManager.Manage_CAT(HwFlux.VRXVector[i]);
                     }

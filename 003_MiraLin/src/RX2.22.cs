@@ -10,10 +10,9 @@ using System.Linq;
 using System.Windows.Forms;
 
 using MB.Controls;
+using static MiraLin.Form1;
 
-using EVRIVEX_DspLibInterface;
 
-using Fleck;
 
 namespace MiraLin
 {
@@ -637,7 +636,7 @@ namespace MiraLin
 
             if (EnableFindStation)
             {
-                if (labelDisplay == LabelsDisplay.MainOnly || labelDisplay == LabelsDisplay.MainAndIF)
+                if (labelDisplay == LabelsDisplay.Main || labelDisplay == LabelsDisplay.MainAndIF)
                 {
                     for (int i = 0; i < StationListTable.Rows.Count && Found == false; i++)
                     {
@@ -710,7 +709,7 @@ namespace MiraLin
         /// </summary>
         private void OpenMemStazList()
         {
-            if (memoryType == MemoryTypes.LocalMemoryFile || memoryType == MemoryTypes.EiBi || memoryType == MemoryTypes.SWSkeds)
+            if (memoryType == MemoryTypes.MemFile || memoryType == MemoryTypes.EiBi || memoryType == MemoryTypes.SWSkeds)
             {
                 if (!MemListFormOpen)
                 {
@@ -816,7 +815,7 @@ namespace MiraLin
         {
             if ((labelDisplayMode == LabelsDisplayModes.MousePos) || (labelDisplayMode == LabelsDisplayModes.FreqRange))
             {
-                if (memoryType == MemoryTypes.LocalMemoryFile || memoryType == MemoryTypes.EiBi || memoryType == MemoryTypes.SWSkeds)
+                if (memoryType == MemoryTypes.MemFile || memoryType == MemoryTypes.EiBi || memoryType == MemoryTypes.SWSkeds)
                 {
                     Int64 freq = 0;
 
@@ -876,7 +875,7 @@ namespace MiraLin
                 {
                     RX.DemodForm.SetPlotStatList(plotter1.StationContactList);
                 }
-                if (labelDisplay == LabelsDisplay.MainOnly || labelDisplay == LabelsDisplay.MainAndIF)
+                if (labelDisplay == LabelsDisplay.Main || labelDisplay == LabelsDisplay.MainAndIF)
                 {
                     // The list is built for MousePos mode too, but it is drawn directly only in
                     // FreqRange mode.
@@ -937,7 +936,7 @@ namespace MiraLin
             {
                 // After saving, only local memory files are reloaded, and labels are rebuilt from
                 // the fresh station table.
-                if (memoryType == MemoryTypes.LocalMemoryFile)
+                if (memoryType == MemoryTypes.MemFile)
                 {
                     LoadMemFileList();
                     InitStationList(MemFileListTable);
@@ -964,7 +963,7 @@ namespace MiraLin
                     ControlBackgroundImg.SetGuiItemBackImage(btnVol, "BtnSpeakerOff");
                     for (int i = 0; i < HwFlux.VRXVector.Length; i++)
                     {
-                        if (VRXStatusVector[i] != VRXStatus.Inactive)
+                        if (VRXStatusVector[i] != VRXButtonStatus.Off)
                         {
                             Management.CmdSetAudioVolume(HwFlux.VRXVector[i], 1, AudioOutDeviceId, 0, UI_AudioOff, AudioVolumePrescaler);
                             Management.CmdSetAudioVolume(HwFlux.VRXVector[i], 2, AudioOutDeviceId, 0, UI_AudioOff, AudioVolumePrescaler2);
@@ -978,7 +977,7 @@ namespace MiraLin
                     {
                         for (int i = 0; i < HwFlux.VRXVector.Length; i++)
                         {
-                            if (VRXStatusVector[i] != VRXStatus.Inactive)
+                            if (VRXStatusVector[i] != VRXButtonStatus.Off)
                             {
                                 Management.CmdSetAudioVolume(HwFlux.VRXVector[i], 1, AudioOutDeviceId, ActiveRx.UI_AudioOutVolume, UI_AudioOff, AudioVolumePrescaler);
                             }
@@ -986,7 +985,7 @@ namespace MiraLin
                     }
                     for (int i = 0; i < HwFlux.VRXVector.Length; i++)
                     {
-                        if (HwFlux.VRXVector[i].UseSoundcard2 && VRXStatusVector[i] != VRXStatus.Inactive)
+                        if (HwFlux.VRXVector[i].UseSoundcard2 && VRXStatusVector[i] != VRXButtonStatus.Off)
                         {
                             Management.CmdSetAudioVolume(HwFlux.VRXVector[i], 2, AudioOutDeviceId, ActiveRx.UI_AudioOutVolume2, UI_AudioOff, AudioVolumePrescaler2);
                         }

@@ -521,7 +521,7 @@ namespace MiraLin
             colDemod.Visible = memoryType == MemoryTypes.MemFile;
 
             // unit
-            if (FreqMeasUnit == FrequencyUnits.Hz)
+            if (FreqMeasUnit == FreqUnits.Hz)
                 gridStatList.Columns[0].HeaderText = "Freq.(Hz)";
             else
                 gridStatList.Columns[0].HeaderText = "Freq.(kHz)";
@@ -546,7 +546,7 @@ namespace MiraLin
                     strFreq = Convert.ToString(dr[0]);
                     freq = Convert.ToDouble(strFreq);
 
-                    if (FreqMeasUnit == FrequencyUnits.Hz)
+                    if (FreqMeasUnit == FreqUnits.Hz)
                         strFreq = freq.ToString(FREQ_FORMAT_HZ);
                     else
                         strFreq = (freq * 0.001).ToString("###,##0.###");
@@ -569,7 +569,7 @@ namespace MiraLin
                     strFreq = Convert.ToString(dr[0]);
                     freq = Convert.ToDouble(strFreq);
 
-                    if (FreqMeasUnit == FrequencyUnits.Hz)
+                    if (FreqMeasUnit == FreqUnits.Hz)
                         strFreq = freq.ToString(FREQ_FORMAT_HZ);
                     else
                         strFreq = (freq * 0.001).ToString("###,##0.###");
@@ -588,7 +588,7 @@ namespace MiraLin
                     strFreq = Convert.ToString(dr[0]);
                     freq = Convert.ToDouble(strFreq);
 
-                    if (FreqMeasUnit == FrequencyUnits.Hz)
+                    if (FreqMeasUnit == FreqUnits.Hz)
                         strFreq = freq.ToString(FREQ_FORMAT_HZ);
                     else
                         strFreq = (freq * 0.001).ToString("###,##0.###");
@@ -630,7 +630,7 @@ namespace MiraLin
                 {
 
                     String strFreq = "";
-                    if (FreqMeasUnit == FrequencyUnits.Hz)
+                    if (FreqMeasUnit == FreqUnits.Hz)
                         strFreq = item.Freq.ToString(FREQ_FORMAT_HZ);
                     else
                     {
@@ -718,7 +718,7 @@ namespace MiraLin
             {
                 // The grid shows kHz in kHz mode, so the value is scaled back to Hz. "7100.5"
                 // gives 7100500.
-                if (FreqMeasUnit == FrequencyUnits.Hz)
+                if (FreqMeasUnit == FreqUnits.Hz)
                     freq = Convert.ToDouble(gridStatList.Rows[e.RowIndex].Cells[1].Value);
                 else
                     freq = Convert.ToDouble(gridStatList.Rows[e.RowIndex].Cells[1].Value) * 1000;
@@ -789,7 +789,7 @@ namespace MiraLin
         {
             String strFreq = "";
             {
-                if (FreqMeasUnit == FrequencyUnits.Hz)
+                if (FreqMeasUnit == FreqUnits.Hz)
                     strFreq = NewLog.Freq.ToString(FREQ_FORMAT_HZ);
                 else
                 {

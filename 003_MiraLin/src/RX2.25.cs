@@ -5,17 +5,9 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Timer = System.Windows.Forms.Timer;
-using Fleck;
-using EvrivexFdmTxInterface;
-using FdmTx;
-using MeterBarLib;
 using System.IO.Pipes;
 using System.Security.Principal;
 using System.Runtime.CompilerServices;
-using Picker;
-using LaMarvin.Windows.Forms;
-using ColorSlider;
-using CustomLabelLib;
 
 namespace MiraLin {
     public partial class RX2 : Form, IRemoteCmd {
@@ -216,7 +208,7 @@ namespace MiraLin {
                 // first whose passband, widened by MousePosTolerance, contains the cursor
                 // frequency. A lower index wins where passbands overlap.
                 for (int Idx = 0; (Idx < HwFlux.VRXVector.Length) && !exit; Idx++) {
-                    if (VRXStatusVector[Idx] != enVRXStatus.INACTIVE) {
+                    if (VRXStatusVector[Idx] != VRXButtonStatus.Off) {
                         long OffsetNull = 0;
                         long MinFreq;
                         long MaxFreq;
@@ -310,7 +302,7 @@ namespace MiraLin {
             if (!TuningLocked) {
                 if (!ZoomEnabled) {
                     if (!TuningLocked) {
-                        if (DragTuneEnabled >= 0 && !menuPlot.Visible && !RightButtonOnPlot && VRXStatusVector[DragTuneEnabled] != enVRXStatus.INACTIVE) {
+                        if (DragTuneEnabled >= 0 && !menuPlot.Visible && !RightButtonOnPlot && VRXStatusVector[DragTuneEnabled] != VRXButtonStatus.Off) {
                             SelectRx(DragTuneEnabled);
                             DragTuneActive = DragTuneEnabled;
 
@@ -437,11 +429,11 @@ namespace MiraLin {
                         if (this.setNotch1FrequencyToolStripMenuItem.Checked) {
                             decimal Notch1Freq = new decimal(0);
 
-                            // In MHz display mode, notch values are entered in units 1000 times
+                            // In kHz display mode, notch values are entered in units 1000 times
                             // larger than in the other mode, so the click frequency is scaled by
                             // 0.001. This differs from MouseMove, which uses FreqConvConst, so the
                             // two paths must stay consistent with the spin box units.
-                            if (this.FreqMeasUnit == enMeasUnit.MHZ) {
+                            if (this.FreqMeasUnit == FreqUnits.kHz) {
                                 Notch1Freq = (decimal)ClickFreq * new decimal(0.001);
                             } else {
                                 Notch1Freq = (decimal)ClickFreq;
@@ -466,7 +458,7 @@ namespace MiraLin {
                         if (this.setNotch2FrequencyToolStripMenuItem.Checked) {
                             decimal Notch2Freq = new decimal(0);
 
-                            if (this.FreqMeasUnit == enMeasUnit.MHZ) {
+                            if (this.FreqMeasUnit == FreqUnits.kHz) {
                                 Notch2Freq = (decimal)ClickFreq * new decimal(0.001);
                             } else {
                                 Notch2Freq = (decimal)ClickFreq;

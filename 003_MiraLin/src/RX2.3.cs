@@ -5,6 +5,7 @@ using System.Net.NetworkInformation;
 using System.Timers;
 using System.Xml.Serialization;
 using System.Resources;
+using static MiraLin.Form1;
 
 namespace MiraLin
 {
@@ -14,7 +15,7 @@ namespace MiraLin
         public void Write_FDMSW2SwSetup()
         {
             // Find my documents path + FDM-SW2
-            string sPath = String.Format("{0}\\Nortune\\FDM-SW2\\FDMSW2SwSetup.xml", System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal));
+            string sPath = String.Format("{0}\\EVRIVEX\\FDM-SW2\\FDMSW2SwSetup.xml", System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal));
 
             Xmlconfig xmlConfig = new Xmlconfig(sPath, true);
             // Setting keys are string literals that must match the names read back from the same
@@ -191,7 +192,7 @@ namespace MiraLin
             xmlConfig.Settings["DrawFilterWaterfallMode"].intValue = DrawFilterWaterfallMode;
 
             // Top panel position is stored as 0. Every other position collapses to 1.
-            xmlConfig.Settings["DuoPanelPosition"].intValue = DuoPanelPosition == FdmDuoPanelPosition.DuoPanelTop ? 0 : 1;
+            xmlConfig.Settings["DuoPanelPosition"].intValue = DuoPanelPosition == FdmDuoPanelPosition.Overlap ? 0 : 1;
             xmlConfig.Settings["SameTxAndRxMode"].intValue = SameTxAndRxMode ? 1 : 0;
             xmlConfig.Settings["UnMuteSelectedRxFlag"].intValue = UnMuteSelectedRxFlag ? 1 : 0;
             xmlConfig.Settings["MuteOnTx"].intValue = MuteOnTx ? 1 : 0;
@@ -207,7 +208,7 @@ namespace MiraLin
             // The cursor types are stored by enum name rather than number, so renaming an enum
             // member changes what is saved.
             xmlConfig.Settings["Plotter1CursorType"].Value = plotter1.CursorType.ToString();
-            xmlConfig.Settings["WaterfallCursorType"].Value = eladWaterfall1.CursorType.ToString();
+            xmlConfig.Settings["WaterfallCursorType"].Value = evrivexWaterfall1.CursorType.ToString();
             // The prescaler is stored as an integer in tenths, so 1.5 becomes 15. Convert.ToInt32
             // rounds a midpoint to the even integer, so 0.25 * 10 = 2.5 is stored as 2, not 3.
             xmlConfig.Settings["AudioVolumePrescaler2"].intValue = (Convert.ToInt32((AudioVolumePrescaler2 * 10)));

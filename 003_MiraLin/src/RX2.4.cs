@@ -5,23 +5,8 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Diagnostics;
-using FluxSDRLocate;
-using ELAD_DspLibInterface;
-using TransverterSetupForm;
-using EladFDM_FTDI_Pipes;
-using MeterVertical;
-using Fleck;
-using SpectralInversion;
 
 using System.Runtime.InteropServices.ComTypes;
-using IEC61883;
-using ELAD_FDT_Pipes;
-using EladPingReply;
-using PlutoReceiver;
-using Plutointerface;
-using EladFdmTxInterface;
-using FDMduoSync;
-using DevGuiController;
 namespace MiraLin
 {
     public partial class RX2 : Form, IRemoteCmd
@@ -39,7 +24,7 @@ namespace MiraLin
                 // The file name depends on OKSerialNumber, so that value has to be set before this
                 // runs, or the settings of another device (or a file with an empty serial suffix)
                 // are used.
-                string filename = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\SdrVendor\\FDM-SW2\\FDMSW2SwSetup_" + OKSerialNumber + ".xml";
+                string filename = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\EVRIVEX\\FDM-SW2\\FDMSW2SwSetup_" + OKSerialNumber + ".xml";
                 // When the file does not exist, the writer is called first so the reader below
                 // always opens an existing file, filled with whatever the current fields hold.
                 if (!File.Exists(filename))
@@ -292,21 +277,21 @@ namespace MiraLin
                 this.plotter1.RedrawGrid();
 
 
-                try { this.eladWaterfall1.MaxValue = Convert.ToDouble(xmlconfig.Settings["WfallMaxF" + IdxFlux].intValue); }
+                try { this.evrivexWaterfall1.MaxValue = Convert.ToDouble(xmlconfig.Settings["WfallMaxF" + IdxFlux].intValue); }
                 catch { }
 
-                try { this.eladWaterfall1.MinValue = Convert.ToDouble(xmlconfig.Settings["WfallMinF" + IdxFlux].intValue); }
+                try { this.evrivexWaterfall1.MinValue = Convert.ToDouble(xmlconfig.Settings["WfallMinF" + IdxFlux].intValue); }
                 catch { }
 
                 // The range control takes the waterfall limits as integers, works out the matching
                 // pixel positions, and those pixels are copied back to the waterfall.
-                this.eladRangeControl1.HiVal = (int)eladWaterfall1.MaxValue;
-                this.eladRangeControl1.LowVal = (int)eladWaterfall1.MinValue;
-                this.eladRangeControl1.CalcHiAndLowPixel();
+                this.evrivexRangeControl1.HiVal = (int)evrivexWaterfall1.MaxValue;
+                this.evrivexRangeControl1.LowVal = (int)evrivexWaterfall1.MinValue;
+                this.evrivexRangeControl1.CalcHiAndLowPixel();
 
-                eladWaterfall1.HiValPixel = eladRangeControl1.HiValPixel;
-                eladWaterfall1.LowValPixel = eladRangeControl1.LowValPixel;
-                eladWaterfall1.Refresh();
+                evrivexWaterfall1.HiValPixel = evrivexRangeControl1.HiValPixel;
+                evrivexWaterfall1.LowValPixel = evrivexRangeControl1.LowValPixel;
+                evrivexWaterfall1.Refresh();
 
                 // The stored period is a whole number of seconds.
                 try { WfallUpdatePeriod = new TimeSpan(0, 0, xmlconfig.Settings["WfallUpdatePeriodF" + IdxFlux].intValue); }

@@ -15,7 +15,7 @@ namespace MiraLin
         {
             // The file name carries OKSerialNumber, so each connected device has its own settings
             // file under the user's Documents folder.
-            string Dir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Veltronic" + "\\FDM-SW2" + "\\FDMSW2SwSetup_" + OKSerialNumber + ".xml";
+            string Dir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\EVRIVEX" + "\\FDM-SW2" + "\\FDMSW2SwSetup_" + OKSerialNumber + ".xml";
             // Every value below is assigned into this one in-memory document; nothing reaches disk
             // until Save at the end, so an exception part-way through leaves the file as it was.
             Xmlconfig Xml = new Xmlconfig(Dir, true);
@@ -83,8 +83,8 @@ namespace MiraLin
             // Stored as a float, so any precision beyond single precision is lost.
             Xml.Settings["PlotPointPerDivF" + IdxFlux].floatValue = Convert.ToSingle(PlotPointPerDiv);
             Xml.Settings["PlotDivNumberF" + IdxFlux].intValue = Convert.ToInt32(PlotDivNumber);
-            Xml.Settings["WfallMaxF" + IdxFlux].intValue = Convert.ToInt32(eladWaterfall1.MaxValue);
-            Xml.Settings["WfallMinF" + IdxFlux].intValue = Convert.ToInt32(eladWaterfall1.MinValue);
+            Xml.Settings["WfallMaxF" + IdxFlux].intValue = Convert.ToInt32(evrivexWaterfall1.MaxValue);
+            Xml.Settings["WfallMinF" + IdxFlux].intValue = Convert.ToInt32(evrivexWaterfall1.MinValue);
 
             // Restores the remembered averaging depth before saving while plot averaging is
             // disabled, so the file keeps the user's depth rather than the working value used

@@ -2,11 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Windows.Forms;
-using MB.Controls;
-using MeterBarLib;
-using CustomLabelLib;
 using System.IO;
-using Fleck;
 
 namespace MiraLin
 {

@@ -6,7 +6,6 @@ using System.Media;
 using System.Web;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Fleck;
 
 namespace MiraLin
 {
@@ -873,7 +872,7 @@ namespace MiraLin
                 Array.Copy(plotter1.BgThrValColor, tmpThr, plotter1.BgThrValColor.Length);
                 Array.Copy(plotter1.BgColorVector, tmpCol, plotter1.BgColorVector.Length);
 
-                ClsDef.InvertBgArrays(ref tmpThr, ref tmpCol);
+                clsDefForMiraLin.InvertBgArrays(ref tmpThr, ref tmpCol);
                     
                 MainColorSetupFile.Settings["PaletteThrBg"].Value = SettingsUtilities.IntVectorToString(tmpThr);
                 MainColorSetupFile.Settings["PaletteColorBg"].Value = SettingsUtilities.ColorVectorToString(tmpCol);

@@ -1,12 +1,6 @@
 namespace MiraLin
 {
-    using ColorSlider;
-    using EVRIVEX_DspLibInterface;
-    using Fleck;
-    using LaMarvin.Windows.Forms;
-    using MeterBarLib;
     using Microsoft.Win32;
-    using Picker;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -19,7 +13,7 @@ namespace MiraLin
     using System.Security.Cryptography;
     using System.Timers;
     using System.Windows.Forms;
-    using EvrivexFdmTxInterface;
+    using static MiraLin.Form1;
 
     public partial class RX2 : Form, IRemoteCmd
     {

@@ -2,7 +2,6 @@ using System;
 using System.Net.Sockets;
 using System.Diagnostics;
 
-using EVRIVEX_DspLibInterface;
 
 namespace MiraLin
 {
@@ -343,7 +342,7 @@ namespace MiraLin
 
             if ((rxIdx >= 0) && (rxIdx < this.HwFlux.VRXVector.Length))
             {
-                if (this.VRXStatusVector[rxIdx] != VRXButtonStatus.VRX_DISABLED)
+                if (this.VRXStatusVector[rxIdx] != VRXButtonStatus.Off)
                 {
                     try
                     {
@@ -462,7 +461,7 @@ namespace MiraLin
 
             if ((rxIdx >= 0) && (rxIdx < this.HwFlux.VRXVector.Length))
             {
-                if (this.VRXStatusVector[rxIdx] != VRXButtonStatus.VRX_DISABLED)
+                if (this.VRXStatusVector[rxIdx] != VRXButtonStatus.Off)
                 {
                     try
                     {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using EvrivexFdmTxInterface;
 using Color = System.Drawing.Color;
 namespace MiraLin
 {
@@ -349,7 +348,7 @@ namespace MiraLin
                 Array.Copy(IFColors.ThrValColorBg, tThrValColorBg, IFColors.ThrValColorBg.Length);
                 Array.Copy(IFColors.ColorVectorBg, tColorVectorBg, IFColors.ColorVectorBg.Length);
 
-                ClsDef.InvertBgArrays(ref tThrValColorBg, ref tColorVectorBg);
+                clsDefForMiraLin.InvertBgArrays(ref tThrValColorBg, ref tColorVectorBg);
 
                 mConfig.Settings["PaletteThrBg"].Value = SettingsUtilities.IntVectorToString(tThrValColorBg);
                 mConfig.Settings["PaletteColorBg"].Value = SettingsUtilities.ColorVectorToString(tColorVectorBg);
@@ -449,7 +448,7 @@ namespace MiraLin
                 Array.Copy(AudioColors.ThrValColorBg, tThrValColorBg, AudioColors.ThrValColorBg.Length);
                 Array.Copy(AudioColors.ColorVectorBg, tColorVectorBg, AudioColors.ColorVectorBg.Length);
 
-                ClsDef.InvertBgArrays(ref tThrValColorBg, ref tColorVectorBg);
+                clsDefForMiraLin.InvertBgArrays(ref tThrValColorBg, ref tColorVectorBg);
 
                 mConfig.Settings["PaletteThrBg"].Value = SettingsUtilities.IntVectorToString(tThrValColorBg);
                 mConfig.Settings["PaletteColorBg"].Value = SettingsUtilities.ColorVectorToString(tColorVectorBg);

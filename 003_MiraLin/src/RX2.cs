@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using static MiraLin.Form1;
 
 namespace MiraLin
 {
@@ -205,10 +206,10 @@ namespace MiraLin
         private ToolStripMenuItem bothSpectrumWaterfallToolStripMenuItem;
         private ToolStripMenuItem setReferenceToolStripMenuItem;
         private ToolStripMenuItem setMarkerToolStripMenuItem;
-        private FreqTuneBar freqScrollBar1;
+        private FreqScrollBarLib.FreqScrollBar freqScrollBar1;
         private CheckBox chkFreqLock;
-        private FreqTuneBar freqScrollBar3;
-        private FreqTuneBar freqScrollBar2;
+        private FreqScrollBarLib.FreqScrollBar freqScrollBar3;
+        private FreqScrollBarLib.FreqScrollBar freqScrollBar2;
         private Button btnFormSetup;
         private Label lblConn;
         private Label lblStep;
@@ -894,7 +895,7 @@ namespace MiraLin
         private bool PlotAVG_disable;
         private int PlotDecayTime;
 
-        private RX2.MemoryTypes memoryType;
+        private MemoryTypes memoryType;
 
         private double FreqRelatedOffset;
 
@@ -987,7 +988,7 @@ namespace MiraLin
         private TXDuoPanel TXDuoPanelRX4;
         private TXDuoPanel[] TXDuoPanelList;
 
-        public RX2.DUOPanelADV[] ADVpanelNew;
+        public DUOPanelADV[] ADVpanelNew;
 
         private AdvTxForm AdvTx;
         public bool AdvTxOpen;

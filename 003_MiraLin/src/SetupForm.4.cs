@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Globalization;
-using static MiraLin.DxClusterData;
 
 namespace MiraLin
 {

@@ -1,17 +1,12 @@
-using ColorSlider;
-using MiraLin.Properties;
 using System;
 using System.IO;
 
 using System.Windows.Forms;
-using LaMarvin.Widget;
 using System.Media;
-using StationsCollections;
 using static MiraLin.Form1;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Diagnostics;
-using FdmRemCtrl = EvrivexFdmTxInterface.Program.EvrivexFdmRemCtrlClass;
 using System.Linq;
 
 namespace MiraLin

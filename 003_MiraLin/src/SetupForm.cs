@@ -357,7 +357,7 @@ namespace MiraLin
                     chkAdcDither.Visible = true;
 
                     // Check enabling of downconverter control section using version HW RCM & DCM
-                    int isDwConvEnable = ClsDef.CompareVersionString("4.0", this.form1.Prop_DeviceHwVersion);
+                    int isDwConvEnable = clsDefForMiraLin.CompareVersionString("4.0", this.form1.Prop_DeviceHwVersion);
 
                     // The downconverter group is shown only when the version comparison returns
                     // zero or more. The rounding controls inside it also require ServiceFlag.
@@ -591,7 +591,7 @@ namespace MiraLin
                 Read_FDMSW2RxSetup_SN();
 
 				// Load Config Table from a configuration file
-				LoadConfigTable(ClsDef.TFRST_PATH, this.ConfigTable);
+				LoadConfigTable(clsDefForMiraLin.TFRST_PATH, this.ConfigTable);
 
 				// After all config file is loaded, allow server warning popup
 				ShowServerWarning = true;

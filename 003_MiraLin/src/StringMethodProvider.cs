@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Collections.Concurrent;
-using EVRIVEX_DspLibInterface;
-using Fleck;
 using System.Resources;
 
 namespace MiraLin

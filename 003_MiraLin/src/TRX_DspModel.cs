@@ -55,6 +55,9 @@ namespace MiraLin
 
     public interface IRemoteCmd
     {
+        enum InfoIdx { DEVICE_VID, SERIAL_NUMBER, DEVICE_NAME }
+        enum RetVal { OP_FAILED = -1 }
+
         /// <summary>
         /// Record layout widths and the record limit are passed in by the caller rather than fixed
         /// in the implementation, so both ends must use the same values.

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using LaMarvin.Windows.Forms;
-using EVRIVEX_DspLibInterface;
 
 namespace MiraLin
 {

@@ -11,6 +11,7 @@ namespace MiraLin
     public const int MIN_AN_MU_RANGE = 1000;
 
     public int FluxIdx, RxIdx;
+    public Flux HwFlux;
     public int FreqStep = 1000;
     public Int64 UI_TuningFreq = 10700000;
     public int UI_DemodType = 4, HW_DemodType = -1, HW_SpectrumType = -1;

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Configuration.Install;
-using MiraLin;
-using BasicIFDLib;
-using FDMSW2.Properties;
 using System.Runtime.InteropServices;
 
 

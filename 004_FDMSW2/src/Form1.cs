@@ -9,14 +9,13 @@ using System.IO;
 using System.Text;
 using MiraLin;
 using BasicIFDLib;
-using FDMSW2.Properties;
 
 
 namespace FDMSW2
 {
 	public partial class Form1 : Form
 	{
-		public String AppInstalledName = clsDefForFDMSW2.mApplicationName;
+		public String AppInstalledName = clsDefForMiraLin.mApplicationName;
 		Boolean ShowForm = true;
 
 		public Int32 BasicUsbLibFx3DebugCode = DEBUG_CODE_NONE;
@@ -81,7 +80,7 @@ namespace FDMSW2
 				// The result is the library version compared against 2.0.0. For example, "2.1.0"
 				// gives 1 and "1.9.0" gives -1. A parse failure also gives -1, so debug setup runs
 				// only for parsable versions of 2.0.0 or later.
-				int tstCmpVer = CompareVersionString("2.0.0", BasicUsbLibFx3Version);
+				int tstCmpVer = clsDefForMiraLin.CompareVersionString("2.0.0", BasicUsbLibFx3Version);
 				if (tstCmpVer >= 0)
 				{
 					// The enable flag is true only when a non-zero debug code was configured.
@@ -451,7 +450,7 @@ namespace FDMSW2
 			{
 				// The Personal folder path and mSettingsDir are joined with no separator added, so
 				// mSettingsDir must supply its own leading separator.
-				string SwSettingsDirPath = string.Format("{0}" + clsDefForFDMSW2.mSettingsDir,
+				string SwSettingsDirPath = string.Format("{0}" + clsDefForMiraLin.mSettingsDir,
 															Environment.GetFolderPath(Environment.SpecialFolder.Personal));
 				if (!Directory.Exists(SwSettingsDirPath))
 					Directory.CreateDirectory(SwSettingsDirPath);

@@ -19,16 +19,16 @@ namespace FreqScrollBarLib {
         public int MaxValue = 300000000;    // In Hz
         public int RealSpan = 100000000; // when zoom out to full spectrum windsow
         public int DisplSpan = 100000000;
-        public int InnerStart = 10000000;
-        public int InnerStop = 20000000;
+        public long InnerStart = 10000000;
+        public long InnerStop = 20000000;
         public int Precision = 0;
 
         /// <summary>
         /// RealValue is the tuned frequency marked by the centre line. DisplValue is the centre of
         /// the visible span.
         /// </summary>
-        public int RealValue = 200000000;      // Frequency not scrolled
-        public int DisplValue = 200000000;     // Frequency scrolled left or right
+        public long RealValue = 200000000;      // Frequency not scrolled
+        public long DisplValue = 200000000;     // Frequency scrolled left or right
         public int ScrollStep = 100000;     // This is the step for scrolling
         /// <summary>
         /// Clamping keeps DisplValue and RealValue at least MinimumSpan/2 inside
@@ -126,8 +126,8 @@ namespace FreqScrollBarLib {
 
         public bool DrawTuneSpan = false;
         public bool DrawZoomSpan = false;
-        public int StartTuneSpan = 0;
-        public int StopTuneSpan = 0;
+        public long StartTuneSpan = 0;
+        public long StopTuneSpan = 0;
         public int StartZoomSpan = 0;
         public int StopZoomSpan = 0;
 
@@ -195,6 +195,10 @@ namespace FreqScrollBarLib {
         }
 
         public bool BarEnabled = true;
+        /// <summary>
+        /// true inverts the mouse wheel: a notch up scrolls down.
+        /// </summary>
+        public bool WheelDirection = false;
 
         void DrawInnerSpan(Graphics g) {
 
@@ -359,8 +363,9 @@ namespace FreqScrollBarLib {
                 // One notch (delta 120) scrolls one ScrollStep. Deltas under half a notch round to
                 // 0 and do nothing.
                 dir = Convert.ToInt32(e.Delta / 120f);
+                if (WheelDirection) dir = -dir;
 
-                int offset = DisplValue - RealValue;
+                long offset = DisplValue - RealValue;
 
                 if (dir != 0) {
                     int move = dir * ScrollStep;
@@ -486,7 +491,7 @@ namespace FreqScrollBarLib {
                 double stop_pos = DisplValue + DisplSpan / 2;
 
                 // RealValue is moved with DisplValue, after clamping, so their difference is kept.
-                int offset = DisplValue - RealValue;
+                long offset = DisplValue - RealValue;
 
                 // Picks the new centre so the frequency grabbed at MouseDown stays under the
                 // cursor. Example: span 100 MHz, Width 400 gives 250 kHz per pixel. Dragging a 175

@@ -984,23 +984,23 @@ namespace DspLib
         }
 
         /// <summary>
-        /// Request layout: an Int32 channel number in bytes 0 to 3, and byte 4 as a notch flag
+        /// Request layout: an Int32 channel number in bytes 0 to 3, and byte 4 as the offline flag
         /// where any nonzero value means true. Data needs at least 5 bytes.
         /// </summary>
         private int CmdOpenChannel(ref byte[] Data)
         {
             int num = BitConverter.ToInt32(Data, 0);
-            bool notch;
+            bool offline;
             if (Data[4] == 0)
             {
-                notch = false;
+                offline = false;
             }
             else
             {
-                notch = true;
+                offline = true;
             }
 
-            int num2 = Module1.OpenChannel(num, notch);
+            int num2 = Module1.OpenChannel(num, offline);
             // The reply holds only the low byte of the status; for example, -1 becomes 255. The
             // full value is still the return value.
             byte[] array = (Data = new byte[1]);

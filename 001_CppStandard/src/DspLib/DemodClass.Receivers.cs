@@ -1,0 +1,216 @@
+using System;
+
+namespace DspLib
+{
+    /// <summary>
+    /// Handlers that set one receiver's or one channel's parameters. Requests start with the
+    /// Int32 channel index (and, for a receiver, the Int32 receiver index), as Management packs
+    /// them; the value follows. Each returns 0, or -1 when the channel or receiver is not open.
+    /// </summary>
+    public unsafe partial class DemodClass
+    {
+        private static Receiver* FindReceiver(byte[] Data)
+        {
+            int idxChannel = BitConverter.ToInt32(Data, 0);
+            int idxRx = BitConverter.ToInt32(Data, 4);
+            if ((uint)idxChannel >= Module1.MAX_CHANNELS || (uint)idxRx > 3u)
+                return null;
+            Channel* channel = Module1.Channels[idxChannel];
+            if (channel == null || !Module1.IsReceiverActive(channel, idxRx))
+                return null;
+            return (&channel->Receiver0)[idxRx];
+        }
+
+        private static Channel* FindChannel(byte[] Data)
+        {
+            int idxChannel = BitConverter.ToInt32(Data, 0);
+            return (uint)idxChannel < Module1.MAX_CHANNELS ? Module1.Channels[idxChannel] : null;
+        }
+
+        private int SetFilterBW(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetBandWidth(rx, BitConverter.ToInt32(Data, 8));
+            return 0;
+        }
+
+        private int SetSsbFilterStart(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetSsbStartFrequency(rx, BitConverter.ToInt32(Data, 8));
+            return 0;
+        }
+
+        private int SeRttyParam(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetRttyBfoFrequency(rx, BitConverter.ToInt32(Data, 8));
+            return 0;
+        }
+
+        /// <summary>Int32 channel, Int32 receiver, bool AGC on, Int32 AGC type.</summary>
+        private int SetAGC(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.ConfigureAgc(rx, Data[8] != 0, BitConverter.ToInt32(Data, 9));
+            return 0;
+        }
+
+        private int SetSquelchThreshold(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetThresholdLevel(rx, BitConverter.ToSingle(Data, 8));
+            return 0;
+        }
+
+        private int SetSquelchActivation(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetSquelchEnabled(rx, Data[8] != 0);
+            return 0;
+        }
+
+        /// <summary>Int32 channel, Int32 receiver, Int32 filter start and stop in Hz.</summary>
+        private int SetAudioFilter(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.DesignBandpassFilter(rx, BitConverter.ToInt32(Data, 8), BitConverter.ToInt32(Data, 12));
+            return 0;
+        }
+
+        private int SetDeNoiser(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetAuxFilterOn(rx, Data[8] != 0);
+            return 0;
+        }
+
+        private int SetNrLmsPar1(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetAuxFilterPar1(rx, BitConverter.ToSingle(Data, 8));
+            return 0;
+        }
+
+        private int SetNrLmsPar2(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetAuxFilterPar2(rx, BitConverter.ToSingle(Data, 8));
+            return 0;
+        }
+
+        private int SetAutoNotch(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetPeakFilterOn(rx, Data[8] != 0);
+            return 0;
+        }
+
+        private int SetAnLmsPar1(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetPeakFilterPar1(rx, BitConverter.ToSingle(Data, 8));
+            return 0;
+        }
+
+        private int SetAnLmsPar2(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetPeakFilterPar2(rx, BitConverter.ToSingle(Data, 8));
+            return 0;
+        }
+
+        private int SetWbFmMonoOnOff(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetMonoMode(rx, Data[8] != 0);
+            return 0;
+        }
+
+        private int SetRdsOnOff(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetRdsEnabled(rx, Data[8] != 0);
+            return 0;
+        }
+
+        private int SetDrmService(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetDrmService(rx, Data[8]);
+            return 0;
+        }
+
+        /// <summary>Int32 channel, Int32 receiver, bool resonator on, Int32 Q index 0..100.</summary>
+        private int CmdSetCwResonantParam(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.ConfigureCwResonator(rx, Data[8] != 0, BitConverter.ToInt32(Data, 9));
+            return 0;
+        }
+
+        /// <summary>Int32 channel, Int32 receiver, Int32 ECSS sideband: 0 lower, 1 upper, 2 both.</summary>
+        private int CmdSetEcssMode(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            rx->DspECSSSideband = BitConverter.ToInt32(Data, 8);
+            return 0;
+        }
+
+        /// <summary>Int32 channel, bool notch on, Int32 frequency offset and Int32 width in Hz.</summary>
+        private int SetNotch1(ref byte[] Data)
+        {
+            return SetNotch(Data, 1);
+        }
+
+        private int SetNotch2(ref byte[] Data)
+        {
+            return SetNotch(Data, 2);
+        }
+
+        private static int SetNotch(byte[] Data, int NotchIdx)
+        {
+            Channel* channel = FindChannel(Data);
+            if (channel == null)
+                return -1;
+            Module1.SetChannelNotch(channel, NotchIdx, Data[4] != 0, BitConverter.ToInt32(Data, 5), BitConverter.ToInt32(Data, 9));
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace MiraLin
+{
+    public partial class AdvTxFormNew
+    {
+        private delegate void EnableButtonDelegate(Button Ctrl, bool val);
+        private delegate void PlotRefreshDelegate();
+        private delegate void SetMsgCWDelegate();
+        private delegate void SetOnAirDelegate(bool val);
+        private delegate void ExitThreadDelegate();
+    }
+}
