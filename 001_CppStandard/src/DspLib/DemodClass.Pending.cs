@@ -49,16 +49,6 @@ namespace DspLib
             throw new NotImplementedException("DSP library: [DSP-RX]");
         }
 
-        private int CmdSetCwResonantParam(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int CmdSetEcssMode(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
         private int CmdSetHwConf(ref byte[] Data)
         {
             throw new NotImplementedException("DSP library: [DSP-RX]");
@@ -100,11 +90,6 @@ namespace DspLib
         }
 
         private int GetAudioOutDevices(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int GetConstellation(ref byte[] Data)
         {
             throw new NotImplementedException("DSP library: [DSP-RX]");
         }
@@ -244,32 +229,7 @@ namespace DspLib
             throw new NotImplementedException("DSP library: [DSP-RX]");
         }
 
-        private int SeRttyParam(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetAGC(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
         private int SetAgcOffGain(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetAnLmsPar1(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetAnLmsPar2(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetAudioFilter(ref byte[] Data)
         {
             throw new NotImplementedException("DSP library: [DSP-RX]");
         }
@@ -279,27 +239,7 @@ namespace DspLib
             throw new NotImplementedException("DSP library: [DSP-RX]");
         }
 
-        private int SetAutoNotch(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetDeNoiser(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
         private int SetDemodMode(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetDrmService(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetFilterBW(ref byte[] Data)
         {
             throw new NotImplementedException("DSP library: [DSP-RX]");
         }
@@ -314,57 +254,12 @@ namespace DspLib
             throw new NotImplementedException("DSP library: [DSP-RX]");
         }
 
-        private int SetIFSpectrumMode(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
         private int SetInputGain(ref byte[] Data)
         {
             throw new NotImplementedException("DSP library: [DSP-RX]");
         }
 
         private int SetNoiseBlanker(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetNotch1(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetNotch2(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetNrLmsPar1(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetNrLmsPar2(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetRdsOnOff(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetSquelchActivation(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetSquelchThreshold(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
-        }
-
-        private int SetSsbFilterStart(ref byte[] Data)
         {
             throw new NotImplementedException("DSP library: [DSP-RX]");
         }
@@ -382,11 +277,6 @@ namespace DspLib
         private int SetWaveTime(ref byte[] Data)
         {
             throw new NotImplementedException("DSP library: [DSP-FILES]");
-        }
-
-        private int SetWbFmMonoOnOff(ref byte[] Data)
-        {
-            throw new NotImplementedException("DSP library: [DSP-RX]");
         }
 
         private int StartDemodulationThread(ref byte[] Data)

@@ -193,6 +193,33 @@ namespace DspLib
             return 0;
         }
 
+        private int SetIFSpectrumMode(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Module1.SetIfPlotSpectrumType(rx, BitConverter.ToInt32(Data, 8));
+            return 0;
+        }
+
+        /// <summary>Reply: Int32 point count (150), then each point's I and Q as floats.</summary>
+        private int GetConstellation(ref byte[] Data)
+        {
+            Receiver* rx = FindReceiver(Data);
+            if (rx == null)
+                return -1;
+            Ipp32fc* points = stackalloc Ipp32fc[150];
+            Module1.CopyRdsConstellation(rx, points);
+            Data = new byte[4 + 150 * 8];
+            BitConverter.GetBytes(150).CopyTo(Data, 0);
+            for (int i = 0; i < 150; i++)
+            {
+                BitConverter.GetBytes(points[i].re).CopyTo(Data, 4 + i * 8);
+                BitConverter.GetBytes(points[i].im).CopyTo(Data, 8 + i * 8);
+            }
+            return 0;
+        }
+
         /// <summary>Int32 channel, bool notch on, Int32 frequency offset and Int32 width in Hz.</summary>
         private int SetNotch1(ref byte[] Data)
         {
