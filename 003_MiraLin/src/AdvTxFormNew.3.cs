@@ -482,7 +482,7 @@ namespace MiraLin
                 // For demodulator type 9 or ECSS the label shows HW_PLL_FREQ instead of
                 // UI_TuningFreq.
                 if ((RX[comboRXsel.SelectedIndex].UI_DemodType == 9) ||
-                     (RX[comboRXsel.SelectedIndex].UI_DemodType == NativeMethods.ID_MODE_ECSS))
+                     (RX[comboRXsel.SelectedIndex].UI_DemodType == ID_MODE_ECSS))
                 {
                     f = RX[comboRXsel.SelectedIndex].HW_PLL_FREQ;
                 }
@@ -495,7 +495,7 @@ namespace MiraLin
             {
                 int i = comboRXsel.SelectedIndex - 4;
                 if ((RXch2[i].UI_DemodType == 9) ||
-                     (RXch2[i].UI_DemodType == NativeMethods.ID_MODE_ECSS))
+                     (RXch2[i].UI_DemodType == ID_MODE_ECSS))
                 {
                     f = RXch2[i].HW_PLL_FREQ;
                 }
@@ -504,7 +504,7 @@ namespace MiraLin
                     f = RXch2[i].UI_TuningFreq;
                 }
             }
-            lblFreqRx.Text = string.Format("{0}", (f).ToString(NativeMethods.FREQ_FORMAT_HZ));
+            lblFreqRx.Text = string.Format("{0}", (f).ToString(FREQ_FORMAT_HZ));
             setMainControlTxMode(0, "", comboRXsel.SelectedIndex);
             HighlightTxPanel(comboRXsel.SelectedIndex);
         }

@@ -4,6 +4,7 @@ namespace MiraLin
 {
     public partial class AdvTxFormNew
     {
+        private delegate void EnableChkBoxDelegate(CheckBox Ctrl, bool val);
         private delegate void EnableButtonDelegate(Button Ctrl, bool val);
         private delegate void PlotRefreshDelegate();
         private delegate void SetMsgCWDelegate();

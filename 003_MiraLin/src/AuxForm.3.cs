@@ -443,7 +443,7 @@ namespace MiraLin
                                     {
                                         MH[i] = sum[i] / PlotAvgDepth;
                                         // fill only tipo 0 SPECTRUM
-                                        if (ModePlotGr[gr_number] == TipoGr.SPECTRUM)
+                                        if (ModePlotGr[gr_number] == TipoGr.PLOTGR)
                                         {
                                             plotter1.Ydata1[i] = sum[i] / PlotAvgDepth;
                                         }
@@ -567,7 +567,7 @@ namespace MiraLin
                                     {
                                         MH[i] = sum[i] / PlotAvgDepth;
                                         // fill only tipo 0 SPECTRUM
-                                        if (ModePlotGr[gr_number] == TipoGr.SPECTRUM)
+                                        if (ModePlotGr[gr_number] == TipoGr.PLOTGR)
                                         {
                                             plotter2.Ydata1[i] = sum[i] / PlotAvgDepth;
                                         }
@@ -680,7 +680,7 @@ namespace MiraLin
                                     {
                                         MH[i] = sum[i] / PlotAvgDepth;
                                         // fill only tipo 0 SPECTRUM
-                                        if (ModePlotGr[gr_number] == TipoGr.SPECTRUM)
+                                        if (ModePlotGr[gr_number] == TipoGr.PLOTGR)
                                         {
                                             plotter3.Ydata1[i] = sum[i] / PlotAvgDepth;
                                         }
@@ -814,7 +814,7 @@ namespace MiraLin
                                     {
                                         MH[i] = sum[i] / PlotAvgDepth;
                                         // fill only tipo 0 SPECTRUM
-                                        if (ModePlotGr[gr_number] == TipoGr.SPECTRUM)
+                                        if (ModePlotGr[gr_number] == TipoGr.PLOTGR)
                                         {
                                             plotter4.Ydata1[i] = sum[i] / PlotAvgDepth;
                                         }
@@ -946,7 +946,7 @@ namespace MiraLin
                                     {
                                         MH[i] = sum[i] / PlotAvgDepth;
                                         // fill only tipo 0 SPECTRUM
-                                        if (ModePlotGr[gr_number] == TipoGr.SPECTRUM)
+                                        if (ModePlotGr[gr_number] == TipoGr.PLOTGR)
                                         {
                                             plotter5.Ydata1[i] = sum[i] / PlotAvgDepth;
                                         }
@@ -1078,7 +1078,7 @@ namespace MiraLin
                                     {
                                         MH[i] = sum[i] / PlotAvgDepth;
                                         // fill only tipo 0 SPECTRUM
-                                        if (ModePlotGr[gr_number] == TipoGr.SPECTRUM)
+                                        if (ModePlotGr[gr_number] == TipoGr.PLOTGR)
                                         {
                                             plotter6.Ydata1[i] = sum[i] / PlotAvgDepth;
                                         }

@@ -1773,7 +1773,7 @@ namespace MiraLin
 
             {
 
-                if (((DemodType == (int)DemodMode.ecss) && (DemodSubType == (int)DemodCWSubType.CWPHASEMOD_NOSYMB) && (ECSSFilterType == 0) && (!EcssForceSymmBw)))
+                if (((DemodType == (int)DemodMode.ecss) && (DemodSubType == (int)SAMSubMode.AM_ECSS) && (ECSSFilterType == 0) && (!EcssForceSymmBw)))
 
                 {
 

@@ -765,7 +765,7 @@ namespace MiraLin
                                                 EnableFilterDrag = 0;
                                             }
                                         }
-                                        else if (ECSSFilterType == (int)ECSScombi.ECSS && this.EcssForceSymmBw == false)
+                                        else if (ECSSFilterType == (int)ECSSType.ECSS_ASYMMFILT && this.EcssForceSymmBw == false)
                                         {
                                             if (e.Location.X > p1 - 5 && e.Location.X < p1 + 5)
                                             {
@@ -948,7 +948,7 @@ namespace MiraLin
 
                                     // For an ECSS filter that is not forced symmetric, the high
                                     // side is stored on its own with a floor of 100 Hz.
-                                    if (DemodSubType == 2 && ECSSFilterType == (int)ECSScombi.ECSS && EcssForceSymmBw == false)
+                                    if (DemodSubType == 2 && ECSSFilterType == (int)ECSSType.ECSS_ASYMMFILT && EcssForceSymmBw == false)
                                     {
                                         if (delta < 100)
                                         {
@@ -1083,7 +1083,7 @@ namespace MiraLin
 
                                     // For an ECSS filter that is not forced symmetric, the low
                                     // side is stored on its own with a floor of 100 Hz.
-                                    if (DemodSubType == 2 && ECSSFilterType == (int)ECSScombi.ECSS && EcssForceSymmBw == false)
+                                    if (DemodSubType == 2 && ECSSFilterType == (int)ECSSType.ECSS_ASYMMFILT && EcssForceSymmBw == false)
                                     {
                                         if(delta < 100)
                                         {

@@ -525,5 +525,83 @@ namespace MiraLin
         private string drmSource_IniFile;
         private int drmSource_Choice;
         #endregion
+
+        #region handlers: plot mouse, zoom, window drag, info tooltip
+        private bool RightButtonOnPlot;
+        private bool ZoomEnabled;
+        private int StartZoomIdx;
+        private int StopZoomIdx;
+        private int ZoomPresetIdx;
+        // Zoom spans in spectrum points, widest first; ZoomPreset steps through them.
+        private int[] ZoomPresetVector = { 16384, 8192, 4096, 2048, 1024, 512, 256, 128, 64 };
+        // Grid steps in Hz that SetPlotGridStep snaps to, ascending.
+        private double[] ZoomFreqGridStepPresetVect = { 10, 20, 50, 100, 200, 500, 1000, 2000, 5000, 10000, 20000, 50000, 100000, 200000, 500000, 1000000 };
+        // Share of the spectrum the device delivers (Management.GetSpectBwPercent); 100 until read.
+        private int SpectrBwPercent = 100;
+        private int FreqConvConst = 1;
+        private int DragTuneActive = -1;
+        private int DeltaClickFreq;
+        private uint clickOptionsIndex;
+        private int DoubleClickFlg;
+        private bool ForceToCF;
+        private Point LastMousePosOnPlot;
+        private bool LoChangeEnable = true;
+        private bool ConstellationMode;
+        private bool RefreshAllGraphics;
+        private bool SmeterInDBuVUnit;
+        private bool ShowRefCurve;
+        private bool bChkFreqLockAdjustement;
+        private bool CheckModeInCF = true;
+        private bool SaveAudioFilterDefaultFlag = true;
+        private int[] BwPresetVector;
+        private ToolTip infoToolTip = new ToolTip();
+        private string[] infoToolTipStrings = { "", "", "", "", "" };
+        // Background of the frequency bar under the mouse.
+        private Color BarActiveColor = Color.FromArgb(32, 32, 32);
+        private bool IsMouseDown;
+        private Point LastCursorPosition;
+        private bool EnableResizeRoutine;
+        private int mWaterfallPlotterPosX;
+        private int mWaterfallPlotterPosY;
+        private int DistWaterfallPlot;
+        private int WaterfallHigh = 50;
+        private int firstCellRowIdx;
+        private int selectedRowIdx = -1;
+        private int selectedColumnIdx;
+        private uint MaxRecFileCount;
+        private uint MaxRecFileSize;
+        private MkLoggerClass MkLogger;
+        #endregion
+
+        #region start-up, data loop and closing
+        // The DSP library this window drives (created in Form1_Load) and the data loop thread.
+        private DspLib.DemodClass DspLibrary;
+        private Thread DemodThread;
+        private bool RunDemodulationThread;
+        // Set while a file is played without the device (see GetPlayRecStatus).
+        private bool ForceOfflineFlg;
+        // Receiver requests handled one per pass by CheckStartVRX, one bit per VRX.
+        private int VrxSelectFlag;
+        private int VrxCloseFlag;
+        private string[] AudioOutDevList = new string[0];
+        private List<HwConfiguration> HwConfigList = new List<HwConfiguration>();
+        private bool DacEnabled;
+        private int[] PrevVolume1Vect = new int[4];
+        private int[] PrevVolume2Vect = new int[4];
+        // Spectrum buffers of GetData: averaged, max-hold (averaged and raw) and waterfall lines.
+        private double[] Ydata = new double[SPECTRUM_POINT];
+        private double[] YdataTotal = new double[SPECTRUM_POINT];
+        private double[] YdataTotalMH = new double[SPECTRUM_POINT];
+        private double[] YdataTotalMHW = new double[SPECTRUM_POINT];
+        private double[] YdataWfall = new double[SPECTRUM_POINT];
+        private bool PlotArrayFull;
+        private double NoiseSpectrumValue;
+        private NoiseFloorIIRClass NoiseFloorIIR = new NoiseFloorIIRClass();
+        private int ADC_SampligFrequency;
+        private DateTime WfallLastIpdateTime;
+        private DateTime TimeOfLastStamp;
+        private double TimeStampSec;
+        private byte[] PlayFileData;
+        #endregion
     }
 }

@@ -75,7 +75,7 @@ namespace MiraLin
                 if ((this.form1.Prop_DeviceName == "FDM-DUO") || (this.form1.Prop_DeviceName == "FDM-DUOr"))
                 {
                     txtBox_Info.Text = txtBox_Info.Text + aboutMsgRoutine(1);
-                    txtBox_Info.Text += "   Hardware " + aboutMsgRoutine(ID_MODE_CW_NW);
+                    txtBox_Info.Text += "   Hardware " + aboutMsgRoutine(13);
                     txtBox_Info.Text += "   Firmware ";
 
                     txtBox_Info.Text += "UI " + aboutMsgRoutine(5);
@@ -84,25 +84,25 @@ namespace MiraLin
                     txtBox_Info.Text += " / RX " + aboutMsgRoutine(8);
                     if (this.form1.Prop_DeviceName == "FDM-DUO")
                         txtBox_Info.Text += " / TX " + aboutMsgRoutine(9);
-                    txtBox_Info.Text += "   Serial Number " + aboutMsgRoutine(ID_MODE_ECSS) + "\r\n";
+                    txtBox_Info.Text += "   Serial Number " + aboutMsgRoutine(14) + "\r\n";
                 }
                 else
                 {
                     txtBox_Info.Text = txtBox_Info.Text + aboutMsgRoutine(1);
-                    txtBox_Info.Text += "  Hardware " + aboutMsgRoutine(ID_MODE_CW_NW);
+                    txtBox_Info.Text += "  Hardware " + aboutMsgRoutine(13);
                     txtBox_Info.Text += "  Firmware " + aboutMsgRoutine(4);
-                    txtBox_Info.Text += "  Serial Number " + aboutMsgRoutine(ID_MODE_ECSS) + "\r\n";
+                    txtBox_Info.Text += "  Serial Number " + aboutMsgRoutine(14) + "\r\n";
                 }
 
                 if (this.form1.Prop_DeviceName == "FDM-S3")
                 {
                     // The RCMM line is added only when all three of its strings are non-empty. The
                     // DCM line is nested inside it, so it can only appear after an RCMM line.
-                    if ((aboutMsgRoutine(ID_MODE_DSB) != "") && (aboutMsgRoutine(ID_MODE_RTTY) != "") && (aboutMsgRoutine(ID_MODE_WB_FM_PLUS) != ""))
+                    if ((aboutMsgRoutine(10) != "") && (aboutMsgRoutine(11) != "") && (aboutMsgRoutine(12) != ""))
                     {
-                        txtBox_Info.Text += "RCMM  Hardware " + aboutMsgRoutine(ID_MODE_DSB);
-                        txtBox_Info.Text += "  Firmware " + aboutMsgRoutine(ID_MODE_RTTY);
-                        txtBox_Info.Text += "  Serial Number " + aboutMsgRoutine(ID_MODE_WB_FM_PLUS) + "\r\n";
+                        txtBox_Info.Text += "RCMM  Hardware " + aboutMsgRoutine(10);
+                        txtBox_Info.Text += "  Firmware " + aboutMsgRoutine(11);
+                        txtBox_Info.Text += "  Serial Number " + aboutMsgRoutine(12) + "\r\n";
 
                         if ((aboutMsgRoutine(20) != "") && (aboutMsgRoutine(21) != "") && (aboutMsgRoutine(22) != ""))
                         {
