@@ -151,6 +151,9 @@ internal partial class Module1
 		ippsIIRFree_32f(((IIRState_32f*)(void*)(InputData->HighpassFilter.pState)));
 		ippsIIRFree_32f(((IIRState_32f*)(void*)(InputData->LowpassFilter.pState)));
 		ippsIIRFree_32fc(((IIRState_32fc*)(void*)(InputData->CwFilter.pState)));
+		ippsIIRFree_32fc(InputData->DemodIirStateMode0);
+		ippsIIRFree_32fc(InputData->DemodIirStateMode13);
+		ippsIIRFree_32fc(InputData->DemodIirStateSideband);
 		ippsFree(((void*)(void*)(InputData->CwResBufferBig)));
 		ippsFree(((void*)(void*)(InputData->CwResBufferSmall)));
 		ippsFIRFree_32fc(((FIRState_32fc*)(void*)(InputData->Filter2.TransFIRDC)));

@@ -47,6 +47,8 @@ internal unsafe partial class Module1
         SMeterCompensation = 0f;
         CalcSMeterCompensation(PID);
         SetServiceMode(ServiceMode && !Offline && DeviceSerialNumber.Length > 0);
+        if (!Offline)
+            ExtIODllErrorCode = OpenDevice(VID, PID, DeviceSerialNumber);
         DspLibErrorState = (int)status;
         return (int)status;
     }
@@ -63,11 +65,12 @@ internal unsafe partial class Module1
             CloseChannel(i);
         CloseInputSoundcard();
         WaveInHdr = null;
+        CloseDevice();
     }
 
     /// <summary>
-    /// Opens channel IdxChannel (0 or 1) at the default input rate; Offline marks a channel fed
-    /// from a file. Returns 1 when opened, 0 when it was already open, -1 for a bad index or no
+    /// Opens channel IdxChannel (0 or 1) at the device's rate for it (offline, the default input
+    /// rate); Offline marks a channel fed from a file. Returns 1 when opened, 0 when it was already open, -1 for a bad index or no
     /// memory.
     /// </summary>
     internal static int OpenChannel(int IdxChannel, bool Offline)
@@ -79,7 +82,8 @@ internal unsafe partial class Module1
         Channel* channel = (Channel*)@new((uint)sizeof(Channel));
         if (channel == null)
             return -1;
-        Channels[IdxChannel] = InitChannel(channel, DefaultChannelSampleRate);
+        int rate = DeviceOpen ? ExtIO_GetSampleRate(IdxChannel) : 0;
+        Channels[IdxChannel] = InitChannel(channel, rate > 0 ? rate : DefaultChannelSampleRate);
         ChannelOffline[IdxChannel] = Offline;
         return 1;
     }
@@ -92,8 +96,18 @@ internal unsafe partial class Module1
         Channel* channel = Channels[IdxChannel];
         if (channel == null)
             return 0;
-        Channels[IdxChannel] = null;
-        ReleaseChannelAndFree(channel, 1u);
+        lock (EngineLock)
+        {
+            Channels[IdxChannel] = null;
+            CloseChannelStream(IdxChannel);
+            for (int rx = 0; rx < 4; rx++)
+            {
+                CloseAuxDevAudio(IdxChannel, rx);
+                if (IsReceiverActive(channel, rx))
+                    ReleaseDrmDecoder((&channel->Receiver0)[rx]);
+            }
+            ReleaseChannelAndFree(channel, 1u);
+        }
         return 1;
     }
 
@@ -241,7 +255,9 @@ internal unsafe partial class Module1
         16384 * 8, 16384 * 8, 16384 * 8, 16384 * 8, 16384 * 8, 16384 * 8,
         16384 * 8, 32768 * 8, 32768 * 4, 32768 * 4,
         12288 * 4, 12288 * 4, 12288 * 4, 12288 * 4, 12288 * 4,
-        32768 * 4, 32768 * 4, 32768 * 4, 32768 * 4
+        32768 * 4, 32768 * 4, 32768 * 4, 32768 * 4,
+        12288 * 8, 12288 * 8, 12288 * 8, 3072 * 8, 24576 * 8, 16384 * 8, 16384 * 8, 4096 * 8, 3072 * 8,
+        16384 * 4, 4096 * 4
     };
 
     /// <summary>Bytes CreateReceiver allocates: the struct and its buffers after it.</summary>
@@ -273,7 +289,10 @@ internal unsafe partial class Module1
             (void**)&r->InputRing, (void**)&r->DemodInputBuffer, (void**)&r->SpectrumBuffer1, (void**)&r->IFPlotSpectrumBuffer,
             (void**)&r->RXDemodulatedData, (void**)&r->RXDemodulatedData2, (void**)&r->RXDemodulatedData3,
             (void**)&r->RXModulatedDataReal0, (void**)&r->RXModulatedDataImag0,
-            (void**)&r->FMFilterSpectrumBase, (void**)&r->FMFilterSpectrum38k, (void**)&r->FMFilterSpectrum57k, (void**)&r->FMFilterSpectrum19k
+            (void**)&r->FMFilterSpectrumBase, (void**)&r->FMFilterSpectrum38k, (void**)&r->FMFilterSpectrum57k, (void**)&r->FMFilterSpectrum19k,
+            (void**)&r->MixOut, (void**)&r->DecimOut, (void**)&r->Out192k, (void**)&r->Out48k, (void**)&r->FrameAccum,
+            (void**)&r->FrameOut, (void**)&r->FrameOutLsb, (void**)&r->PllOut, (void**)&r->StereoOut,
+            (void**)&r->WbfmFft, (void**)&r->WbfmHistory
         };
         byte* p = (byte*)(r + 1);
         for (int i = 0; i < slots.Length; i++)

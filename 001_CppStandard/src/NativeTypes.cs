@@ -337,6 +337,31 @@ internal unsafe struct Receiver
     public fixed float PilotNotchFilter[1024];
     public fixed float NotchFilterSpectrum[4096];
 
+    // The engine's own state (Module1.Receiver.cs): stage buffers after the struct, then scalars.
+    public Ipp32fc* MixOut, DecimOut, Out192k, Out48k;       // 12288, 12288, 12288, 3072
+    public Ipp32fc* FrameAccum;                              // 24576: decimated samples awaiting a frame
+    public Ipp32fc* FrameOut, FrameOutLsb;                   // 16384 each: band-pass output, whole FFT
+    public Ipp32fc* PllOut;                                  // 4096: carrier filter output
+    public Ipp32fc* StereoOut;                               // 3072: the frame's audio, left and right
+    public float* WbfmFft, WbfmHistory;                      // 16384, 4096: MPX overlap-save
+    public int AccumCount, Out48kCount, Out192kCount;
+    public float SmeterDbm, AgcEnv, DcIn, DcOut;
+    public float PllTheta, PllOmega, PllAlpha, PllBeta;
+    public bool PllUseAfc;
+    public int PllLockBw, PllSpeed, EcssLowBandWidth;
+    public Ipp32fc FmLast;
+    public float DeempAlpha, DeempL, DeempR, PilotLevel;
+    public fixed float NrTaps[32], NrDly[64], NrHist[64], AnTaps[32], AnDly[64], AnHist[64];
+    public int NrIdx, NrHistIdx, AnIdx, AnHistIdx;
+    public bool EqOn;
+    public fixed float EqGainDb[10];
+    public float RdsClock, RdsAngle, RdsSumRe, RdsSumIm;
+    public fixed float RdsHist[24];
+    public int RdsHistIdx, RdsDecim, RdsPointIdx;
+    public ushort RdsPI;
+    public fixed byte RdsPS[8], RdsRT[64];
+    public tDrmCdLibStatus DrmStatus;
+
     // Module1.5's names.
     public modes DspModeSelected;
     public int DspInputType, DspInputMuted;

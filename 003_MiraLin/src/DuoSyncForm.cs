@@ -191,12 +191,12 @@ namespace MiraLin
             // 
             this.chkRxSync.Location = new System.Drawing.Point(8, 6);
             this.chkRxSync.Name = "chkRxSync";
-            this.chkRxSync.Size = new System.Drawing.Size(120, 20);
+            this.chkRxSync.Size = new System.Drawing.Size(100, 20);
             this.chkRxSync.Text = "RX sync";
             this.chkRxSync.CheckedChanged += new System.EventHandler(this.chkRxSync_CheckedChanged);
-            this.chkTxSync.Location = new System.Drawing.Point(130, 6);
+            this.chkTxSync.Location = new System.Drawing.Point(110, 6);
             this.chkTxSync.Name = "chkTxSync";
-            this.chkTxSync.Size = new System.Drawing.Size(130, 20);
+            this.chkTxSync.Size = new System.Drawing.Size(160, 20);
             this.chkTxSync.Text = "TX mode = RX mode";
             this.chkTxSync.CheckedChanged += new System.EventHandler(this.chkTxSync_CheckedChanged);
             // 

@@ -5,5 +5,7 @@ namespace MiraLin
     /// </summary>
     public class DxCluterHost
     {
+        public string Host;
+        public int Port;
     }
 }

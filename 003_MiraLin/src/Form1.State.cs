@@ -330,7 +330,7 @@ namespace MiraLin
         private double AudioFormHzPerDiv;
         private int AudioFormBarVal;
         private bool AudioFormSwap;
-        private WaterfallHoriz WaterfallHorizForm;
+        private AuxForm WaterfallHorizForm;   // the horizontal waterfall: an AuxForm in mode 3
         private bool WAformOpen;
         private bool EnableHorizontalWaterfall;
         private int WAformLocationX;

@@ -235,6 +235,11 @@ namespace MiraLin
             Row(grpGeneralSettings, null, this.chkApplyVrxColorToStepLabel = Chk("chkApplyVrxColorToStepLabel", "Apply the VRX colour to the step label"));
             Row(grpGeneralSettings, null, this.chkApplyVrxColorToReceiverParams = Chk("chkApplyVrxColorToReceiverParams", "Apply the VRX colour to the receiver parameters"));
             Row(grpGeneralSettings, null, this.chkApplyVrxColorToRdsText = Chk("chkApplyVrxColorToRdsText", "Apply the VRX colour to the RDS text"));
+            // Shown only for the devices that have them (SetupForm constructor).
+            this.chkLockFrequency.Visible = false;
+            this.chkAdcFs.Visible = false;
+            this.chkAdcDither.Visible = false;
+            this.chkNewAdvPanel.Visible = false;
             Row(grpGeneralSettings, "Frequency units", this.comboFreqUnits = Cmb("comboFreqUnits", "Hz", "kHz"));
             Row(grpGeneralSettings, "FFT window", this.comboWindow = Cmb("comboWindow", "Blackman-Harris", "Hann", "Hamming", "Blackman", "Flat top", "Rectangular"));
             Row(grpGeneralSettings, "Hardware configuration", this.comboConfIdx = Cmb("comboConfIdx"));
@@ -303,6 +308,7 @@ namespace MiraLin
             Row(grpWaterfall, null, this.checkBoxWaterfallAVG = Chk("checkBoxWaterfallAVG", "Averaging"));
             Row(grpWaterfall, null, this.chkAddStamps = Chk("chkAddStamps", "Add Time Stamps"));
             Row(grpWaterfall, null, this.chk_enHorizontalWaterfall = Chk("chk_enHorizontalWaterfall", "Enable the horizontal waterfall window"));
+            this.chk_enHorizontalWaterfall.Visible = false;
 
             this.groupBox2 = Group(tabGraphics, "groupBox2", "Audio Spectrum Plot");
             Row(groupBox2, "Ref. Level (dBm)", this.numAudioRefLevel = Num("numAudioRefLevel", -200, 20));

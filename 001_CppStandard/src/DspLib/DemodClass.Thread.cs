@@ -11,8 +11,8 @@ namespace DspLib
         private volatile bool StopThreadRequested;
 
         /// <summary>
-        /// Asks the demodulation thread and the file-playback thread to end and waits for them.
-        /// With no thread running there is nothing to stop. Returns 0.
+        /// Asks the demodulation thread and the file-playback thread to end, waits for them, then
+        /// stops the device streams and closes the main sound cards. Returns 0.
         /// </summary>
         private int StopDemodulationThread()
         {
@@ -22,6 +22,7 @@ namespace DspLib
             DemodulationThread = null;
             DataFromFileDemodThread = null;
             StopThreadRequested = false;
+            Module1.StopStreaming();
             return 0;
         }
     }

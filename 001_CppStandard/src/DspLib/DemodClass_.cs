@@ -536,6 +536,9 @@ namespace DspLib
                 case 135:
                     result = CmdSetEcssMode(ref Data);
                     break;
+                default:
+                    result = DecodeCmdLibExtended(CmdCode, ref Data);
+                    break;
             }
 
             return result;
