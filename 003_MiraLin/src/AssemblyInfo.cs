@@ -12,3 +12,4 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyTrademark("")]
 [assembly: AssemblyCompany("")]
 [assembly: AssemblyTitle("MiraLin")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ReceiverTests")]

@@ -647,7 +647,7 @@ namespace MiraLin
 			    {
 				    if (_cmdDecoderList[n].RemoveAllRemoteCmdInterfaceItem() == true)	
 				    {
-				    	for (;i < _nActiveInterfaces;i++)	
+				    	for (i = 0;i < _nActiveInterfaces;i++)	
 				    	{
 				        	_cmdDecoderList[n].AddRemoteCmdInterfaceItem(_cmdInterfaceList[i]);
 				    	}
