@@ -144,18 +144,6 @@ namespace MiraLin
 			min_delta = -(this.DisplSpectrumBW / 2) + bw / 2;
 		}
 
-        /// <summary>
-        /// DRM cannot be selected here. The combo is reverted to the receiver's current mode name
-        /// before any other mode-change logic runs.
-        /// </summary>
-        private void CheckNoDrmForVrx()
-        {
-            if (comboMode.Text == "DRM")
-            {
-                InfoToolTip_AppendText("DRM not available for Ch2", true);
-                comboMode.Text = Management.GetNameFromModeId(ActiveRx.UI_DemodType);
-            }
-        }
 
         /// <summary>
         /// Applies a mode chosen in the combo. The steps run in order: first the combo text is
@@ -164,9 +152,6 @@ namespace MiraLin
         /// </summary>
         private void ComboModeChangeIdx()
         {
-            // This must run first, because every later step reads comboMode.Text. A rejected mode
-            // has to be reverted before it can reach the demod type.
-            CheckNoDrmForVrx();
             if (comboMode.Text == "SYNC AM" || comboMode.Text == "ECSS")
             {
                 // SYNC AM and ECSS cannot coexist with Lock To CF. The mode is reverted, but the
@@ -213,12 +198,6 @@ namespace MiraLin
 
                 }
 
-                if (AdvTxOpen && EnableAdvTxFormNew)
-                {
-                    // The advanced TX panel array is indexed by the receiver index, so it must
-                    // have an entry for every RxIdx that can be active.
-                    ADVpanelNew[ActiveRx.RxIdx].ADVmode = comboMode.Text;
-                }
             }
 
             if (comboMode.Text != "WB FM")
@@ -335,7 +314,7 @@ namespace MiraLin
                     CalcDeltaFreq();
                 }
 
-                if (DemoMode)
+                if (OfflineMode)
                 {
                     SetchkFreqLock(false);
                 }
@@ -426,6 +405,9 @@ namespace MiraLin
                 panSAM.Visible = false;
                 lblEcssLockBw.Visible = false;
             }
+
+            // The DRM schedule is offered only in DRM, which only the first channel decodes.
+            btnDRMSched.Visible = comboMode.Text == "DRM";
 
             // The flag is cleared while the bandwidth control is loaded with the mode default. Its
             // value-changed handling therefore does not save this value as a new default. The flag
@@ -1035,7 +1017,7 @@ namespace MiraLin
             evrivexWaterfall1.StopFreq = plotter1.StopFreq;
 
             // The web plot is updated only while web control is active.
-            if (WebControlActive == true)
+            if (AudioStreamingActive == true)
             {
                 SetStartStopWebPlot(freq, PlayAudioMode);
             }
@@ -1075,18 +1057,13 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// Applies StartZoomIdx and StopZoomIdx. Plot_r is the number of spectrum bins per trace
-        /// point. Example: bins 4096..12287 give 8192 bins, so 8 bins per point on a 1024-point
-        /// trace.
+        /// Applies StartZoomIdx and StopZoomIdx to the plot, the scroll bars and the labels.
         /// </summary>
         private void SetZoom()
         {
             StartSpectrumIdx = StartZoomIdx;
             StopSpectrumIdx = StopZoomIdx;
 
-            // This simplifies to StopSpectrumIdx - StartSpectrumIdx + 1.
-            int datalength = Ydata.Length - StartSpectrumIdx - (Ydata.Length - 1 - StopSpectrumIdx);
-            Plot_r = (double)datalength / (double)plotter1.Trace1Length;
             UpdateTuningFreqLabel(ActiveRx.UI_TuningFreq);
             
             freqScrollBar2.InnerStart = CalcFreqFromIdx(StartSpectrumIdx);
@@ -1185,7 +1162,7 @@ namespace MiraLin
 
             freqScrollBar3.Refresh();
 
-            if (WebControlActive == true)
+            if (AudioStreamingActive == true)
                 SetPlotWebGridStep();
 
             return freqGridStep;
@@ -1253,9 +1230,6 @@ namespace MiraLin
             StopSpectrumIdx = SPECTRUM_POINT - (int)startEmpty_dbl;
 
             ZoomPresetIdx = 0;
-            int datalength = Ydata.Length - StartSpectrumIdx - (Ydata.Length - 1 - StopSpectrumIdx);
-            // Plot_r is divided by Ydata1.Length here, while SetZoom divides by Trace1Length.
-            Plot_r = (double)datalength / (double)plotter1.Ydata1.Length;
             freqScrollBar2.InnerStart = HwFlux.UI_LoFreq - DisplSpectrumBW / 2;
             freqScrollBar2.InnerStop = HwFlux.UI_LoFreq + DisplSpectrumBW / 2;
             freqScrollBar2.Refresh();
@@ -1452,7 +1426,7 @@ namespace MiraLin
 
         private void ToCF()
         {
-            if (!DemoMode)
+            if (!OfflineMode)
             {
                 // The LO is moved only when DllRecPlayStatus is 0.
                 if(DllRecPlayStatus == 0)
@@ -1618,12 +1592,13 @@ namespace MiraLin
                 btnPanRight.Location = new Point(plotter1.Location.X + plotter1.Width - btnPanRight.Width, btnPanLeft.Location.Y);
 
                 panelBottom.Width = panelSetup.Location.X - panelBottom.Location.X;
-                int DistBottomBorderSetup = Height - pictBorderLowRight.Height - panelSetup.Bottom;
+                // The main window has no status border under the setup panel: the column below
+                // it runs down to the bottom edge.
+                int DistBottomBorderSetup = Height - panelSetup.Bottom;
 
                 pictureVertGrosso.Location = new Point(panelSetup.Location.X, panelSetup.Bottom);
-                pictureVertGrosso.Height = pictBordoStatus.Top - panelSetup.Bottom;
-                pictBordoStatus.Visible = ShowSetup;
-                pictureVertGrosso.Visible = (pictBordoStatus.Top - panelSetup.Bottom > 0);
+                pictureVertGrosso.Height = Height - panelSetup.Bottom;
+                pictureVertGrosso.Visible = (Height - panelSetup.Bottom > 0);
 
                 pictVertFino.Location = new Point(Width - pictVertFino.Width, panelSetup.Bottom);
                 pictVertFino.Height = Top - panelSetup.Bottom;
@@ -1662,7 +1637,7 @@ namespace MiraLin
 
                     pictCornerUpRight.Visible = false;
                     pictBorderRight.Visible = false;
-                    panelBottom.Width = pictBordoStatus.Left - panelBottom.Location.X;
+                    panelBottom.Width = panelSetup.Left - panelBottom.Location.X;
                 }
                 else // Not Show setup
                 {
@@ -1689,7 +1664,13 @@ namespace MiraLin
                 trackBar1.Height = freqScrollBar3.Top - trackBar1.Location.Y;
             }
             else if (WindowState != FormWindowState.Minimized)
+            {
+                // The first call keeps the designer's place of the displays as the origin of the
+                // layout.
+                mWaterfallPlotterPosX = evrivexWaterfall1.Location.X;
+                mWaterfallPlotterPosY = evrivexWaterfall1.Location.Y;
                 EnableResizeRoutine = true;
+            }
 
             evrivexRangeControl1.Location = new Point(evrivexWaterfall1.Location.X + 2, evrivexWaterfall1.Location.Y);
 
@@ -1834,6 +1815,195 @@ namespace MiraLin
             {
                 ControlBackgroundImg.SetGuiItemBackImage(chk, btnLeftRightDis);
             }
+        }
+    
+
+        /// <summary>
+        /// Matches the trace to the zoom: PlotSpectrumPointN points, or one point per spectrum bin
+        /// when the zoomed span is narrower. The waterfall restarts with one column per point.
+        /// </summary>
+        private void SetPlotWaterfallForResize()
+        {
+            int span = StopSpectrumIdx - StartSpectrumIdx;
+            plotter1.Trace1Length = ((span > 1) && (span < PlotSpectrumPointN)) ? span : PlotSpectrumPointN;
+            plotter1.XStop = plotter1.Trace1Length - 1;
+            if (evrivexWaterfall1.Visible)
+            {
+                evrivexWaterfall1.InitData(plotter1.Trace1Length);
+            }
+        }
+
+        /// <summary>
+        /// Makes a receiver the active one, as a left click on its VRX button.
+        /// </summary>
+        private void SelectRx(int rxIdx)
+        {
+            if (rxIdx != ActiveRx.RxIdx)
+            {
+                ButtonVRx_MouseDown_LeftButton_Evt(rxIdx);
+            }
+        }
+
+        /// <summary>
+        /// A typed frequency lands on the tuning step while snap is on (RoundFreq snaps only
+        /// then). No limit around the LO applies, as the LO itself moves there.
+        /// </summary>
+        private long SnapFreq(long val)
+        {
+            return RoundFreq(val, ActiveRx.FreqStep, ActiveRx.UI_DemodType, ActiveRx.UI_ECSSType, ActiveRx.UI_FilterBW, false);
+        }
+
+        /// <summary>
+        /// Reads a typed frequency. The number is split from the suffix at the last digit, dot or
+        /// comma: "14.2 M" is 14,200,000 Hz; without k or M the number is in freq_unit, so "7050"
+        /// in kHz is 7,050,000 Hz. TryParse follows the current culture for the decimal separator.
+        /// </summary>
+        private bool ParseParam(string str, FreqUnits freq_unit, out long int_val)
+        {
+            bool ret = false;
+            double double_val = 0;
+            int index = str.LastIndexOfAny(new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', '.', ',' });
+            string val_str = str.Substring(0, index + 1);
+            string suffix = str.Substring(index + 1).TrimStart();
+            int_val = 0;
+            try
+            {
+                ret = Double.TryParse(val_str, out double_val);
+                if (ret)
+                {
+                    bool multi = false;
+                    if (suffix.StartsWith("k") || suffix.StartsWith("K"))
+                    {
+                        double_val *= 1e3;
+                        multi = true;
+                    }
+                    if (suffix.StartsWith("M") || suffix.StartsWith("m"))
+                    {
+                        double_val *= 1e6;
+                        multi = true;
+                    }
+                    if (!multi && (freq_unit == FreqUnits.kHz)) double_val *= 1e3;
+                    int_val = Convert.ToInt64(double_val);
+                }
+            }
+            catch
+            {
+                ret = false;
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Input-box callback and double click: centres the LO on the given frequency. In mode 0
+        /// the lock to CF is forced on while the LO moves (not offline or during record/playback)
+        /// and restored afterwards. Out-of-range values are parsed but not applied; the result only
+        /// says whether the text was a frequency.
+        /// </summary>
+        private bool ModifTuneFreq(FreqUnits freq_unit, string str_freq, int TuneMode)
+        {
+            long val;
+            bool ret = ParseParam(str_freq, freq_unit, out val);
+            if (ret)
+            {
+                bool chkFreqLck_status = chkFreqLock.Checked;
+                val = SnapFreq(val);
+                SetDefaultParameter(val);
+                if ((val >= MinFreq) && (val <= MaxFreq))
+                {
+                    CheckModeInCF = false;
+                    if ((TuneMode == 0) && !OfflineMode && (DllRecPlayStatus == 0))
+                        SetchkFreqLock(true);
+                    SetLoFreq(HwFlux, val, true, true, false);
+                    CheckModeInCF = true;
+                    SetAllPlotStat();
+                    FreqSettingHistory_UpdateListAndMenu(HwFlux.UI_LoFreq, ActiveRx.UI_TuningFreq);
+                }
+                if (TuneMode == 0) SetchkFreqLock(chkFreqLck_status);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Input-box callback for the LO. In mode 0 the tuning follows only a receiver locked to
+        /// the centre frequency.
+        /// </summary>
+        private bool ModifLoFreq(FreqUnits freq_unit, string str_freq, int TuneMode)
+        {
+            long val;
+            bool ret = ParseParam(str_freq, freq_unit, out val);
+            if (ret)
+            {
+                val = SnapFreq(val);
+                SetDefaultParameter(val);
+                if ((val >= MinFreq) && (val <= MaxFreq))
+                {
+                    SetLoFreq(HwFlux, val, true, true, false);
+                    if ((TuneMode != 0) || ActiveRx.LockToCF)
+                    {
+                        if (TuneMode == 0) SetTuneFreq(ActiveRx, val, true, true, false);
+                        SetAllPlotStat();
+                        FreqSettingHistory_UpdateListAndMenu(HwFlux.UI_LoFreq, ActiveRx.UI_TuningFreq);
+                    }
+                }
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Keeps the last FREQ_SETTINGS_LIST_LENGTH LO/tuning pairs, newest first; a pair equal to
+        /// the newest one is not added again.
+        /// </summary>
+        private void FreqSettingHistory_UpdateListAndMenu(long LoFreq, long TuneFreq)
+        {
+            if ((FreqSettingsListCount > 0) && (FreqSettingsList[0].LoFreq == LoFreq) && (FreqSettingsList[0].TuneFreq == TuneFreq))
+                return;
+            for (int i = FreqSettingsList.Length - 1; i > 0; i--)
+            {
+                FreqSettingsList[i] = FreqSettingsList[i - 1];
+            }
+            FreqSettingsList[0].LoFreq = LoFreq;
+            FreqSettingsList[0].TuneFreq = TuneFreq;
+            if (FreqSettingsListCount < FreqSettingsList.Length) FreqSettingsListCount++;
+            FreqSettingsListIdx = 0;
+            FreqSettingHistory_RefreshMenu();
+        }
+
+        private void FreqSettingHistory_RefreshMenu()
+        {
+            foreach (ToolStripItem item in menuFreqsList.Items)
+            {
+                if (!(item.Tag is string)) continue;
+                int idx = Convert.ToInt32(item.Tag);
+                item.Visible = idx < FreqSettingsListCount;
+                if (idx < FreqSettingsListCount)
+                {
+                    item.Text = string.Format("LO {0}   Tune {1}", FormatFreqValue(FreqSettingsList[idx].LoFreq), FormatFreqValue(FreqSettingsList[idx].TuneFreq));
+                }
+            }
+        }
+
+        private void ApplyFreqSettings(FreqSettings fs)
+        {
+            SetLoFreq(HwFlux, fs.LoFreq, true, true, false);
+            SetTuneFreq(ActiveRx, fs.TuneFreq, true, true, false);
+            SetAllPlotStat();
+        }
+
+        /// <summary>
+        /// Ctrl+Z / Ctrl+Y: one entry older (-1) or newer (+1) in the frequency history.
+        /// </summary>
+        private int FreqSettingsListIncr(int incr)
+        {
+            if (FreqSettingsListCount == 0) return 0;
+            int idx = FreqSettingsListIdx - incr;
+            if (idx < 0) idx = 0;
+            if (idx > FreqSettingsListCount - 1) idx = FreqSettingsListCount - 1;
+            if (idx != FreqSettingsListIdx)
+            {
+                FreqSettingsListIdx = idx;
+                ApplyFreqSettings(FreqSettingsList[idx]);
+            }
+            return 0;
         }
     }
 }

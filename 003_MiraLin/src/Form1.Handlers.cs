@@ -468,6 +468,8 @@ namespace MiraLin
         private void menuPlot_Opened(object sender, EventArgs e)
         {
             RightButtonOnPlot = true;
+            // Calibration measures against marker 1, so it is offered only while the marker shows.
+            frequencyCalibrationToolStripMenuItem.Enabled = showMk1.Checked;
         }
 
         /// <summary>
@@ -1361,6 +1363,8 @@ namespace MiraLin
             }
         }
 
+        // The four LMS boxes only show the values the NR and AN bars produce (filled by code), so
+        // their changes need no action, as in RX2.
         private void numNRLmsPar1_ValueChanged(object sender, EventArgs e)
         {
         }
@@ -1382,34 +1386,23 @@ namespace MiraLin
             ActiveRx.UI_NRBarVal = colorSliderLMS.Value;
         }
 
-        private void btnA_Click(object sender, EventArgs e)
-        {
-        }
 
-        private void btnB_Click(object sender, EventArgs e)
-        {
-        }
 
-        private void btnLoop_EnabledChanged(object sender, EventArgs e)
-        {
 
-        }
 
-        private void btnA_EnabledChanged(object sender, EventArgs e)
-        {
 
-        }
-
-        private void btnB_EnabledChanged(object sender, EventArgs e)
-        {
-
-        }
-
+        /// <summary>
+        /// Right click opens the recording scheduler once the disk space for the set file size and
+        /// count is confirmed.
+        /// </summary>
         private void btnStartRec_MouseUp(object sender, MouseEventArgs e)
         {
             if (TuningLocked == false && e.Button == MouseButtons.Right)
             {
-                CheckDiskSpaceForRec();
+                if (CheckDiskSpaceForRec())
+                {
+                    OpenRecordingScheduler();
+                }
             }
         }
 

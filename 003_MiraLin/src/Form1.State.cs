@@ -571,6 +571,21 @@ namespace MiraLin
         private uint MaxRecFileCount;
         private uint MaxRecFileSize;
         private MkLoggerClass MkLogger;
+        // Frequency history behind menuFreqsList (lblFtune right click), newest first.
+        private FreqSettings[] FreqSettingsList = new FreqSettings[FREQ_SETTINGS_LIST_LENGTH];
+        private int FreqSettingsListCount;
+        private int FreqSettingsListIdx;
+        private DRMStationsForm DrmSchedForm;
+        private bool DrmSchedFormOpen;
+        // ADIF logbook (btnLog, "Add Log").
+        private ADIFManager AdifLog;
+        private string LogbookFilePath;
+        // Spur search ("Ricerca Spurie").
+        private System.Windows.Forms.Timer SpurScanTimer;
+        private SpurScanStatus SpurScanState;
+        private int SpurScanFreq;
+        private int SpurScanWait;
+        private List<string> SpurScanFound = new List<string>();
         #endregion
 
         #region start-up, data loop and closing
@@ -602,6 +617,28 @@ namespace MiraLin
         private DateTime TimeOfLastStamp;
         private double TimeStampSec;
         private byte[] PlayFileData;
+        #endregion
+
+        #region helper methods (Form1.Methods.cs)
+        private const string FREQ_FORMAT_KHZ = "###,##0.000";
+        // S-meter: S1..S9 every 6 dB, then S9+10..S9+60; S9 is -73 dBm below 54 MHz and -93 dBm above.
+        private string[] SMeterStr = { "S1", "S2", "S3", "S4", "S5", "S6", "S7", "S8", "S9",
+            "S9+10", "S9+20", "S9+30", "S9+40", "S9+50", "S9+60" };
+        private double[] SMeterTableBelow54MHz = { -121, -115, -109, -103, -97, -91, -85, -79, -73, -63, -53, -43, -33, -23, -13 };
+        private double[] SMeterTableAbowe54MHz = { -141, -135, -129, -123, -117, -111, -105, -99, -93, -83, -73, -63, -53, -43, -33 };
+        private double[] SmeterAvgVector = new double[10];
+        private int SmeterAvgVectorIdx;
+        private double SmeterOut;
+        // Averaged SNR of marker 1.
+        private IIRClass SigNoiseIRR = new IIRClass();
+        // Filter presets (Hz, ascending) with all entries enabled; the setup may store other ones.
+        private int[] BwDefaultPresetVectorConst = { 50, 100, 250, 500, 1000, 1500, 2000, 2400, 2700, 3000, 4000,
+            5000, 6000, 8000, 10000, 12000, 15000, 20000, 50000, 100000, 150000, 192000 };
+        private int[] BwPresetEnVectConst = { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
+        private int BwPresetIdx;
+        // The enabled tuning steps (CreateUserStepList) and the one in use.
+        private int[] UserStepList = new int[0];
+        private int UserStepListIdx;
         #endregion
     }
 }
