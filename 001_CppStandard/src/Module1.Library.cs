@@ -32,8 +32,9 @@ internal unsafe partial class Module1
     internal static int MAX_WAVE_IN_HEADERS, WAVE_IN_BUFFER_SIZE, SOUNDCRD_SAMPLE_RATE_IN;
 
     /// <summary>
-    /// Starts the library for the device the host names. Returns the IPP start-up status, which
-    /// DemodClass keeps in IppCompatibilityError. Service mode is granted only to a device
+    /// Starts the library for the device the host names and, online, opens that device (its
+    /// status becomes ExtIODllErrorCode). Returns the IPP start-up status, which DemodClass keeps
+    /// in IppCompatibilityError. Service mode is granted only to a device
     /// identified by its serial number; offline (no device) it stays off.
     /// </summary>
     internal static int GlobalInit(ushort VID, ushort PID, string SerialNumber, bool Offline, bool ServiceMode, bool Is64BitOS)
@@ -47,8 +48,8 @@ internal unsafe partial class Module1
         SMeterCompensation = 0f;
         CalcSMeterCompensation(PID);
         SetServiceMode(ServiceMode && !Offline && DeviceSerialNumber.Length > 0);
-        if (!Offline)
-            ExtIODllErrorCode = OpenDevice(VID, PID, DeviceSerialNumber);
+        ExtIOcntReadUsbError = ExtIOcntWriteUsbError = 0;
+        ExtIODllErrorCode = Offline ? 0 : OpenDevice(VID, PID, DeviceSerialNumber);
         DspLibErrorState = (int)status;
         return (int)status;
     }
@@ -144,7 +145,8 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Noise blanker: samples whose magnitude exceeds Threshold times the running mean magnitude
-    /// are zeroed. Level1 keeps the running mean across blocks.
+    /// are zeroed (and count at the threshold in the mean). Level1 keeps the running mean across
+    /// blocks.
     /// </summary>
     internal static void ProcessNoiseBlanker(CplxNoiseBlanker* NoiseBlanker_ptr, Ipp32fc* CplxInput)
     {
@@ -153,12 +155,20 @@ internal unsafe partial class Module1
         float* magnitude = NoiseBlanker_ptr->Work;
         ippsMagnitude_32fc(CplxInput, magnitude, 12288);
         float mean = NoiseBlanker_ptr->Level1;
+        if (mean <= 0f)
+        {
+            // The first block seeds the running mean, or every sample would exceed a zero mean.
+            for (int i = 0; i < 12288; i++)
+                mean += magnitude[i] / 12288f;
+        }
         for (int i = 0; i < 12288; i++)
         {
             if (mean > 0f && magnitude[i] > NoiseBlanker_ptr->Threshold * mean)
             {
                 CplxInput[i].re = 0f;
                 CplxInput[i].im = 0f;
+                // Counted at the threshold, so a lasting stronger signal raises the mean.
+                mean = mean * 0.999f + NoiseBlanker_ptr->Threshold * mean * 0.001f;
                 continue;
             }
             mean = mean * 0.999f + magnitude[i] * 0.001f;

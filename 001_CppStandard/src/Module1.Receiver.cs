@@ -497,20 +497,29 @@ internal unsafe partial class Module1
             sumRe += xr * xr - xi * xi;
             sumIm += 2 * xr * xi;
             float* h = t->RdsHist;
-            for (int k = 0; k < 22; k++)
+            for (int k = 0; k < 30; k++)
                 h[k] = h[k + 2];
-            h[22] = (float)(xr * c0 + xi * s0);
-            h[23] = (float)(xi * c0 - xr * s0);
+            h[30] = (float)(xr * c0 + xi * s0);
+            h[31] = (float)(xi * c0 - xr * s0);
             t->RdsClock += 1187.5f / 12000f;
             if (t->RdsClock < 1f)
                 continue;
             t->RdsClock -= 1f;
-            float onTime = Biphase(h, 10), early = Biphase(h, 9), late = Biphase(h, 11);
-            t->RdsClock += 0.02f * Math.Sign(Math.Abs(late) - Math.Abs(early));
+            // Every bit has a transition in its middle: on time the matched filter is always
+            // large, half a bit off only when two symbols repeat. Whichever averages larger wins.
+            float onTime = Biphase(h, 14), early = Biphase(h, 13), late = Biphase(h, 15);
+            t->RdsOnLevel += 0.05f * (Math.Abs(onTime) - t->RdsOnLevel);
+            t->RdsHalfLevel += 0.05f * (Math.Abs(Biphase(h, 9)) - t->RdsHalfLevel);
+            if (t->RdsHalfLevel > 1.2f * t->RdsOnLevel)
+            {
+                t->RdsClock -= 0.5f;
+                t->RdsHalfLevel = t->RdsOnLevel;
+            }
+            t->RdsClock -= 0.02f * Math.Sign(Math.Abs(late) - Math.Abs(early));
             if (t->RdsConstellationBufferInUse == 0)
             {
                 t->RdsConstellation[2 * t->RdsPointIdx] = onTime;
-                t->RdsConstellation[2 * t->RdsPointIdx + 1] = Biphase(h + 1, 10);
+                t->RdsConstellation[2 * t->RdsPointIdx + 1] = Biphase(h + 1, 14);
                 t->RdsPointIdx = (t->RdsPointIdx + 1) % 150;
             }
             PushSyncBit(t, SetDiffEncBitChanged(t, (byte)(onTime > 0f ? 1 : 0)));
@@ -664,26 +673,32 @@ internal unsafe partial class Module1
         SetResonator(&InputData->DemodIirStateMode13, InputData->CwBfoFrequencyNormSmall, InputData->CwResQval, 2);
     }
 
-    /// <summary>(1-r)^n / (1 - r e^jw z^-1)^n: unity gain at w, narrower as r nears 1.</summary>
+    /// <summary>
+    /// (1-r)^n / (1 - r e^jw z^-1)^n, n = Order: unity gain at w, narrower as r nears 1. The state
+    /// is always second order (one pole has zero second taps), allocated once and retuned after,
+    /// so the demodulation thread never meets a freed state.
+    /// </summary>
     private static void SetResonator(IIRState_32fc** State, float NormFrequency, float r, int Order)
     {
         Ipp32fc* taps = stackalloc Ipp32fc[6];
         double w = 2 * Math.PI * NormFrequency;
-        for (int i = 0; i < 6; i++)
-            taps[i] = default(Ipp32fc);
         taps[0].re = (float)Math.Pow(1 - r, Order);
-        taps[Order + 1].re = 1f;
-        taps[Order + 2].re = (float)(-Order * r * Math.Cos(w));
-        taps[Order + 2].im = (float)(-Order * r * Math.Sin(w));
+        taps[3].re = 1f;
+        taps[4].re = (float)(-Order * r * Math.Cos(w));
+        taps[4].im = (float)(-Order * r * Math.Sin(w));
         if (Order == 2)
         {
             taps[5].re = (float)(r * r * Math.Cos(2 * w));
             taps[5].im = (float)(r * r * Math.Sin(2 * w));
         }
-        ippsIIRFree_32fc(*State);
-        IIRState_32fc* state;
-        ippsIIRInitAlloc_32fc(&state, taps, Order, null);
-        *State = state;
+        if (*State == null)
+        {
+            IIRState_32fc* state;
+            ippsIIRInitAlloc_32fc(&state, taps, 2, null);
+            *State = state;
+        }
+        else
+            ippsIIRSetTaps_32fc(taps, *State);
     }
 
     /// <summary>The DRM decoder is one library instance: the first receiver that gets it keeps it.</summary>

@@ -355,8 +355,8 @@ internal unsafe struct Receiver
     public int NrIdx, NrHistIdx, AnIdx, AnHistIdx;
     public bool EqOn;
     public fixed float EqGainDb[10];
-    public float RdsClock, RdsAngle, RdsSumRe, RdsSumIm;
-    public fixed float RdsHist[24];
+    public float RdsClock, RdsAngle, RdsSumRe, RdsSumIm, RdsOnLevel, RdsHalfLevel;
+    public fixed float RdsHist[32];
     public int RdsHistIdx, RdsDecim, RdsPointIdx;
     public ushort RdsPI;
     public fixed byte RdsPS[8], RdsRT[64];

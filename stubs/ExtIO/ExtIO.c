@@ -7,6 +7,8 @@
  * channel and scaled by the attenuators:
  *   7,100,000 Hz  AM carrier (-26 dBFS), modulated 50 % by a 1 kHz tone
  *   7,130,000 Hz  plain carrier (-34 dBFS)
+ *   100,000,000 Hz  WB FM stereo station (-20 dBFS, 50 kHz peak deviation): left a 1 kHz tone,
+ *                   right silent, 19 kHz pilot, RDS with PI 5354 and programme name "STANDIN "
  * Built into libExtIO.so. */
 #include <math.h>
 #include <pthread.h>
@@ -44,7 +46,10 @@ static struct { const char *name; double value; } controls[] = {
 static float eeprom_offset[11] = { 0, 20, 0, -10, 0, 10, 0, 20, 10, 0, 0 };
 static char eeprom_text[3][32] = { "", "2.0", "" };
 
-typedef struct { int running; double t0; long long sent; double phase[2], tone; uint64_t rng; } Stream;
+typedef struct {
+    int running; double t0; long long sent; double phase[2], tone; uint64_t rng;
+    double fm_phase, fm_carrier, pilot_cycles; long bit_index; int diff; uint32_t group[4];
+} Stream;
 
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static int opened, identified, config[CHANNELS];
@@ -284,6 +289,7 @@ int ExtIO_StartStream(int ch) {
     if (!streams[ch].running) {
         memset(&streams[ch], 0, sizeof(Stream));
         streams[ch].rng = 0x9E3779B97F4A7C15ull + (uint64_t)ch;
+        streams[ch].bit_index = -1;
         streams[ch].running = 1;
     }
     pthread_mutex_unlock(&lock);
@@ -292,6 +298,37 @@ int ExtIO_StartStream(int ch) {
 
 void ExtIO_StopStream(int ch) {
     if (ch >= 0 && ch < CHANNELS) streams[ch].running = 0;
+}
+
+/* ---- the FM station's MPX: (L+R)/2 and (L-R)/2 on 38 kHz (0.9), pilot (0.1), RDS (0.05) ---- */
+#define FM_HZ 100000000.0
+static uint32_t rds_block(uint16_t info, uint16_t offset) {
+    uint32_t r = (uint32_t)info << 10;
+    for (int b = 25; b >= 10; b--) if (r >> b & 1) r ^= 0x5B9u << (b - 10);
+    return (uint32_t)info << 10 | ((r & 0x3FF) ^ offset);
+}
+
+/* Group 0A carrying programme-name segment seg (two characters). */
+static void rds_group(Stream *s, int seg) {
+    static const char ps[] = "STANDIN ";
+    s->group[0] = rds_block(0x5354, 0x0FC);
+    s->group[1] = rds_block((uint16_t)seg, 0x198);
+    s->group[2] = rds_block(0xE0CD, 0x168);
+    s->group[3] = rds_block((uint16_t)(ps[2 * seg] << 8 | ps[2 * seg + 1]), 0x1B4);
+}
+
+static double fm_mpx(Stream *s, double rate, double left) {
+    double cycles = s->pilot_cycles, pilot = PI2 * cycles;
+    long bit = (long)(cycles / 16);
+    if (bit != s->bit_index) {
+        s->bit_index = bit;
+        int in_group = (int)(bit % 104);
+        if (in_group == 0) rds_group(s, (int)(bit / 104 % 4));
+        s->diff ^= s->group[in_group / 26] >> (25 - in_group % 26) & 1;
+    }
+    double half = fmod(cycles, 16) < 8 ? 1 : -1;
+    s->pilot_cycles = fmod(cycles + 19000 / rate, 16 * 104 * 4);
+    return 0.9 * (left / 2 + left / 2 * cos(2 * pilot)) + 0.1 * cos(pilot) + 0.05 * (s->diff ? half : -half) * cos(3 * pilot);
 }
 
 /* Fills n interleaved I/Q floats pairs (full scale 1.0) and returns when they are due in real
@@ -313,6 +350,12 @@ int ExtIO_ReadIQ(int ch, float *iq, int n) {
             double a = gain * carriers[c].amplitude * (1 + carriers[c].am_depth * sin(s->tone));
             re += a * cos(s->phase[c]); im += a * sin(s->phase[c]);
             s->phase[c] = fmod(s->phase[c] + PI2 * f / rate, PI2);
+        }
+        double f = FM_HZ - lo[ch];
+        if (fabs(f) < rate / 2 + 100000) {
+            s->fm_phase = fmod(s->fm_phase + PI2 * 50000 * fm_mpx(s, rate, sin(s->tone)) / rate, PI2);
+            s->fm_carrier = fmod(s->fm_carrier + PI2 * f / rate, PI2);
+            re += gain * 0.1 * cos(s->fm_carrier + s->fm_phase); im += gain * 0.1 * sin(s->fm_carrier + s->fm_phase);
         }
         s->tone = fmod(s->tone + tone_step, PI2);
         iq[2 * k] = (float)(swap ? im : re);

@@ -89,6 +89,7 @@ namespace DspLib
             if (rx == null)
                 return -1;
             Module1.DesignBandpassFilter(rx, BitConverter.ToInt32(Data, 8), BitConverter.ToInt32(Data, 12));
+            Module1.UpdateAudioResponse(rx);
             return 0;
         }
 
