@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO.Ports;
 
 namespace MiraLin
@@ -23,6 +24,16 @@ namespace MiraLin
         {
             RS232Port.DiscardInBuffer();
             RS232Port.DiscardOutBuffer();
+        }
+
+        /// <summary>
+        /// Tunes the receiver to a frequency in Hz (a multiple of the 10 kHz step that
+        /// Management.SetHwTuningFreq rounds to) with its command "RF" + MHz + CR.
+        /// </summary>
+        public void RS232SetFreq(long freq)
+        {
+            if (RS232Enabled && RS232Port != null && RS232Port.IsOpen)
+                RS232Port.Write("RF" + (freq / 1e6).ToString("0000.000000", CultureInfo.InvariantCulture) + "\r");
         }
 
         /// <summary>

@@ -1,14 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO.Ports;
+using System.Windows.Forms;
 
 namespace MiraLin
 {
     /// <summary>
-    /// CAT link on each VRX's serial port. A program on the other side sets and reads frequencies
-    /// with the commands "FA&lt;11 digits&gt;;" (set), "FA;" (read) and "FB&lt;11 digits&gt;;" (TX
-    /// frequency). In CatMode.StandardLO the frequency is the LO, otherwise the VRX tuning. The
-    /// window applies CATFreq_LO and VRX.CATFreq_Tune when they differ from the GUI copies.
+    /// CAT link on each VRX's serial port, in the text protocol of Kenwood transceivers: commands
+    /// end with ';', a command with parameters sets, one without asks.
+    /// FA (frequency), FB (TX frequency), MD (mode, read only), IF (status), ID (model); anything
+    /// else is answered "?;". In CatMode.StandardLO the frequency is the LO, otherwise the VRX
+    /// tuning. Requests are only stored (CATFreq_LO, VRX.CATFreq_Tune, CATFreqTx): the window's
+    /// loop applies them when they differ from the GUI copies.
     /// </summary>
     public class CATController
     {
@@ -17,6 +21,9 @@ namespace MiraLin
         public int CATFreqGUI_LO;
         public long CATFreqTx;
 
+        // Text received on each port and not yet ended by ';'.
+        private Dictionary<VRX, string> Pending = new Dictionary<VRX, string>();
+
         public void InitCatVRX(VRX RX)
         {
             RX.CAT_CommOk = false;
@@ -24,14 +31,16 @@ namespace MiraLin
                 return;
             try
             {
-                RX.CAT_Port = new SerialPort(RX.CAT_PortName, RX.CAT_Baudrate);
-                RX.CAT_Port.ReadTimeout = 100;
+                RX.CAT_Port = new SerialPort(RX.CAT_PortName, RX.CAT_Baudrate, Parity.None, 8, StopBits.One);
                 RX.CAT_Port.Open();
-                RX.CAT_CommOk = true;
+                RX.CAT_Port.DiscardInBuffer();
+                lock (Pending)
+                    Pending[RX] = "";
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 RX.CAT_Port = null;
+                MessageBox.Show("CAT serial port error (" + RX.CAT_PortName + ")\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -41,42 +50,88 @@ namespace MiraLin
                 RX.CAT_Port.Close();
             RX.CAT_Port = null;
             RX.CAT_CommOk = false;
+            lock (Pending)
+                Pending.Remove(RX);
         }
 
         /// <summary>
-        /// Serves the commands waiting on the VRX's port.
+        /// Serves the commands received on the VRX's port since the last call. CAT_CommOk is set
+        /// once a command was understood.
         /// </summary>
         public void Manage_CAT(VRX RX)
         {
-            if (RX.CAT_Port == null || !RX.CAT_Port.IsOpen)
+            SerialPort port = RX.CAT_Port;
+            if (port == null || !port.IsOpen)
                 return;
-            try
+            string text;
+            lock (Pending)
             {
-                while (RX.CAT_Port.BytesToRead > 0)
+                Pending.TryGetValue(RX, out text);
+                text += port.ReadExisting();
+                int end;
+                while ((end = text.IndexOf(';')) >= 0)
                 {
-                    string cmd = RX.CAT_Port.ReadTo(";").Trim();
-                    long freq;
-                    if (cmd == "FA")
-                    {
-                        long value = (CAT_Mode == CatMode.StandardLO) ? CATFreq_LO : RX.UI_TuningFreq;
-                        RX.CAT_Port.Write("FA" + value.ToString("00000000000") + ";");
-                    }
-                    else if (cmd.StartsWith("FA") && long.TryParse(cmd.Substring(2), NumberStyles.None, CultureInfo.InvariantCulture, out freq))
-                    {
-                        if (CAT_Mode == CatMode.StandardLO)
-                            CATFreq_LO = (int)freq;
-                        else
-                            RX.CATFreq_Tune = (int)freq;
-                    }
-                    else if (cmd.StartsWith("FB") && long.TryParse(cmd.Substring(2), NumberStyles.None, CultureInfo.InvariantCulture, out freq))
-                    {
-                        CATFreqTx = freq;
-                    }
+                    string answer = Decode(RX, text.Substring(0, end).Trim());
+                    text = text.Substring(end + 1);
+                    if (answer != null)
+                        port.Write(answer);
                 }
+                Pending[RX] = text;
             }
-            catch (TimeoutException)
+        }
+
+        /// <summary>
+        /// Carries out one command (without its ';') and gives the answer to send, or null.
+        /// </summary>
+        private string Decode(VRX RX, string cmd)
+        {
+            if (cmd.Length < 2)
+                return null;
+            string name = cmd.Substring(0, 2).ToUpperInvariant();
+            string param = cmd.Substring(2);
+            long freq = (CAT_Mode == CatMode.StandardLO) ? CATFreq_LO : RX.UI_TuningFreq;
+            long value = 0;
+            if (param.Length > 0 && !long.TryParse(param, NumberStyles.None, CultureInfo.InvariantCulture, out value))
+                return "?;";
+            string answer = null;
+            if (name == "FA" && param.Length == 0)
+                answer = "FA" + freq.ToString("00000000000") + ";";
+            else if (name == "FA" && CAT_Mode == CatMode.StandardLO)
+                CATFreq_LO = (int)Math.Min(value, int.MaxValue);
+            else if (name == "FA")
+                RX.CATFreq_Tune = (int)Math.Min(value, int.MaxValue);
+            else if (name == "FB" && param.Length == 0)
+                answer = "FB" + CATFreqTx.ToString("00000000000") + ";";
+            else if (name == "FB")
+                CATFreqTx = value;
+            else if (name == "MD" && param.Length == 0)
+                answer = "MD" + KenwoodMode(RX.UI_DemodType) + ";";
+            else if (name == "IF" && param.Length == 0)
+                // Frequency, step, RIT offset, RIT/XIT off, memory, RX, mode, VFO A, no scan, no
+                // split, no tone, simplex.
+                answer = "IF" + freq.ToString("00000000000") + "     +0000000000" + KenwoodMode(RX.UI_DemodType) + "0000000;";
+            else if (name == "ID" && param.Length == 0)
+                answer = "ID019;";
+            else
+                return "?;";
+            RX.CAT_CommOk = true;
+            return answer;
+        }
+
+        /// <summary>
+        /// Kenwood mode digit of a demodulation mode (index of Management.ModeNameVector):
+        /// 1 LSB, 2 USB, 3 CW, 4 FM, 5 AM, 6 FSK.
+        /// </summary>
+        private static int KenwoodMode(int demod)
+        {
+            switch (demod)
             {
-                // A command without its ';' yet stays in the port for the next pass.
+                case 4: return 1;
+                case 3: return 2;
+                case 0: case 1: case 2: case 13: return 3;
+                case 6: case 8: case 12: return 4;
+                case 11: return 6;
+                default: return 5;
             }
         }
     }

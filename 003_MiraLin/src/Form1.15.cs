@@ -96,8 +96,8 @@ namespace MiraLin
 
                             // LO first, then the tuning frequency is reapplied relative to it, so
                             // the receiver keeps the same displayed frequency.
-                            SetLoFreq(HwFlux, HwFlux.UI_LoFreq, updateHw: true, resetRxPanadapters: true);
-                            SetTuneFreq(ActiveRx, ActiveRx.UI_TuningFreq, shiftOnlyTune: true, updateMainDDC: true, specHalfShift: false);
+                            SetLoFreq(HwFlux, HwFlux.UI_LoFreq, true, true, false);
+                            SetTuneFreq(ActiveRx, ActiveRx.UI_TuningFreq, true, true, false);
                         }
                     }
                 }

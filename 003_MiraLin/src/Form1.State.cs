@@ -639,6 +639,33 @@ namespace MiraLin
         // The enabled tuning steps (CreateUserStepList) and the one in use.
         private int[] UserStepList = new int[0];
         private int UserStepListIdx;
+        // Callbacks of the AF and IF windows (GetAuxFormInterface) and the advanced tuning box.
+        private MainFormInterfaceClass AuxFormIntClass;
+        private InputBoxForm InputBox;
+        private bool InputBoxOpen;
+        // Down-converter module codes of comboS3DCM's entries (Preamp 2 ... ATT 16 dB).
+        private const byte S3DCM_PBA_BYPASS = 2;
+        private const byte S3DCM_PBA_ATT16 = 5;
+        // CPU load of GetCpuLoad: the last reading and the machine-wide counter (none where the
+        // system has no such counter).
+        private DateTime CpuLoadLastTime = DateTime.MinValue;
+        private TimeSpan CpuLoadLastProcTime;
+        private System.Diagnostics.PerformanceCounter TotalCpuCounter;
+        private bool TotalCpuCounterFailed;
+        // Size of the web plot image.
+        private int PlotWebWidth = 800;
+        private int PlotWebHeight = 400;
+        // Recorder: the file being written, and the reserved header block of a played file.
+        private string DefaultRecFnameInUse = "";
+        private const int N_REMOTE_SPECTRUM_PARAMS_MAX = 32;
+        // Loopback command server, OmniRig server, CAT polling and the DX cluster link.
+        private RemoteCmdDecoder LoopbackDecoder = new RemoteCmdDecoder();
+        private OmniRig.OmniRigX OmniRigServer;
+        private bool OmniRigUnavailable;
+        private Thread CatPollThread;
+        private TelnetConnection ClusterTelnetConn;
+        private Thread ClusterThread;
+        private bool RunClusterThread;
         #endregion
     }
 }

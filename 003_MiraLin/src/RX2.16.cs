@@ -298,7 +298,7 @@ namespace MiraLin
 						VRX vrx2 = this.HwFlux.VRXVector[num19];
 						// Only modes 9 and ECSS read the hardware PLL back. If the PLL has moved,
 						// the UI tuning follows it.
-						if (vrx2.UI_DemodType == 9 || vrx2.UI_DemodType == this.ID_MODE_ECSS)
+						if (vrx2.UI_DemodType == 9 || vrx2.UI_DemodType == ID_MODE_ECSS)
 						{
 							int num20 = Management.CmdGetPllFreq((int)vrx2.FluxIdx, (int)vrx2.RxIdx, out array);
 							if (num20 == 0)
@@ -337,13 +337,13 @@ namespace MiraLin
 							}
 						}
 					}
-					if (this.ActiveRx.UI_DemodType == 8 || this.ActiveRx.UI_DemodType == this.ID_MODE_WB_FM_PLUS)
+					if (this.ActiveRx.UI_DemodType == 8 || this.ActiveRx.UI_DemodType == ID_MODE_WB_FM_PLUS)
 					{
 						Management.GetFMStereo((int)this.ActiveRx.FluxIdx, (int)this.ActiveRx.RxIdx, ref this.FMStereo);
 					}
 					foreach (VRX vrx3 in this.HwFlux.VRXVector)
 					{
-						if (vrx3.UI_DemodType == 8 || vrx3.UI_DemodType == this.ID_MODE_WB_FM_PLUS)
+						if (vrx3.UI_DemodType == 8 || vrx3.UI_DemodType == ID_MODE_WB_FM_PLUS)
 						{
 							if (vrx3.RDSFormOpen)
 							{
@@ -539,7 +539,7 @@ namespace MiraLin
 			long num3 = 0L;
 			long num4 = 0L;
 			long uI_TuningFreq = 0L;
-			if (this.ActiveRx.UI_DemodType == 0 || this.ActiveRx.UI_DemodType == 5 || this.ActiveRx.UI_DemodType == 6 || this.ActiveRx.UI_DemodType == 7 || this.ActiveRx.UI_DemodType == 8 || this.ActiveRx.UI_DemodType == 9 || this.ActiveRx.UI_DemodType == this.ID_MODE_RTTY || this.ActiveRx.UI_DemodType == this.ID_MODE_CW_NW || this.ActiveRx.UI_DemodType == this.ID_MODE_WB_FM_PLUS)
+			if (this.ActiveRx.UI_DemodType == 0 || this.ActiveRx.UI_DemodType == 5 || this.ActiveRx.UI_DemodType == 6 || this.ActiveRx.UI_DemodType == 7 || this.ActiveRx.UI_DemodType == 8 || this.ActiveRx.UI_DemodType == 9 || this.ActiveRx.UI_DemodType == ID_MODE_RTTY || this.ActiveRx.UI_DemodType == ID_MODE_CW_NW || this.ActiveRx.UI_DemodType == ID_MODE_WB_FM_PLUS)
 			{
 				num = this.DisplSpectrumBW / 2 - (int)this.ActiveRx.UI_FilterBW / 2;
 				num2 = -this.DisplSpectrumBW / 2 + (int)this.ActiveRx.UI_FilterBW / 2;
@@ -653,7 +653,7 @@ namespace MiraLin
 		/// </summary>
 		private void CalcFreqLimits(int demod, int demod_sub_mode, int bw, ref int max_delta, ref int min_delta)
 		{
-			if (demod == 0 || demod == 5 || demod == 6 || demod == 7 || demod == 8 || demod == 9 || demod == 10 || demod == this.ID_MODE_RTTY || demod == this.ID_MODE_CW_NW || demod == this.ID_MODE_WB_FM_PLUS)
+			if (demod == 0 || demod == 5 || demod == 6 || demod == 7 || demod == 8 || demod == 9 || demod == 10 || demod == ID_MODE_RTTY || demod == ID_MODE_CW_NW || demod == ID_MODE_WB_FM_PLUS)
 			{
 				// For example, with a 192000 span and a 10000 filter the range is ±91000.
 				max_delta = this.DisplSpectrumBW / 2 - bw / 2;
@@ -684,7 +684,7 @@ namespace MiraLin
 				min_delta = -(this.DisplSpectrumBW / 2) + bw;
 				return;
 			}
-			if (demod == this.ID_MODE_ECSS)
+			if (demod == ID_MODE_ECSS)
 			{
 				int num = demod_sub_mode;
 				switch (num)
@@ -719,7 +719,7 @@ namespace MiraLin
 			long num = 0L;
 			if (this.ActiveRx.LockToCF && this.ActiveRx.UI_TuningFreq != (long)this.HwFlux.UI_LoFreq)
 			{
-				if (this.ActiveRx.UI_DemodType != 8 && this.ActiveRx.UI_DemodType != this.ID_MODE_WB_FM_PLUS)
+				if (this.ActiveRx.UI_DemodType != 8 && this.ActiveRx.UI_DemodType != ID_MODE_WB_FM_PLUS)
 				{
 					num = 24000L;
 				}
@@ -729,7 +729,7 @@ namespace MiraLin
 				}
 				return (int)num;
 			}
-			if (this.ActiveRx.UI_DemodType == 0 || this.ActiveRx.UI_DemodType == 5 || this.ActiveRx.UI_DemodType == 6 || this.ActiveRx.UI_DemodType == 7 || this.ActiveRx.UI_DemodType == 8 || this.ActiveRx.UI_DemodType == 9 || this.ActiveRx.UI_DemodType == 10 || this.ActiveRx.UI_DemodType == this.ID_MODE_RTTY || this.ActiveRx.UI_DemodType == this.ID_MODE_CW_NW || this.ActiveRx.UI_DemodType == this.ID_MODE_WB_FM_PLUS)
+			if (this.ActiveRx.UI_DemodType == 0 || this.ActiveRx.UI_DemodType == 5 || this.ActiveRx.UI_DemodType == 6 || this.ActiveRx.UI_DemodType == 7 || this.ActiveRx.UI_DemodType == 8 || this.ActiveRx.UI_DemodType == 9 || this.ActiveRx.UI_DemodType == 10 || this.ActiveRx.UI_DemodType == ID_MODE_RTTY || this.ActiveRx.UI_DemodType == ID_MODE_CW_NW || this.ActiveRx.UI_DemodType == ID_MODE_WB_FM_PLUS)
 			{
 				num = 2L * ((long)(this.DisplSpectrumBW / 2) - (long)this.ActiveRx.UI_TuningFreq + (long)this.HwFlux.UI_LoFreq);
 			}
@@ -745,7 +745,7 @@ namespace MiraLin
 			{
 				num = (long)(this.DisplSpectrumBW / 2 - (int)this.ActiveRx.UI_TuningFreq + (int)this.HwFlux.UI_LoFreq);
 			}
-			else if (this.ActiveRx.UI_DemodType == this.ID_MODE_ECSS)
+			else if (this.ActiveRx.UI_DemodType == ID_MODE_ECSS)
 			{
 				int uI_ECSSType = (int)this.ActiveRx.UI_ECSSType;
 				if (uI_ECSSType != 0)

@@ -994,7 +994,7 @@ namespace MiraLin
         {
             if (freqScrollBar1.InvokeRequired == true)
             {
-                SetLoFreqCallback d = new SetLoFreqCallback(CbSeLoFreq);
+                Action<Flux, Int64> d = new Action<Flux, Int64>(CbSeLoFreq);
                 try
                 {
                     this.Invoke(d, new object[] { HWFLX, val });
@@ -1069,7 +1069,7 @@ namespace MiraLin
         {
             if (freqScrollBar1.InvokeRequired == true)
             {
-                SetLoFreqCallback d = new SetLoFreqCallback(CbSetLoFreq);
+                Action<Flux, Int64> d = new Action<Flux, Int64>(CbSetLoFreq);
                 try
                 {
                     this.Invoke(d, new object[] { HWFLX, val });

@@ -600,8 +600,8 @@ namespace MiraLin
             try
             {
                 Array.Copy(this.plotter1.Ydata1, 0, data, 0, this.plotter1.Ydata1.Length);
-                int YStop = this.plotter1.YStop;
-                int YStart = this.plotter1.YStart;
+                int YStop = (int)this.plotter1.YStop;
+                int YStart = (int)this.plotter1.YStart;
                 size = this.plotter1.Ydata1.Length;
 
                 for (int i = 0; i < dataNew.Length; i++)
@@ -622,8 +622,8 @@ namespace MiraLin
                     if (this.plotter1.Ydata1.Length > this.PlotSpectrumPointN)
                     {
                         Array.Copy(this.plotter1.Ydata1, 0, data, 0, this.PlotSpectrumPointN);
-                        int YStop = this.plotter1.YStop;
-                        int YStart = this.plotter1.YStart;
+                        int YStop = (int)this.plotter1.YStop;
+                        int YStart = (int)this.plotter1.YStart;
                         size = this.PlotSpectrumPointN;
 
                         for (int i = 0; i < this.PlotSpectrumPointN; i++)

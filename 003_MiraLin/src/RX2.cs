@@ -990,7 +990,7 @@ namespace MiraLin
 
         public DUOPanelADV[] ADVpanelNew;
 
-        private AdvTxForm AdvTx;
+        private AdvTxFormNew AdvTx;
         public bool AdvTxOpen;
 
         private bool ForceTxUsbMode;

@@ -25,10 +25,10 @@ namespace MiraLin
         }
 
         #region Layout helpers
-        // One tab page per group of settings. A page flows its group boxes; a group box stacks
+        // One tab page per group of settings. A page flows its group boxes in columns; a group box stacks
         // its controls in rows: a label on the left, the controls of the row after it.
-        private const int ROW_LABEL_W = 200;
-        private const int GROUP_MIN_W = 440;
+        private const int ROW_LABEL_W = 170;
+        private const int GROUP_MIN_W = 400;
         private readonly Dictionary<Control, int> nextRowY = new Dictionary<Control, int>();
 
         private TabPage Page(string name, string text)
@@ -38,6 +38,7 @@ namespace MiraLin
             FlowLayoutPanel flow = new FlowLayoutPanel();
             flow.Dock = DockStyle.Fill;
             flow.AutoScroll = true;
+            flow.FlowDirection = FlowDirection.TopDown;
             page.Controls.Add(flow);
             this.tabControl1.TabPages.Add(page);
             return page;
@@ -79,7 +80,7 @@ namespace MiraLin
             box.Size = new Size(System.Math.Max(box.Width, x + 8), y + h + 12);
         }
 
-        private static CheckBox Chk(string name, string text, int width = 420)
+        private static CheckBox Chk(string name, string text, int width = 380)
         {
             CheckBox c = new CheckBox();
             c.Name = name;
@@ -93,8 +94,10 @@ namespace MiraLin
             ComboBox c = new ComboBox();
             c.Name = name;
             c.DropDownStyle = ComboBoxStyle.DropDownList;
-            c.Size = new Size(200, 21);
+            c.Size = new Size(180, 21);
             c.Items.AddRange(items);
+            if (items.Length > 0)
+                c.SelectedIndex = 0;
             return c;
         }
 
@@ -111,7 +114,7 @@ namespace MiraLin
             return n;
         }
 
-        private static TextBox Txt(string name, int width = 300)
+        private static TextBox Txt(string name, int width = 210)
         {
             TextBox t = new TextBox();
             t.Name = name;
@@ -119,7 +122,7 @@ namespace MiraLin
             return t;
         }
 
-        private static Label Lbl(string name, string text, int width = 320)
+        private static Label Lbl(string name, string text, int width = 210)
         {
             Label l = new Label();
             l.Name = name;
@@ -155,7 +158,7 @@ namespace MiraLin
             RadioButton r = new RadioButton();
             r.Name = name;
             r.Text = text;
-            r.Size = new Size(200, 22);
+            r.Size = new Size(180, 22);
             return r;
         }
 
@@ -191,12 +194,6 @@ namespace MiraLin
             return Col(new DataGridViewCheckBoxColumn(), name, header, width);
         }
 
-        // A config-table column bound to the ConfigTable column of the same position.
-        private static T Bound<T>(T col, string dataName) where T : DataGridViewColumn
-        {
-            col.DataPropertyName = dataName;
-            return col;
-        }
         #endregion
 
         #region Windows Form Designer generated code
@@ -245,7 +242,7 @@ namespace MiraLin
             Row(grpGeneralSettings, "Hardware configuration", this.comboConfIdx = Cmb("comboConfIdx"));
             this.panFreqSampling = new Panel();
             this.panFreqSampling.Name = "panFreqSampling";
-            this.panFreqSampling.Size = new Size(200, 22);
+            this.panFreqSampling.Size = new Size(180, 22);
             this.panFreqSampling.Enabled = false;
             this.comboSampleRate = Cmb("comboSampleRate", "192 kHz", "384 kHz", "768 kHz", "1536 kHz", "3072 kHz", "6144 kHz");
             this.panFreqSampling.Controls.Add(this.comboSampleRate);
@@ -257,10 +254,10 @@ namespace MiraLin
             GroupBox grpArrows = Group(tabGeneral, "grpArrows", "Arrow Keys");
             Row(grpArrows, "Configuration", this.comboArrowConfig = Cmb("comboArrowConfig", "Up/Down tune, Left/Right step", "Up/Down step, Left/Right tune"));
             this.comboArrowConfig.SelectedIndexChanged += new System.EventHandler(this.comboArrowConfig_SelectedIndexChanged);
-            Row(grpArrows, "Up", this.lblUp = Lbl("lblUp", ""));
-            Row(grpArrows, "Down", this.lblDw = Lbl("lblDw", ""));
-            Row(grpArrows, "Left", this.lblLeft = Lbl("lblLeft", ""));
-            Row(grpArrows, "Right", this.lblRight = Lbl("lblRight", ""));
+            Row(grpArrows, "Up", this.lblUp = Lbl("lblUp", "Tune up one step"));
+            Row(grpArrows, "Down", this.lblDw = Lbl("lblDw", "Tune down one step"));
+            Row(grpArrows, "Left", this.lblLeft = Lbl("lblLeft", "Reduce tuning step (preset list)"));
+            Row(grpArrows, "Right", this.lblRight = Lbl("lblRight", "Increase tuning step (preset list)"));
 
             GroupBox grpBars = Group(tabGeneral, "grpBars", "Frequency Scroll Bars");
             Row(grpBars, "Bar 1 span / step (kHz)", this.numBar1Span = Num("numBar1Span", 1, 1000000), this.numBar1Step = Num("numBar1Step", 1, 1000000));
@@ -335,7 +332,7 @@ namespace MiraLin
 
             GroupBox grpDisplay = Group(tabGraphics, "grpDisplay", "Display");
             Row(grpDisplay, "Refresh period (ms)", this.numDelay = Num("numDelay", 10, 20000));
-            this.lblVertRes = Lbl("lblVertRes", "Vertical Resolution", 190);
+            this.lblVertRes = Lbl("lblVertRes", "Vertical Resolution", 164);
             Row(grpDisplay, null, this.lblVertRes, this.comboVertRes = Cmb("comboVertRes", "8bit", "16bit"));
             Row(grpDisplay, null, this.chkEnableSpectrum = Chk("chkEnableSpectrum", "Enable Get Spectrum"));
             Row(grpDisplay, null, this.chkLockPos = Chk("chkLockPos", "Lock windows position and disable resize"));
@@ -362,6 +359,7 @@ namespace MiraLin
             this.grpVolumeSettings = Group(tabAudio, "grpVolumeSettings", "Volume");
             Row(grpVolumeSettings, "Volume prescaler", this.comboVolPre = Cmb("comboVolPre", "1", "2", "5"));
             Row(grpVolumeSettings, "Volume prescaler 2", this.comboVolPre2 = Cmb("comboVolPre2", "0.1", "0.5", "1", "2", "5", "10", "20"));
+            this.comboVolPre2.SelectedIndex = 2;
 
             // ---------------- Demodulation
             this.tabDemod = Page("tabDemod", "Demodulation");
@@ -415,27 +413,27 @@ namespace MiraLin
             // ---------------- Frequency configuration table
             this.tabConfig = Page("tabConfig", "Config Table");
             GroupBox grpConfig = Group(tabConfig, "grpConfig", "Frequency Configuration Table");
-            this.colConfigDemod = Bound(Col(new DataGridViewComboBoxColumn(), "colConfigDemod", "Demodulation", 80), "Demodulation");
-            this.colAtt = Bound(CheckCol("colAtt", "Att"), "Attenuation");
-            this.colLP30MHz = Bound(CheckCol("colLP30MHz", "LP"), "LP30MHz");
+            this.colConfigDemod = Col(new DataGridViewComboBoxColumn(), "colConfigDemod", "Demodulation", 80);
+            this.colAtt = CheckCol("colAtt", "Att");
+            this.colLP30MHz = CheckCol("colLP30MHz", "LP");
+            // The columns of the configuration table file, in its order.
             Row(grpConfig, null,
                 this.gridConfig = Grid("gridConfig", 860, 420,
-                    Bound(TextCol("colConfigStart", "Start (Hz)"), "Start Frequency"),
-                    Bound(TextCol("colConfigStop", "Stop (Hz)"), "Stop Frequency"),
-                    Bound(TextCol("colConfigStep", "Step (Hz)", 70), "Frequency Step"),
-                    Bound(CheckCol("colConfigChangeDemod", "Set mode"), "Change demodulation"),
+                    TextCol("colConfigStart", "Start (Hz)"),
+                    TextCol("colConfigStop", "Stop (Hz)"),
+                    TextCol("colConfigStep", "Step (Hz)", 70),
+                    CheckCol("colConfigChangeDemod", "Set mode"),
                     this.colConfigDemod,
-                    Bound(CheckCol("colConfigChangeBw", "Set BW"), "Change filter BW"),
-                    Bound(TextCol("colConfigBw", "BW (Hz)", 70), "Filter BW"),
+                    CheckCol("colConfigChangeBw", "Set BW"),
+                    TextCol("colConfigBw", "BW (Hz)", 70),
                     this.colAtt,
                     this.colLP30MHz,
-                    Bound(TextCol("colConfigExtIO", "ExtIO", 50), "ExtIO"),
-                    Bound(TextCol("colConfigOffset", "Offset", 50), "Offset"),
-                    Bound(CheckCol("colConfigDwConv", "DwConv"), "DwConv"),
-                    Bound(CheckCol("colConfigHfBias", "HF bias"), "HfBias1_S3"),
-                    Bound(CheckCol("colConfigVhfBias", "VHF bias"), "VhfBias2_S3"),
-                    Bound(CheckCol("colConfigDcmBias", "DCM bias"), "DcmBias_S3")));
-            this.gridConfig.AutoGenerateColumns = false;
+                    TextCol("colConfigExtIO", "ExtIO", 50),
+                    TextCol("colConfigOffset", "Offset", 50),
+                    CheckCol("colConfigDwConv", "DwConv"),
+                    CheckCol("colConfigHfBias", "HF bias"),
+                    CheckCol("colConfigVhfBias", "VHF bias"),
+                    CheckCol("colConfigDcmBias", "DCM bias")));
             this.gridConfig.AllowUserToAddRows = true;
 
             // ---------------- ExtIO (preselector tables)
@@ -446,12 +444,13 @@ namespace MiraLin
             this.comboExtIO.SelectedIndexChanged += new System.EventHandler(this.comboExtIO_SelectedIndexChanged);
 
             this.grpSpf08 = Group(tabExtIO, "grpSpf08", "Preselector Table (SPF08)");
+            this.grpSpf08.Enabled = false;
             Row(grpSpf08, null,
-                this.grdSpf08 = Grid("grdSpf08", 420, 260,
+                this.grdSpf08 = Grid("grdSpf08", 380, 260,
                     this.colIdSpf08 = Col(new DataGridViewComboBoxColumn(), "colIdSpf08", "Filter", 60),
                     CheckCol("colEnabledSpf08", "On", 40),
-                    this.colStartFreqSpf08 = TextCol("colStartFreqSpf08", "Start (Hz)", 140),
-                    this.colStopFreqSpf08 = TextCol("colStopFreqSpf08", "Stop (Hz)", 140)));
+                    this.colStartFreqSpf08 = TextCol("colStartFreqSpf08", "Start (Hz)", 120),
+                    this.colStopFreqSpf08 = TextCol("colStopFreqSpf08", "Stop (Hz)", 120)));
             this.colIdSpf08.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6", "7", "8" });
             this.grdSpf08.CellValueChanged += new DataGridViewCellEventHandler(this.grdExtIO_CellValueChanged);
             this.grdSpf08.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.grdExtIO_EditingControlShowing);
@@ -459,12 +458,13 @@ namespace MiraLin
                 this.btnSavePreselTableToFile = Btn("btnSavePreselTableToFile", "Save to file", new System.EventHandler(this.btnSavePreselTableToFile_Click)));
 
             this.grpSfe = Group(tabExtIO, "grpSfe", "SFE Table");
+            this.grpSfe.Enabled = false;
             Row(grpSfe, null,
-                this.grdSfe = Grid("grdSfe", 620, 260,
-                    this.colStartFreqSfe = TextCol("colStartFreqSfe", "Start (Hz)", 110),
-                    this.colStopFreqSfe = TextCol("colStopFreqSfe", "Stop (Hz)", 110),
-                    CheckCol("colSfeOut1", "1", 45), CheckCol("colSfeOut2", "2", 45), CheckCol("colSfeOut3", "3", 45), CheckCol("colSfeOut4", "4", 45),
-                    CheckCol("colSfeOut5", "5", 45), CheckCol("colSfeOut6", "6", 45), CheckCol("colSfeOut7", "7", 45), CheckCol("colSfeOut8", "8", 45)));
+                this.grdSfe = Grid("grdSfe", 440, 260,
+                    this.colStartFreqSfe = TextCol("colStartFreqSfe", "Start (Hz)", 90),
+                    this.colStopFreqSfe = TextCol("colStopFreqSfe", "Stop (Hz)", 90),
+                    CheckCol("colSfeOut1", "1", 30), CheckCol("colSfeOut2", "2", 30), CheckCol("colSfeOut3", "3", 30), CheckCol("colSfeOut4", "4", 30),
+                    CheckCol("colSfeOut5", "5", 30), CheckCol("colSfeOut6", "6", 30), CheckCol("colSfeOut7", "7", 30), CheckCol("colSfeOut8", "8", 30)));
             this.grdSfe.CellValueChanged += new DataGridViewCellEventHandler(this.grdSfe_CellValueChanged);
             Row(grpSfe, null, this.btnAddSfeRow = Btn("btnAddSfeRow", "Add row", new System.EventHandler(this.btnAddSfeRow_Click)),
                 this.btnRemSfeRow = Btn("btnRemSfeRow", "Remove row", new System.EventHandler(this.btnRemSfeRow_Click)),
@@ -490,7 +490,7 @@ namespace MiraLin
             Row(grpOmniRig, null, this.chkOmnirigState = Chk("chkOmnirigState", "OmniRig control"));
             Row(grpOmniRig, null, this.chkOmnirigSplit = Chk("chkOmnirigSplit", "Split"));
             Row(grpOmniRig, null, this.chkOmnirigAllRXs = Chk("chkOmnirigAllRXs", "All receivers"));
-            Row(grpOmniRig, null, this.lblOmnirigWarning = Lbl("lblOmnirigWarning", "OmniRig is not installed."));
+            Row(grpOmniRig, null, this.lblOmnirigWarning = Lbl("lblOmnirigWarning", "OmniRig is not installed.", 380));
             this.lblOmnirigWarning.ForeColor = Color.Red;
             this.lblOmnirigWarning.Visible = false;
 
@@ -550,10 +550,10 @@ namespace MiraLin
             Row(grpRec, "Mode", this.comboRecMode = Cmb("comboRecMode", "IQ", "Audio"));
             Row(grpRec, "Max. file size (MB)", this.numMaxFilezize = Num("numMaxFilezize", 0, 1000000));
             Row(grpRec, "Max. file count", this.numMaxRecFileCount = Num("numMaxRecFileCount", 0, 1000000));
-            Row(grpRec, "One file lasts", this.lblSingleFileTime = Lbl("lblSingleFileTime", ""));
-            Row(grpRec, "All files last", this.lblTotalFileTime = Lbl("lblTotalFileTime", ""));
+            Row(grpRec, "One file lasts", this.lblSingleFileTime = Lbl("lblSingleFileTime", "", 320));
+            Row(grpRec, "All files last", this.lblTotalFileTime = Lbl("lblTotalFileTime", "", 320));
             Row(grpRec, null, this.chkDisableLowDiskCheck = Chk("chkDisableLowDiskCheck", "Record even when the disk is low on space"));
-            this.lblRecExtIOThreadSpeed = Lbl("lblRecExtIOThreadSpeed", "ExtIO thread speed", 190);
+            this.lblRecExtIOThreadSpeed = Lbl("lblRecExtIOThreadSpeed", "ExtIO thread speed", 164);
             Row(grpRec, null, this.lblRecExtIOThreadSpeed, this.cmbRecExtIOThreadSpeed = Cmb("cmbRecExtIOThreadSpeed", "Normal", "High", "Highest"));
             this.cmbRecExtIOThreadSpeed.SelectedIndexChanged += new System.EventHandler(this.cmbRecExtIOThreadSpeed_SelectedIndexChanged);
 
@@ -570,7 +570,6 @@ namespace MiraLin
             Row(grpMem, "DRM schedule", this.comboDRM = Cmb("comboDRM", "Default URL", "Custom URL", "INI file"));
             Row(grpMem, null,
                 this.gridMemFileList = Grid("gridMemFileList", 620, 200, TextCol("colMemFilePath", "Memory file", 480), CheckCol("colMemEnabled", "On", 40)));
-            this.gridMemFileList.AllowUserToAddRows = true;
             Row(grpMem, null,
                 this.gridStatList = Grid("gridStatList", 300, 100, TextCol("colStatFreq", "Freq. (Hz)"), TextCol("colStatName", "Name", 180)));
             this.gridStatList.Visible = false;
@@ -593,8 +592,12 @@ namespace MiraLin
             // ---------------- Converters (panadapter, down-converter, transverter, S3 DCM)
             this.tabConverters = Page("tabConverters", "Converters");
             this.grpPanAdapter = Group(tabConverters, "grpPanAdapter", "Panadapter");
-            Row(grpPanAdapter, "Transceiver IF", this.comboBoxIF = Cmb("comboBoxIF", "None", "Generic", "FT991"));
+            // The first selection already runs the handler, which picks the properties Apply passes on.
+            this.comboBoxIF = Cmb("comboBoxIF");
             this.comboBoxIF.SelectedIndexChanged += new System.EventHandler(this.comboBoxIF_SelectedIndexChanged);
+            this.comboBoxIF.Items.AddRange(new object[] { "None", "Generic", "FT991" });
+            this.comboBoxIF.SelectedIndex = 0;
+            Row(grpPanAdapter, "Transceiver IF", this.comboBoxIF);
             Row(grpPanAdapter, "IF AM / CW (Hz)", this.numPanAdapterIFAM = Num("numPanAdapterIFAM", 0, 2000000000), this.numPanAdapterIFCW = Num("numPanAdapterIFCW", 0, 2000000000));
             Row(grpPanAdapter, "IF LSB / USB (Hz)", this.numPanAdapterIFLSB = Num("numPanAdapterIFLSB", 0, 2000000000), this.numPanAdapterIFUSB = Num("numPanAdapterIFUSB", 0, 2000000000));
             Row(grpPanAdapter, "IF FM / WFM (Hz)", this.numPanAdapterIFFM = Num("numPanAdapterIFFM", 0, 2000000000), this.numPanAdapterIFWFM = Num("numPanAdapterIFWFM", 0, 2000000000));
@@ -604,23 +607,24 @@ namespace MiraLin
             this.grpDwConv = Group(tabConverters, "grpDwConv", "Down-converter");
             Row(grpDwConv, null, this.chkEnDwConv = Chk("chkEnDwConv", "Enable"));
             Row(grpDwConv, null, this.chkDwConvSwapIQ = Chk("chkDwConvSwapIQ", "Swap I/Q"));
-            this.lblDwConvFreq = Lbl("lblDwConvFreq", "Frequency shift (Hz)", 190);
+            this.lblDwConvFreq = Lbl("lblDwConvFreq", "Frequency shift (Hz)", 164);
             Row(grpDwConv, null, this.lblDwConvFreq, this.numDwConvShift = Num("numDwConvShift", -100000000000, 100000000000));
             Row(grpDwConv, "Offset (Hz)", this.numDwConvOffset = Num("numDwConvOffset", -1000000, 1000000, 2));
-            Row(grpDwConv, null, this.lblPDCV1 = Lbl("lblPDCV1", "PDC V1 connected: the shift follows the converter."));
+            Row(grpDwConv, null, this.lblPDCV1 = Lbl("lblPDCV1", "PDC V1 connected: the shift follows the converter.", 380));
 
             GroupBox grpTransv = Group(tabConverters, "grpTransv", "Transverter");
             Row(grpTransv, null, this.chkEnTransv = Chk("chkEnTransv", "Enable"));
             Row(grpTransv, null, this.chkTransvSwapIQ = Chk("chkTransvSwapIQ", "Swap I/Q"));
-            Row(grpTransv, "Frequency shift (Hz)", this.numTransvShift = Num("numTransvShift", -100000000000, 100000000000), this.comboTransvSign = Cmb("comboTransvSign", "+", "-"));
+            this.comboTransvSign = Cmb("comboTransvSign", "+", "-");
             this.comboTransvSign.Width = 50;
+            Row(grpTransv, "Frequency shift (Hz)", this.numTransvShift = Num("numTransvShift", -100000000000, 100000000000), this.comboTransvSign);
             Row(grpTransv, "Offset (Hz)", this.numTransvOffset = Num("numTransvOffset", -1000000, 1000000, 2));
 
             this.grpS3DownConv = Group(tabConverters, "grpS3DownConv", "FDM-S3 Down-converter (DCM)");
             this.grpS3DownConv.Visible = false;
             Row(grpS3DownConv, null, this.chkEnS3DownConv = Chk("chkEnS3DownConv", "Enable"));
             Row(grpS3DownConv, "Serial number", this.txtBoxSnS3DownConv = Txt("txtBoxSnS3DownConv", 200));
-            this.lblRoundingS3DownConv = Lbl("lblRoundingS3DownConv", "Rounding (Hz)", 190);
+            this.lblRoundingS3DownConv = Lbl("lblRoundingS3DownConv", "Rounding (Hz)", 164);
             this.cmbBxRndS3DownConv = Cmb("cmbBxRndS3DownConv", "1", "10", "100", "1000", "10000", "100000", "1000000");
             this.cmbBxRndS3DownConv.DropDownStyle = ComboBoxStyle.DropDown;
             this.cmbBxRndS3DownConv.Text = "1000000";
@@ -639,21 +643,18 @@ namespace MiraLin
             this.tabInfo.Controls[0].Controls.Add(this.txtBox_Info);
 
             // ---------------- Buttons
-            this.panButtons = new Panel();
+            this.panButtons = new FlowLayoutPanel();
             this.panButtons.Name = "panButtons";
             this.panButtons.Dock = DockStyle.Bottom;
-            this.panButtons.Height = 40;
+            this.panButtons.FlowDirection = FlowDirection.RightToLeft;
+            this.panButtons.Height = 36;
             this.btnOk = Btn("btnOk", "OK", new System.EventHandler(this.btnOk_Click));
             this.btnOk.Visible = false;
             this.btnApply = Btn("btnApply", "Apply", new System.EventHandler(this.btnApply_Click));
             this.btnCancel = Btn("btnCancel", "Close", new System.EventHandler(this.btnCancel_Click));
-            this.btnApply.Location = new Point(640, 8);
-            this.btnCancel.Location = new Point(770, 8);
-            this.btnApply.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.panButtons.Controls.Add(this.btnOk);
-            this.panButtons.Controls.Add(this.btnApply);
             this.panButtons.Controls.Add(this.btnCancel);
+            this.panButtons.Controls.Add(this.btnApply);
+            this.panButtons.Controls.Add(this.btnOk);
 
             // 
             // SetupForm
@@ -681,7 +682,7 @@ namespace MiraLin
 
         private ToolTip toolTip1;
         private TabControl tabControl1;
-        private Panel panButtons;
+        private FlowLayoutPanel panButtons;
         private Button btnOk;
         private Button btnApply;
         private Button btnCancel;

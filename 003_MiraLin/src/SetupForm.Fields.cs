@@ -59,7 +59,7 @@ namespace MiraLin
         // Panadapter IF presets: comboBoxIF index 1 is the generic one, 2 the FT991.
         private PanAdapterProperties genericPan = new PanAdapterProperties();
         private PanAdapterProperties FT991Pan = new PanAdapterProperties();
-        private PanAdapterProperties loadPanProp = new PanAdapterProperties();
+        private PanAdapterProperties loadPanProp;
         private string pathPanGenericIF;
         private string pathPanFT991;
         private int recExtIOThreadSpeedIdx;

@@ -14,19 +14,13 @@ namespace MiraLin
         #region Lists filled when the dialog opens
 
         /// <summary>
-        /// The demodulation column of the configuration table shows the mode names and keeps the
-        /// mode id (the index in Management.ModeNameVector), as the table file stores it.
+        /// The demodulation column of the configuration table offers the mode names; the table file
+        /// keeps the mode id, the index of the name in Management.ModeNameVector.
         /// </summary>
         private void InitGrid()
         {
-            DataTable modes = new DataTable("Modes");
-            modes.Columns.Add("Id");
-            modes.Columns.Add("Name");
-            for (int i = 0; i < Management.ModeNameVector.Length; i++)
-                modes.Rows.Add(i.ToString(), Management.ModeNameVector[i]);
-            colConfigDemod.DataSource = modes;
-            colConfigDemod.ValueMember = "Id";
-            colConfigDemod.DisplayMember = "Name";
+            colConfigDemod.Items.Clear();
+            colConfigDemod.Items.AddRange(Management.ModeNameVector);
         }
 
         /// <summary>
@@ -118,6 +112,10 @@ namespace MiraLin
         /// </summary>
         private void LoadMemFileList()
         {
+            // A new file is typed on the grid's last row. That row is opened only now, once the
+            // constructor has added the colour column: Mono's grid cannot add an auto-sized
+            // column to a grid that already has rows.
+            gridMemFileList.AllowUserToAddRows = true;
             gridMemFileList.Rows.Clear();
             if (!File.Exists(MemFileListPath()))
                 return;
@@ -650,8 +648,10 @@ namespace MiraLin
         };
 
         /// <summary>
-        /// Reads the configuration table file into the table the grid edits. Only a table read from
-        /// its file is saved back.
+        /// Reads the configuration table file and shows it: a switch column as a check box (an
+        /// empty cell, which leaves the setting alone, stays empty), the mode id as its name (an
+        /// id out of the list as mode 0, as the main window takes it). Only a table read from its
+        /// file is saved back.
         /// </summary>
         private void LoadConfigTable(string path, DataTable table)
         {
@@ -662,20 +662,57 @@ namespace MiraLin
             if (!File.Exists(path))
                 return;
             table.ReadXml(path);
-            table.AcceptChanges();
-            gridConfig.DataSource = table;
+
+            gridConfig.Rows.Clear();
+            foreach (DataRow r in table.Rows)
+            {
+                object[] cells = new object[ConfigTableColumns.Length];
+                for (int c = 0; c < cells.Length; c++)
+                {
+                    string text = Convert.ToString(r[c]);
+                    if (gridConfig.Columns[c] is DataGridViewCheckBoxColumn)
+                        cells[c] = (text == "") ? null : (object)Convert.ToBoolean(text);
+                    else if (c == colConfigDemod.Index)
+                    {
+                        int mode;
+                        if (!int.TryParse(text, out mode) || mode < 0 || mode >= Management.ModeNameVector.Length)
+                            mode = 0;
+                        cells[c] = Management.ModeNameVector[mode];
+                    }
+                    else
+                        cells[c] = text;
+                }
+                gridConfig.Rows.Add(cells);
+            }
             configTableLoaded = true;
         }
 
+        /// <summary>
+        /// Takes the grid's rows into the table and writes it to the file.
+        /// </summary>
         private void SaveConfigTable(string path, ref DataTable table, bool commitEdits)
         {
             if (commitEdits)
-            {
                 gridConfig.EndEdit();
-                BindingContext[table].EndCurrentEdit();
+            table.Clear();
+            foreach (DataGridViewRow row in gridConfig.Rows)
+            {
+                if (row.IsNewRow)
+                    continue;
+                object[] values = new object[ConfigTableColumns.Length];
+                for (int c = 0; c < values.Length; c++)
+                {
+                    object v = row.Cells[c].Value;
+                    if (gridConfig.Columns[c] is DataGridViewCheckBoxColumn)
+                        values[c] = (v == null) ? "" : Convert.ToBoolean(v).ToString();
+                    else if (c == colConfigDemod.Index)
+                        values[c] = Math.Max(0, Array.IndexOf(Management.ModeNameVector, Convert.ToString(v))).ToString();
+                    else
+                        values[c] = Convert.ToString(v);
+                }
+                table.Rows.Add(values);
             }
             table.WriteXml(path);
-            table.AcceptChanges();
         }
 
         /// <summary>
@@ -687,27 +724,25 @@ namespace MiraLin
             if (!configTableLoaded)
                 return false;
             gridConfig.EndEdit();
-            BindingContext[ConfigTable].EndCurrentEdit();
-            for (int i = 0; i < ConfigTable.Rows.Count; i++)
+            foreach (DataGridViewRow row in gridConfig.Rows)
             {
-                DataRow r = ConfigTable.Rows[i];
-                if (r.RowState == DataRowState.Deleted)
+                if (row.IsNewRow)
                     continue;
                 long start, stop;
                 int step;
                 double offset;
-                if (!long.TryParse(Convert.ToString(r[0]), out start) || !long.TryParse(Convert.ToString(r[1]), out stop) || start > stop ||
-                    !int.TryParse(Convert.ToString(r[2]), out step) || !Double.TryParse(Convert.ToString(r[10]), out offset))
+                if (!long.TryParse(Convert.ToString(row.Cells[0].Value), out start) || !long.TryParse(Convert.ToString(row.Cells[1].Value), out stop) || start > stop ||
+                    !int.TryParse(Convert.ToString(row.Cells[2].Value), out step) || !Double.TryParse(Convert.ToString(row.Cells[10].Value), out offset))
                 {
-                    MessageBox.Show(String.Format("Error in the frequency configuration table at row {0}.", i + 1), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(String.Format("Error in the frequency configuration table at row {0}.", row.Index + 1), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
             }
             return true;
         }
 
-        // A cell whose stored text does not fit its column (an empty check cell, an unknown mode)
-        // is shown empty instead of raising the grid's error dialog.
+        // A cell value that does not fit its column is shown empty instead of raising the grid's
+        // error dialog.
         private void gridConfig_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             e.ThrowException = false;
