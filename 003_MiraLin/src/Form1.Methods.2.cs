@@ -1847,5 +1847,187 @@ namespace MiraLin
         }
 
         #endregion
+
+        #region Second channel and advanced transmit windows
+
+        /// <summary>
+        /// Opens the second-channel window on the device's channel 1, sharing this window's dual-
+        /// unit, converter, transverter, down-converter and panadapter objects, within the range
+        /// CalcRx2FreqLimits gives for the present LO. Its closing clears Rx2Open.
+        /// </summary>
+        private void OpenRX2Form()
+        {
+            long maxFreq = 0;
+            long minFreq = 0;
+            int bandIdx = 0;
+            CalcRx2FreqLimits(ref maxFreq, ref minFreq, ref bandIdx);
+            RX2Form = new RX2(this, new Flux(FDM_CHANNEL_IDX + 1), FDMDUO, DwConvProp, TransvProp, S3DcmProp, PanAdapterProp,
+                DeviceName, OKSerialNumber, OfflineMode, ClientMode, ServiceFlag, SoundCardOK, AudioOutDevList,
+                minFreq, maxFreq, Rx2TuneRangeStrings());
+            RX2Form.FormClosed += Rx2FormClosed;
+            Rx2Open = true;
+            RX2Form.Show();
+            RX2Form.SetLblTuningRange(bandIdx);
+        }
+
+        private void Rx2FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Rx2Open = false;
+        }
+
+        /// <summary>
+        /// The texts of the second channel's tuning ranges, one per Nyquist zone of
+        /// CalcRx2FreqLimits.
+        /// </summary>
+        private string[] Rx2TuneRangeStrings()
+        {
+            long adcFs = ADC_SampligFrequency;
+            if (adcFs <= 0)
+                adcFs = (DeviceName == "FDM-S1") ? 61440000 : 122880000;
+            long nyq = adcFs / 2;
+            long[] edges = { MinFreq, Math.Min(MaxFreq, nyq), Math.Min(MaxFreq, adcFs), MaxFreq };
+            string[] ranges = new string[3];
+            for (int i = 0; i < ranges.Length; i++)
+            {
+                ranges[i] = string.Format("{0:0.000} - {1:0.000} MHz", Math.Max(edges[i], MinFreq) / 1e6, edges[i + 1] / 1e6);
+            }
+            return ranges;
+        }
+
+        /// <summary>
+        /// Opens the advanced transmit window on the four receivers of this channel.
+        /// </summary>
+        private void OpenAdvTxFormNew()
+        {
+            AdvTxNew = new AdvTxFormNew(FDMDUO, AdvTxClosingRoutine, SetTxModeFromAdv, FDM_CHANNEL_IDX,
+                HwFlux.VRXVector[0], HwFlux.VRXVector[1], HwFlux.VRXVector[2], HwFlux.VRXVector[3], plotter1.TuneLineColorVector);
+            AdvTxNew.TopMost = StayOnTopWinOther;
+            AdvTxNew.Show();
+            AdvTxNew.Location = new Point(ADVtxLocationLocationX, ADVtxLocationLocationY);
+            AdvTxOpen = true;
+        }
+
+        /// <summary>
+        /// Closing of the advanced transmit window: its position is kept for the next opening and
+        /// the ADV boxes of the transmit panels are cleared.
+        /// </summary>
+        private int AdvTxClosingRoutine(int x, int y)
+        {
+            ADVtxLocationLocationX = x;
+            ADVtxLocationLocationY = y;
+            AdvTxOpen = false;
+            for (int i = 0; i < TXDuoPanelList.Length; i++)
+            {
+                if (TXDuoPanelList[i].ChkAdv.Checked)
+                    TXDuoPanelList[i].ChkAdv.Checked = false;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Transmit settings chosen in the advanced transmit window for receiver rxSel: 0 selects
+        /// it for transmit, 1 sets the transmit mode (of the receiver selected for transmit), 2/3
+        /// the CW input (key/pad) and 4/5 the voice input (USB/mic).
+        /// </summary>
+        private int SetTxModeFromAdv(int code, string value, int rxSel)
+        {
+            int i = (rxSel >= 4) ? rxSel - 4 : rxSel;
+            if (code == 1)
+                i = HwFlux.UI_VrxSelectForTx;
+            if (i < 0 || i >= TXDuoPanelList.Length)
+                return -1;
+            TXDuoPanel p = TXDuoPanelList[i];
+            switch (code)
+            {
+                case 0: p.ChkTx.Checked = true; break;
+                case 1: p.ComboTxMode.Text = value; break;
+                case 2: p.ChkTxKey.Checked = true; break;
+                case 3: p.ChkTxPad.Checked = true; break;
+                case 4: p.ChkTxUsb.Checked = true; break;
+                case 5: p.ChkTxMic.Checked = true; break;
+                default: return -1;
+            }
+            return 0;
+        }
+
+        #endregion
+
+        #region User profiles
+
+        // Settings files a profile holds: the name in the settings folder and in the profile.
+        private string[,] ProfileFiles()
+        {
+            return new string[,]
+            {
+                { "FDMSW2SwSetup.xml", "FDMSW2SwSetup.xml" },
+                { "FDMSW2SwSetup_" + OKSerialNumber + ".xml", "FDMSW2SwSetup_SN.xml" },
+                { "FDMSW2RxSetup_" + OKSerialNumber + ".xml", "FDMSW2RxSetup_SN.xml" },
+                { "MainColorSetup.xml", "MainColorSetup.xml" },
+                { "FDMSW2TxSetup.xml", "FDMSW2TxSetup.xml" },
+                { "FDMSW2TxPlaySetup.xml", "FDMSW2TxPlaySetup.xml" },
+                { "FDMSW2Bands.xml", "FDMSW2Bands.xml" },
+                { "FDMSW2BandsRX1.xml", "FDMSW2BandsRX1.xml" },
+                { "FDMDSW2Presel.xml", "FDMDSW2Presel.xml" },
+                { "FDMDSW2SFE.xml", "FDMDSW2SFE.xml" }
+            };
+        }
+
+        /// <summary>
+        /// The user profile window (store and load sets of settings files).
+        /// </summary>
+        private void OpenUserProfileForm()
+        {
+            UserProfileForm profiles = new UserProfileForm(SerialNumber, OKSerialNumber, ApplyUserProfile, HwFlux.FluxIdx,
+                UpdateProfileData, ActiveRx.RxIdx, SaveSettingsForProfile, GetFsample);
+            profiles.TopMost = StayOnTopWinOther;
+            profiles.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Loads a profile: its settings files replace those of the settings folder and the
+        /// window reads them again (restarting the loop, and the sampling rate when it changed).
+        /// </summary>
+        private int ApplyUserProfile(bool RestartDemodThread, bool ChangeFsample, int ProfileIdx, string ProfilePath)
+        {
+            string settingsDir = string.Format("{0}\\EVRIVEX\\FDM-SW2", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+            string[,] files = ProfileFiles();
+            for (int i = 0; i < files.GetLength(0); i++)
+            {
+                string source = Path.Combine(ProfilePath, files[i, 1]);
+                if (File.Exists(source))
+                    File.Copy(source, Path.Combine(settingsDir, files[i, 0]), true);
+            }
+            UpdateProfileData(ProfileIdx, ProfilePath, false);
+            ApplySetupSettings(RestartDemodThread, ChangeFsample, false, false, false, null, UI_RecExtIOThreadSpeedIdx);
+            LoadColorsCh1Ch2();
+            return 0;
+        }
+
+        private int UpdateProfileData(int ProfileIdx, string ProfilePath, bool Loading)
+        {
+            ActiveProfileIndex = ProfileIdx;
+            ActiveProfilePath = ProfilePath;
+            if (!Loading)
+                Write_ProfilesSettings();
+            return 0;
+        }
+
+        /// <summary>
+        /// Writes the present settings to their files, before they are copied into a new profile.
+        /// </summary>
+        private int SaveSettingsForProfile()
+        {
+            Write_FDMSW2SwSetup();
+            Write_FDMSW2SwSetup_SN(HwFlux.FluxIdx);
+            foreach (VRX rx in HwFlux.VRXVector)
+            {
+                Write_FDMSW2RxSetup_SN(rx);
+            }
+            SaveMainFormColors(InvertPaletteBackground.No);
+            SavePresetTable();
+            return 0;
+        }
+
+        #endregion
     }
 }
