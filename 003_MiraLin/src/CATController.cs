@@ -40,7 +40,7 @@ namespace MiraLin
             catch (Exception ex)
             {
                 RX.CAT_Port = null;
-                MessageBox.Show("CAT serial port error (" + RX.CAT_PortName + ")\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Console.Error.WriteLine("CAT serial port error (" + RX.CAT_PortName + ")\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -69,8 +69,8 @@ public class EVRIVEX_FastPlotterControl : System.Windows.Forms.UserControl
     /// <summary>
     /// Background palette of the plot area: colours at percent stops counted from the top.
     /// </summary>
-    public double[] BgThrValColor;
-    public Color[] BgColorVector;
+    public double[] BgThrValColor = new double[] { 0, 100 };
+    public Color[] BgColorVector = new Color[] { Color.Black, Color.FromArgb(0, 0, 48) };
     Bitmap b_back;
 
     public double StartFreq = 0;

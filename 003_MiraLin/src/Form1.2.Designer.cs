@@ -664,7 +664,7 @@ namespace MiraLin
             this.barRx1Vol2.LablesFont = new System.Drawing.Font("Arial", 8F);
             this.barRx1Vol2.LargeChange = ((uint)(5u));
             this.barRx1Vol2.Location = new System.Drawing.Point(46, 20);
-            this.barRx1Vol2.Maximum = ((uint)(99u));
+            this.barRx1Vol2.Maximum = 99;
             this.barRx1Vol2.MouseWheelBarPartitions = 50;
             this.barRx1Vol2.Name = "barRx1Vol2";
             this.barRx1Vol2.Size = new System.Drawing.Size(55, 12);
@@ -691,7 +691,7 @@ namespace MiraLin
             this.barRx1Sql.LablesFont = new System.Drawing.Font("Arial", 8F);
             this.barRx1Sql.LargeChange = ((uint)(5u));
             this.barRx1Sql.Location = new System.Drawing.Point(46, 37);
-            this.barRx1Sql.Maximum = ((uint)(130u));
+            this.barRx1Sql.Maximum = 130;
             this.barRx1Sql.MouseWheelBarPartitions = 130;
             this.barRx1Sql.Name = "barRx1Sql";
             this.barRx1Sql.Size = new System.Drawing.Size(55, 12);
@@ -912,7 +912,7 @@ namespace MiraLin
             this.barRx4Vol2.LablesFont = new System.Drawing.Font("Arial", 8F);
             this.barRx4Vol2.LargeChange = ((uint)(5u));
             this.barRx4Vol2.Location = new System.Drawing.Point(46, 20);
-            this.barRx4Vol2.Maximum = ((uint)(99u));
+            this.barRx4Vol2.Maximum = 99;
             this.barRx4Vol2.MouseWheelBarPartitions = 50;
             this.barRx4Vol2.Name = "barRx4Vol2";
             this.barRx4Vol2.Size = new System.Drawing.Size(55, 12);
@@ -939,7 +939,7 @@ namespace MiraLin
             this.barRx4Sql.LablesFont = new System.Drawing.Font("Arial", 8F);
             this.barRx4Sql.LargeChange = ((uint)(5u));
             this.barRx4Sql.Location = new System.Drawing.Point(46, 37);
-            this.barRx4Sql.Maximum = ((uint)(130u));
+            this.barRx4Sql.Maximum = 130;
             this.barRx4Sql.MouseWheelBarPartitions = 130;
             this.barRx4Sql.Name = "barRx4Sql";
             this.barRx4Sql.Size = new System.Drawing.Size(55, 12);

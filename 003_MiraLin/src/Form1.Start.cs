@@ -46,7 +46,18 @@ namespace MiraLin
             FdmHwOffsets = new FdmOffsets();
             DxCommandsDefault = new DxClusterCommands("", "", "", "", "");
             DxClusterList = new List<DxCluterHost>();
+            DXClusterBandConfig = new DxCluterContactBandConfig(false);
             LogList = new List<DxLog>();
+
+            // First-run filter and step presets, all enabled; the settings replace them.
+            BwDefaultPresetVector = (int[])BwDefaultPresetVectorConst.Clone();
+            BwPresetEnVect = (int[])BwPresetEnVectConst.Clone();
+            CompleteStepList_Value = new int[] { 1, 10, 50, 100, 500, 1000, 2500, 5000, 8330, 9000, 10000, 12500, 25000, 50000, 100000 };
+            CompleteStepList_Enable = new int[CompleteStepList_Value.Length];
+            for (int i = 0; i < CompleteStepList_Enable.Length; i++)
+            {
+                CompleteStepList_Enable[i] = 1;
+            }
 
             // One transmit panel per VRX.
             TXDuoPanelList = new TXDuoPanel[]
@@ -108,8 +119,8 @@ namespace MiraLin
 
             LoadConfigurationFiles();
 
-            // The configuration chosen in the setup is applied to the library before any channel
-            // opens.
+            // The configuration chosen in the setup is applied to the device before any channel
+            // opens; offline the list is empty.
             if (ServerConfigId < HwConfigList.Count)
             {
                 Management.CmdSetHwConfig(ServerConfigId, HwConfigList[ServerConfigId].ChannelNumber);
@@ -156,6 +167,18 @@ namespace MiraLin
                 Management.CmdReadOffsets(DeviceName, ref FdmHwOffsets);
                 Management.GetRfGainEnabled(ref RFGainEnabled);
                 Management.CmdGetS3ExtIODllVersion(DeviceName, ref ExtIODllVersion_S3);
+
+                // Hardware configurations the device offers, for the setup window.
+                HwConfigList = new List<HwConfiguration>();
+                int ConfigNum = Management.CmdGetHwConfigNum();
+                for (int i = 0; i < ConfigNum; i++)
+                {
+                    HwConfiguration Config = new HwConfiguration();
+                    if (Management.CmdGetHwConfigInfo(i, ref Config.ChannelNumber, ref Config.ConfigInfo) == 0)
+                    {
+                        HwConfigList.Add(Config);
+                    }
+                }
             }
 
             DllDescription = Management.ReadDllDescr(OfflineMode);
@@ -163,18 +186,6 @@ namespace MiraLin
             DacEnabled = Management.GetDacEnabled(OfflineMode);
             string PDCV1_StringId = "";
             Management.CmdGetPDCV1Info(OfflineMode, DwConvProp, ref PDCV1_StringId, ref PDC1Present);
-
-            // Hardware configurations the library offers, for the setup window.
-            HwConfigList = new List<HwConfiguration>();
-            int ConfigNum = Management.CmdGetHwConfigNum();
-            for (int i = 0; i < ConfigNum; i++)
-            {
-                HwConfiguration Config = new HwConfiguration();
-                if (Management.CmdGetHwConfigInfo(i, ref Config.ChannelNumber, ref Config.ConfigInfo) == 0)
-                {
-                    HwConfigList.Add(Config);
-                }
-            }
 
             // The sound card is usable when the library opened it and an output exists. The
             // settings read next restore the soundcard options only when it is.

@@ -345,6 +345,7 @@ namespace MiraLin
         private int ADVtxLocationLocationY;
         private int ADVFdmS4LocationLocationX;
         private int ADVFdmS4LocationLocationY;
+        private FdmS4FormStatus FdmS4Status;
         private DuoSyncForm FDMDuoSync;
         private bool FDMDuoSyncOpen;
         private bool ShowFDMDuoSyncForm;

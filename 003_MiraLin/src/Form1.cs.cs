@@ -1305,8 +1305,8 @@ namespace MiraLin {
             try
             {
                 System.Array.Copy((Array)this.plotter1.Ydata1, 0, v, 0, this.plotter1.Ydata1.Length);
-                int plot_db_max = this.plotter1.YStop;
-                int plot_db_min = this.plotter1.YStart;
+                int plot_db_max = (int)this.plotter1.YStop;
+                int plot_db_min = (int)this.plotter1.YStart;
                 size = this.plotter1.Ydata1.Length;
                 //17.06.13 Nuovo quantizzatore, viene passato il valore in dBm
                 //altezza plotter in dBm (es -120 e +60dBm).
@@ -1333,8 +1333,8 @@ namespace MiraLin {
                         //era uno scambio di parametri in effetti...
                         //non avendo Ydata lo spettro, non li calcolava
                         System.Array.Copy((Array)this.plotter1.Ydata1, 0, v, 0, this.PlotSpectrumPointN);
-                        int plot_db_max = this.plotter1.YStop;
-                        int plot_db_min = this.plotter1.YStart;
+                        int plot_db_max = (int)this.plotter1.YStop;
+                        int plot_db_min = (int)this.plotter1.YStart;
                         size = this.PlotSpectrumPointN;
                         for (int k = 0; k < (int)this.PlotSpectrumPointN; k++)
                         {
