@@ -12,16 +12,11 @@ namespace MiraLin
 {
     /// <summary>
     /// Construction, start and shut-down of the second-channel window: what it takes from the main
-    /// window, the load sequence (settings, colours, tables, DSP channel, data loop) and the closing
-    /// sequence (stop, write the settings back, release the channel).
+    /// window, the load sequence (settings, colours, tables, DSP channel; the main window then
+    /// polls GetData) and the closing sequence (stop, write the settings back, release the channel).
     /// </summary>
     public partial class RX2 : Form, IRemoteCmd
     {
-        // Data loop: a worker thread polls the channel (GetData) and refreshes the window
-        // (TimerRoutine on the UI thread) every Delay_ms.
-        private Thread GetDataThread;
-        private bool RunGetDataLoop;
-
         /// <summary>
         /// Creates the channel-1 window. The flux, the dual-unit sync object and the converter,
         /// transverter, DCM and panadapter properties are the main window's, shared with it; the
@@ -173,6 +168,8 @@ namespace MiraLin
             InitTrace(plotterWeb);
             // The designer colours are the defaults the colour files fall back to.
             InitFormColors();
+            // Every poll refreshes the window unless its menu item is unchecked.
+            RefreshAllGraphics = refreshAllGraphicsToolStripMenuItem.Checked;
 
             TXDuoPanelRX1 = new TXDuoPanel(panRx1, chkTx1, lblFreqRx1, comboTxMode1, chkTx1InMic, chkTx1InUsb, chkTx1InKey, chkTx1InPad, chkTx1Adv);
             TXDuoPanelRX2 = new TXDuoPanel(panRx2, chkTx2, lblFreqRx2, comboTxMode2, chkTx2InMic, chkTx2InUsb, chkTx2InKey, chkTx2InPad, chkTx2Adv);
@@ -196,9 +193,8 @@ namespace MiraLin
 
         /// <summary>
         /// Start of the window: settings files of channel 1, colours, band, memory and
-        /// configuration tables, then the DSP channel, its receivers and the data loop.
-        /// InitializationComplete is raised last, so the main window only drives this window once
-        /// it is running.
+        /// configuration tables, then the DSP channel and the demodulation. InitializationComplete
+        /// is raised last: the main window's data loop polls GetData only once it is set.
         /// </summary>
         private void RX2_Load(object sender, EventArgs e)
         {
@@ -230,11 +226,7 @@ namespace MiraLin
                 InitGetDataLoop();
                 StartDemodThread(false);
                 Started = true;
-                RunGetDataLoop = true;
-                GetDataThread = new Thread(GetDataLoop);
-                GetDataThread.IsBackground = true;
-                GetDataThread.Name = "RX2 data loop";
-                GetDataThread.Start();
+                // From here on the main window's data loop calls GetData every Delay_ms.
                 InitializationComplete = true;
             }
             catch (Exception ex)
@@ -244,13 +236,13 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// Stops the data loop and the demodulation, writes the window and receiver settings of
+        /// Stops the polling and the demodulation, writes the window and receiver settings of
         /// channel 1, closes the windows this one opened and releases the DSP channel.
         /// </summary>
         private void RX2_FormClosing(object sender, FormClosingEventArgs e)
         {
             InitializationComplete = false;
-            StopGetDataLoop();
+            WaitForPollToEnd();
             StopDemodThread();
             CloseClusterConnection();
 
@@ -318,45 +310,19 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// Worker of the data loop: while the demodulation runs, polls the channel and refreshes
-        /// the window, then waits Delay_ms.
+        /// The main window's data loop calls GetData only while InitializationComplete is set.
+        /// After clearing it, a call already under way may still be running: messages are pumped
+        /// for two poll periods, so its refresh marshalled to this thread completes before the
+        /// channel is released.
         /// </summary>
-        private void GetDataLoop()
+        private void WaitForPollToEnd()
         {
-            while (RunGetDataLoop)
+            DateTime limit = DateTime.Now.AddMilliseconds(2 * Math.Max(Delay_ms, 10) + 20);
+            while (DateTime.Now < limit)
             {
-                if (RunDemodulationThread)
-                {
-                    try
-                    {
-                        GetData();
-                        TimerRoutineCb(true);
-                    }
-                    catch (Exception ex)
-                    {
-                        Console.Error.WriteLine("RX2 data loop: " + ex.Message);
-                    }
-                }
-                Thread.Sleep(Delay_ms);
+                Application.DoEvents();
+                Thread.Sleep(5);
             }
-        }
-
-        /// <summary>
-        /// Ends the data loop. Messages are pumped while waiting, so a refresh the loop is
-        /// marshalling to this thread can complete instead of blocking it.
-        /// </summary>
-        private void StopGetDataLoop()
-        {
-            RunGetDataLoop = false;
-            if (GetDataThread == null)
-                return;
-            DateTime limit = DateTime.Now.AddSeconds(2);
-            while (GetDataThread.IsAlive && DateTime.Now < limit)
-            {
-                if (!GetDataThread.Join(10))
-                    Application.DoEvents();
-            }
-            GetDataThread = null;
         }
 
         /// <summary>
