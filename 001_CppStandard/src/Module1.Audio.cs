@@ -199,7 +199,7 @@ internal unsafe partial class Module1
     {
         if (!Streaming || Channels[IdxChannel] == null)
             return false;
-        if (OfflineMode || ChannelOffline[IdxChannel])
+        if (OfflineMode || ChannelOffline[IdxChannel] || FileFeedsChannel(IdxChannel))
         {
             OfflineBlockSource source = OfflineInput;
             return source != null && source(IdxChannel, Block);
@@ -225,6 +225,7 @@ internal unsafe partial class Module1
             for (int rx = 0; rx < 4; rx++)
                 chunk[rx] = AudioChunk;
             FeedReceiversAudio(channel, Block, chunk);
+            RecordChannelBlock(IdxChannel, Block, chunk);
             bool any = false, all = true;
             for (int rx = 0; rx < 4; rx++)
             {

@@ -62,6 +62,7 @@ internal unsafe partial class Module1
     /// <summary>Closes every open channel and the sound-card input.</summary>
     internal static void GlobalFreeDspLib()
     {
+        StopRecPlay();
         for (int i = 0; i < MAX_CHANNELS; i++)
             CloseChannel(i);
         CloseInputSoundcard();

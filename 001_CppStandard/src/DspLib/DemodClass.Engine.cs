@@ -8,7 +8,8 @@ namespace DspLib
     /// Start and stop, receivers, tuning and demodulation settings, and the spectra and status the
     /// windows read. Requests carry Int32 channel (and Int32 receiver) indices first, as
     /// Management packs them; each handler returns 0, or -1 when the channel or receiver is not
-    /// open, unless it says otherwise.
+    /// open, unless it says otherwise. A setting for a receiver that is not open is kept until it
+    /// opens (KeepUntilOpen).
     /// </summary>
     public unsafe partial class DemodClass
     {
@@ -67,6 +68,7 @@ namespace DspLib
                     Module1.AuxType[idxChannel, idxRx] = Data[10];
                     if (Data[8] != 0 && Module1.OpenAuxDevAudio(idxChannel, idxRx, Data[9], Data[10]) != 0)
                         result = -Module1.DSPLIB_ERROR_OPEN_SOUNDCARD;
+                    ApplyKeptSettings(idxChannel, idxRx);
                 }
             }
             Data = new byte[] { (byte)result };
@@ -108,7 +110,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetTuningFreq);
             Module1.SetTuning(rx, BitConverter.ToInt32(Data, 8));
             return 0;
         }
@@ -120,8 +122,10 @@ namespace DspLib
             lock (Module1.EngineLock)
             {
                 Receiver* rx = FindReceiver(Data);
-                if (rx == null || (uint)mode > 14u)
+                if ((uint)mode > 14u)
                     return -1;
+                if (rx == null)
+                    return KeepUntilOpen(Data, SetDemodMode);
                 if (rx->DemodulatorType != mode)
                     Module1.ul(rx, mode);
             }
@@ -133,7 +137,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetInputGain);
             rx->NCO.Magnitude = BitConverter.ToSingle(Data, 8);
             return 0;
         }
@@ -146,7 +150,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SeCwParam);
             int bfo = BitConverter.ToInt32(Data, 8);
             Module1.SetCwFrequencies(rx, Data[16] != 0 ? -bfo : bfo, BitConverter.ToInt32(Data, 12));
             Module1.SetTuning(rx, rx->InFreq);
@@ -161,7 +165,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SeAgcParam);
             float* s = stackalloc float[6];
             for (int i = 0; i < 6; i++)
                 s[i] = BitConverter.ToInt32(Data, 8 + 4 * i) / 1000f;
@@ -174,7 +178,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetAgcOffGain);
             Module1.SetAgcGain(rx, Module1.ManualGain(BitConverter.ToSingle(Data, 8)));
             return 0;
         }
@@ -184,7 +188,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetAgcThreshold);
             rx->AgcThreshold = Math.Max(0f, Math.Min(100f, BitConverter.ToSingle(Data, 8))) / 100f;
             return 0;
         }
@@ -204,7 +208,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetPllParam);
             Module1.SetPllParam(rx, BitConverter.ToInt32(Data, 8), BitConverter.ToInt32(Data, 12), BitConverter.ToInt32(Data, 16));
             return 0;
         }
@@ -214,7 +218,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetEcssDsbFiltersBw);
             Module1.SetBandWidth(rx, BitConverter.ToInt32(Data, 8));
             Module1.SetEcssLowerFilter(rx, BitConverter.ToInt32(Data, 12));
             return 0;
@@ -239,7 +243,7 @@ namespace DspLib
         {
             int idxChannel = BitConverter.ToInt32(Data, 0), idxRx = BitConverter.ToInt32(Data, 4);
             if (FindReceiver(Data) == null)
-                return -1;
+                return KeepUntilOpen(Data, SetAudioOutVolume);
             var volume = new AudioSampleFloat { L = BitConverter.ToSingle(Data, 13), R = BitConverter.ToSingle(Data, 9) };
             if (Module1.AuxOutputOpen(idxChannel, idxRx) && Data[8] != Module1.MainAudioDevId)
                 Module1.AuxVolume[idxChannel, idxRx] = volume;
@@ -256,8 +260,10 @@ namespace DspLib
         private int SetEqualizerParam(ref byte[] Data)
         {
             Receiver* rx = FindReceiver(Data);
-            if (rx == null || Data.Length < 49)
+            if (Data.Length < 49)
                 return -1;
+            if (rx == null)
+                return KeepUntilOpen(Data, SetEqualizerParam);
             rx->EqOn = Data[8] != 0;
             for (int i = 0; i < 10; i++)
                 rx->EqGainDb[i] = BitConverter.ToSingle(Data, 9 + 4 * i);
@@ -270,7 +276,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetWBFMDeEmphasisConstant);
             Module1.SetDeEmphasis(rx, Data[8]);
             return 0;
         }

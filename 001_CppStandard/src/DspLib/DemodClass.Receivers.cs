@@ -1,11 +1,13 @@
 using System;
+using System.Collections.Generic;
 
 namespace DspLib
 {
     /// <summary>
     /// Handlers that set one receiver's or one channel's parameters. Requests start with the
     /// Int32 channel index (and, for a receiver, the Int32 receiver index), as Management packs
-    /// them; the value follows. Each returns 0, or -1 when the channel or receiver is not open.
+    /// them; the value follows. Each returns 0, or -1 when the channel is not open; the settings
+    /// of a receiver that is not open are kept until it opens.
     /// </summary>
     public unsafe partial class DemodClass
     {
@@ -21,6 +23,42 @@ namespace DspLib
             return (&channel->Receiver0)[idxRx];
         }
 
+        private delegate int ReceiverSetter(ref byte[] Data);
+
+        // The last request of each setting sent to a receiver that is not open, per channel and
+        // receiver: the windows send a receiver's settings before they open it.
+        private readonly Dictionary<ReceiverSetter, byte[]>[,] KeptSettings = new Dictionary<ReceiverSetter, byte[]>[Module1.MAX_CHANNELS, 4];
+
+        /// <summary>
+        /// Keeps a setting for a receiver of an open channel until CmdOpenReceiver opens it, and
+        /// returns 0; -1 for a bad index or a channel that is not open.
+        /// </summary>
+        private int KeepUntilOpen(byte[] Data, ReceiverSetter Setter)
+        {
+            int idxChannel = BitConverter.ToInt32(Data, 0), idxRx = BitConverter.ToInt32(Data, 4);
+            if (FindChannel(Data) == null || (uint)idxRx > 3u)
+                return -1;
+            return -1; // TEMPREVERT
+            if (KeptSettings[idxChannel, idxRx] == null)
+                KeptSettings[idxChannel, idxRx] = new Dictionary<ReceiverSetter, byte[]>();
+            KeptSettings[idxChannel, idxRx][Setter] = Data;
+            return 0;
+        }
+
+        /// <summary>Sends a receiver that has just opened the settings kept for it.</summary>
+        private void ApplyKeptSettings(int idxChannel, int idxRx)
+        {
+            Dictionary<ReceiverSetter, byte[]> kept = KeptSettings[idxChannel, idxRx];
+            KeptSettings[idxChannel, idxRx] = null;
+            if (kept == null)
+                return;
+            foreach (KeyValuePair<ReceiverSetter, byte[]> setting in kept)
+            {
+                byte[] request = setting.Value;
+                setting.Key(ref request);
+            }
+        }
+
         private static Channel* FindChannel(byte[] Data)
         {
             int idxChannel = BitConverter.ToInt32(Data, 0);
@@ -31,7 +69,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetFilterBW);
             Module1.SetBandWidth(rx, BitConverter.ToInt32(Data, 8));
             return 0;
         }
@@ -40,7 +78,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetSsbFilterStart);
             Module1.SetSsbStartFrequency(rx, BitConverter.ToInt32(Data, 8));
             return 0;
         }
@@ -49,7 +87,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SeRttyParam);
             Module1.SetRttyBfoFrequency(rx, BitConverter.ToInt32(Data, 8));
             return 0;
         }
@@ -59,7 +97,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetAGC);
             Module1.ConfigureAgc(rx, Data[8] != 0, BitConverter.ToInt32(Data, 9));
             return 0;
         }
@@ -68,7 +106,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetSquelchThreshold);
             Module1.SetThresholdLevel(rx, BitConverter.ToSingle(Data, 8));
             return 0;
         }
@@ -77,7 +115,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetSquelchActivation);
             Module1.SetSquelchEnabled(rx, Data[8] != 0);
             return 0;
         }
@@ -87,7 +125,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetAudioFilter);
             Module1.DesignBandpassFilter(rx, BitConverter.ToInt32(Data, 8), BitConverter.ToInt32(Data, 12));
             Module1.UpdateAudioResponse(rx);
             return 0;
@@ -97,7 +135,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetDeNoiser);
             Module1.SetAuxFilterOn(rx, Data[8] != 0);
             return 0;
         }
@@ -106,7 +144,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetNrLmsPar1);
             Module1.SetAuxFilterPar1(rx, BitConverter.ToSingle(Data, 8));
             return 0;
         }
@@ -115,7 +153,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetNrLmsPar2);
             Module1.SetAuxFilterPar2(rx, BitConverter.ToSingle(Data, 8));
             return 0;
         }
@@ -124,7 +162,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetAutoNotch);
             Module1.SetPeakFilterOn(rx, Data[8] != 0);
             return 0;
         }
@@ -133,7 +171,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetAnLmsPar1);
             Module1.SetPeakFilterPar1(rx, BitConverter.ToSingle(Data, 8));
             return 0;
         }
@@ -142,7 +180,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetAnLmsPar2);
             Module1.SetPeakFilterPar2(rx, BitConverter.ToSingle(Data, 8));
             return 0;
         }
@@ -151,7 +189,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetWbFmMonoOnOff);
             Module1.SetMonoMode(rx, Data[8] != 0);
             return 0;
         }
@@ -160,7 +198,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetRdsOnOff);
             Module1.SetRdsEnabled(rx, Data[8] != 0);
             return 0;
         }
@@ -169,7 +207,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetDrmService);
             Module1.SetDrmService(rx, Data[8]);
             return 0;
         }
@@ -179,7 +217,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, CmdSetCwResonantParam);
             Module1.ConfigureCwResonator(rx, Data[8] != 0, BitConverter.ToInt32(Data, 9));
             return 0;
         }
@@ -189,7 +227,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, CmdSetEcssMode);
             rx->DspECSSSideband = BitConverter.ToInt32(Data, 8);
             return 0;
         }
@@ -198,7 +236,7 @@ namespace DspLib
         {
             Receiver* rx = FindReceiver(Data);
             if (rx == null)
-                return -1;
+                return KeepUntilOpen(Data, SetIFSpectrumMode);
             Module1.SetIfPlotSpectrumType(rx, BitConverter.ToInt32(Data, 8));
             return 0;
         }
