@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO.Ports;
-using System.Windows.Forms;
 
 namespace MiraLin
 {
@@ -24,6 +23,9 @@ namespace MiraLin
         // Text received on each port and not yet ended by ';'.
         private Dictionary<VRX, string> Pending = new Dictionary<VRX, string>();
 
+        /// <summary>
+        /// Opens the VRX's port when its CAT is active; CAT_CommOk tells whether it is open.
+        /// </summary>
         public void InitCatVRX(VRX RX)
         {
             RX.CAT_CommOk = false;
@@ -36,11 +38,12 @@ namespace MiraLin
                 RX.CAT_Port.DiscardInBuffer();
                 lock (Pending)
                     Pending[RX] = "";
+                RX.CAT_CommOk = true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
+                // The caller sees CAT_CommOk false and reports the port.
                 RX.CAT_Port = null;
-                Console.Error.WriteLine("CAT serial port error (" + RX.CAT_PortName + ")\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -55,8 +58,7 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// Serves the commands received on the VRX's port since the last call. CAT_CommOk is set
-        /// once a command was understood.
+        /// Serves the commands received on the VRX's port since the last call.
         /// </summary>
         public void Manage_CAT(VRX RX)
         {
@@ -114,7 +116,6 @@ namespace MiraLin
                 answer = "ID019;";
             else
                 return "?;";
-            RX.CAT_CommOk = true;
             return answer;
         }
 

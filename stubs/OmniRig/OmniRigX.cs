@@ -1,18 +1,15 @@
-// Stand-in for the OmniRig COM server (coclass OmniRig.OmniRigX of the external CAT program
-// "OmniRig"), which cannot be had here. Until the rig links are written, it answers as a machine
-// without OmniRig: creating the server fails as COM does for a class that is not registered, so
-// the settings dialog turns its OmniRig options off.
-using System.Runtime.InteropServices;
-
+// Stand-in for the OmniRig COM server (coclass OmniRig.OmniRigX of the outside CAT program
+// "OmniRig"), which cannot be had here. Like the server, one process for all its clients, every
+// OmniRigX gives the same two rigs (RigX.cs).
 namespace OmniRig
 {
     public class OmniRigX
     {
-        private const int REGDB_E_CLASSNOTREG = unchecked((int)0x80040154);
+        private static readonly RigX rig1 = new RigX();
+        private static readonly RigX rig2 = new RigX();
 
-        public OmniRigX()
-        {
-            throw new COMException("OmniRig is not installed.", REGDB_E_CLASSNOTREG);
-        }
+        public RigX Rig1 { get { return rig1; } }
+        public RigX Rig2 { get { return rig2; } }
+        public bool DialogVisible { get; set; }
     }
 }
