@@ -1027,7 +1027,11 @@ namespace MiraLin
                 plotterWeb.DrawToBitmap(bitmap, plotterWeb.ClientRectangle);
                 string tmpFile = string.Format("{0}\\plot1.png", PlotWebPath);
                 string plotFile = string.Format("{0}\\plot.png", PlotWebPath);
-                bitmap.Save(tmpFile, System.Drawing.Imaging.ImageFormat.Png);
+                // Through a FileStream, so the path is mapped as every other file path is.
+                using (FileStream png = File.Create(tmpFile))
+                {
+                    bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                }
                 File.Copy(tmpFile, plotFile, true);
             }
         }
@@ -1428,6 +1432,40 @@ namespace MiraLin
         }
 
         /// <summary>
+        /// The scheduled recording (CurrentRec): at its start the receiver takes the schedule's
+        /// LO, tuning and mode and recording starts; at its stop recording stops. A daily schedule
+        /// then waits for the next day, a single one ends. A start missed by its whole span is
+        /// skipped.
+        /// </summary>
+        private void CheckRecProc()
+        {
+            DateTime now = DateTime.UtcNow;
+            if (CheckRecProcStatus == CheckRecStatus.WAIT_START && DllRecPlayStatus == 0 && CurrentRec.IsMoreOrEqualThanUtcStartDate(now))
+            {
+                if (CurrentRec.IsLessThanUtcStopDate(now))
+                {
+                    SetLoFreq(HwFlux, CurrentRec.Fol, true, true, false);
+                    SetTuneFreq(ActiveRx, CurrentRec.Ftune, true, true, false);
+                    comboMode.Text = Management.GetNameFromModeId(CurrentRec.DemodIdx);
+                    StartRecordingCB(FormatRecFilePath(CurrentRec.FileNamePrefix));
+                    bScheduledRecordingStarted = true;
+                }
+                CheckRecProcStatus = CheckRecStatus.WAIT_STOP;
+            }
+            if (CheckRecProcStatus == CheckRecStatus.WAIT_STOP && !CurrentRec.IsLessThanUtcStopDate(now))
+            {
+                StopRecordingCB();
+                CheckRecProcStatus = CheckRecStatus.NO_REC_PENDING;
+                if (CurrentRec.Repeat == RecScheduleModes.RepeatDaily)
+                {
+                    CurrentRec.UtcStart = CurrentRec.UtcStart.AddDays(1);
+                    CurrentRec.UtcStop = CurrentRec.UtcStop.AddDays(1);
+                    CheckRecProcStatus = CheckRecStatus.WAIT_START;
+                }
+            }
+        }
+
+        /// <summary>
         /// Stops a recording in progress; the library closes the file.
         /// </summary>
         private void StopRecordingCB()
@@ -1555,6 +1593,52 @@ namespace MiraLin
             {
                 SendResponse(line);
             }
+        }
+
+        #endregion
+
+        #region Remote-control server (TcpServer settings) and web plot
+
+        /// <summary>
+        /// (Re)starts the remote-control server as the TcpServer settings say: listening on
+        /// TcpServerPort at TcpServerIpAddress (every address with TcpServerAnyIpUsed), serving this
+        /// window and the second channel while it is open. Disabled, the server is only stopped.
+        /// </summary>
+        private void StartRemoteListener()
+        {
+            StopRemoteListener();
+            if (!TcpServerEnabled)
+                return;
+            AsyncSocketListener listener = new AsyncSocketListener(this, false, "");
+            listener.SetListenerParams(TcpServerIpAddress, TcpServerPort, TcpServerAnyIpUsed);
+            listener.SetEnable(true);
+            // The listener turns itself off when it cannot bind the address or port.
+            if (!listener.GetEnable())
+            {
+                Log("TcpServer", string.Format("Remote-control server not started on {0}:{1}", TcpServerAnyIpUsed ? "*" : TcpServerIpAddress, TcpServerPort));
+                return;
+            }
+            listener.StartThread();
+            if (Rx2Open && RX2Form != null)
+                listener.AddCmdInterfaceItem(RX2Form);
+            RemoteListener = listener;
+        }
+
+        private void StopRemoteListener()
+        {
+            if (RemoteListener == null)
+                return;
+            RemoteListener.StopThread();
+            RemoteListener.SetEnable(false);
+            RemoteListener = null;
+        }
+
+        /// <summary>
+        /// The web plot image is written while a plot web folder is set (" " or empty is none).
+        /// </summary>
+        private void SetWebPlot()
+        {
+            RunPipeServer = !string.IsNullOrWhiteSpace(PlotWebPath);
         }
 
         #endregion
@@ -1868,11 +1952,16 @@ namespace MiraLin
             Rx2Open = true;
             RX2Form.Show();
             RX2Form.SetLblTuningRange(bandIdx);
+            // The remote-control server serves the second channel as window 1.
+            if (RemoteListener != null)
+                RemoteListener.AddCmdInterfaceItem(RX2Form);
         }
 
         private void Rx2FormClosed(object sender, FormClosedEventArgs e)
         {
             Rx2Open = false;
+            if (RemoteListener != null)
+                RemoteListener.RemoveCmdInterfaceItem((RX2)sender);
         }
 
         /// <summary>
@@ -1905,6 +1994,7 @@ namespace MiraLin
             AdvTxNew.Show();
             AdvTxNew.Location = new Point(ADVtxLocationLocationX, ADVtxLocationLocationY);
             AdvTxOpen = true;
+            EnableAdvTxFormNew = true;
         }
 
         /// <summary>
