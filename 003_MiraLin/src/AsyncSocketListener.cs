@@ -620,7 +620,7 @@ namespace MiraLin
 			    
 			   	if (_setInterfanceThread != null && _setInterfanceThread.IsAlive)	
 			    {
-				    while (_isRunInterfanceThread  || (timeCnt < 20))	
+				    while (_isRunInterfanceThread  && (timeCnt < 20))	
 				    {
 				    	Thread.Sleep(100);	
 				    	timeCnt++;	

@@ -157,6 +157,7 @@ namespace MiraLin
 					string SFileTime = "";
 					string SFileLengh = "";
 										
+					CheckRecProc();
 					// The cases handle status 0 as stopped, 1 as recording, 2 as playing and 3 as
 					// playback paused. These follow the label texts set below, not the region
 					// names.

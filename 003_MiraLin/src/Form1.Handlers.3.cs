@@ -1446,10 +1446,9 @@ namespace MiraLin
 
         private long GetLocalDiskFreeSpace()
         {
-            // The drive is taken from the first three characters of the recording folder, for
-            // example "C:\", which is the form DriveInfo.Name uses. A path shorter than three
-            // characters makes Substring throw.
-            String driveName = DefaultRecDirectory.Substring(0, 3);
+            // The drive is the root of the recording folder, for example "C:\" (or "/"), which
+            // is the form DriveInfo.Name uses.
+            String driveName = Path.GetPathRoot(Path.GetFullPath(DefaultRecDirectory));
             Int64 cmpSpace = 0;
             DriveInfo[] allDrives = DriveInfo.GetDrives();
             foreach (DriveInfo d in allDrives)

@@ -11,11 +11,13 @@ namespace MiraLin
 
         /// <summary>
         /// DRM schedule: the table the settings' source gives (URL or INI file); a click on a row
-        /// tunes the active receiver in DRM.
+        /// tunes the active receiver in DRM. A source that cannot be read is named in the status bar.
         /// </summary>
         private void OpenDRMStationsForm()
         {
-            DataTable dt = DRMStationsForm.LoadSchedule(drmSource_Choice, drmSource_CustomUrl, drmSource_IniFile);
+            DataTable dt;
+            try { dt = DRMStationsForm.LoadSchedule(drmSource_Choice, drmSource_CustomUrl, drmSource_IniFile); }
+            catch (Exception ex) { SetlblMsg("DRM schedule not loaded: ", ex.Message); return; }
             DrmSchedForm = new DRMStationsForm(FreqMeasUnit, dt, DrmSchedFormClosed, SetFreqFromClickCb);
             DrmSchedFormOpen = true;
             DrmSchedForm.Show();

@@ -126,9 +126,23 @@ namespace MiraLin
                 Management.CmdSetHwConfig(ServerConfigId, HwConfigList[ServerConfigId].ChannelNumber);
             }
 
+            // The span shown limits the tuning offsets the receiver controls take back, so it is
+            // known first, as in RX2; offline it comes with the file played.
+            if (!OfflineMode)
+            {
+                Management.GetSamplingFrequency(HwFlux, ref SampligFrequency);
+                Management.GetSpectBwPercent(OfflineMode, FullBwDisplayMode, out SpectrBwPercent);
+                InitPlotFreqScale(SampligFrequency);
+            }
+
             LoadRXGui(ActiveRx, false, false);
             LoadRxVolPanel();
             LoadTMateConfig();
+
+            // Servers: the loopback command server, the remote-control server and the web plot.
+            StartTcpServer();
+            StartRemoteListener();
+            SetWebPlot();
 
             if (ShowFDMDuoSyncForm)
             {
@@ -359,6 +373,7 @@ namespace MiraLin
                 RunTcpServer = false;
                 TcpListener.Stop();
             }
+            StopRemoteListener();
 
             // StopHW also closes the channel.
             if (Started)
@@ -1401,6 +1416,12 @@ namespace MiraLin
         /// </summary>
         private void InitBar2(bool KeepView)
         {
+            // Without a sampling rate (offline, before a file plays) there is no spectrum span
+            // yet: the bar keeps the one it has.
+            if (DisplSpectrumBW <= 0)
+            {
+                return;
+            }
             freqScrollBar2.MinValue = (int)MinFreq;
             freqScrollBar2.MaxValue = (int)Math.Min(MaxFreq, int.MaxValue);
             freqScrollBar2.RealSpan = (int)Math.Min(10L * DisplSpectrumBW, (long)freqScrollBar2.MaxValue - freqScrollBar2.MinValue);
@@ -1423,6 +1444,10 @@ namespace MiraLin
         /// </summary>
         private void InitBar3()
         {
+            if (DisplSpectrumBW <= 0)
+            {
+                return;
+            }
             freqScrollBar3.MinValue = (int)MinFreq;
             freqScrollBar3.MaxValue = (int)Math.Min(MaxFreq, int.MaxValue);
             freqScrollBar3.RealSpan = DisplSpectrumBW;
@@ -1494,7 +1519,9 @@ namespace MiraLin
             LoadRXGui(ActiveRx, false, false);
 
             Management.GetSpectBwPercent(OfflineMode, FullBwDisplayMode, out SpectrBwPercent);
-            InitPlotFreqScale(SampligFrequency);
+            // Without a sampling rate (offline, before a file plays) the scale keeps its span.
+            if (SampligFrequency > 0)
+                InitPlotFreqScale(SampligFrequency);
             InitBar1(false);
             InitBar2(false);
             InitBar3();
@@ -1557,6 +1584,12 @@ namespace MiraLin
             ResetZoomPreset(ZoomPresetIdx);
             // The demodulation mode saved at the start is written back after the reload.
             comboMode.Text = Management.GetNameFromModeId(DemodType);
+
+            if (RestartTcpServer)
+            {
+                StartRemoteListener();
+            }
+            SetWebPlot();
 
             if (Rx2Open)
             {

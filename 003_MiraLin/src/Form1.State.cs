@@ -89,14 +89,15 @@ namespace MiraLin
         private StartHwStruct StartHwOptions;
         private bool Started;
         private bool AutoStart;
-        private bool UseSoundcard;
+        // First-run values (no settings file yet): the sound card on, at unit gain.
+        private bool UseSoundcard = true;
         private bool SoundCardOK;
         private int SoundCardBufferSize;
         private int SoundCardRecBufferSize;
         private int AudioOutDeviceId;
         private string AudioOutDeviceName;
-        private int AudioVolumePrescaler;
-        private float AudioVolumePrescaler2;
+        private int AudioVolumePrescaler = 1;
+        private float AudioVolumePrescaler2 = 1f;
         private int FreqOffset;
         private bool FreqOffsetEnabled;
         private int FlgWriteOffset = -1;
@@ -215,7 +216,8 @@ namespace MiraLin
         private bool PlotPersistance;
         private int PlotDecayTime;
         private double[] YdataPersistance = new double[SPECTRUM_POINT];
-        private byte PlotDataSize;
+        // First run: 2-byte spectrum points (hundredths of a dB), spectrum on.
+        private byte PlotDataSize = 2;
         private int PlotSpectrumPointN;
         private int StartSpectrumIdx;
         private int StopSpectrumIdx;
@@ -224,7 +226,7 @@ namespace MiraLin
         private TimeSpan WfallUpdatePeriod;
         private int DrawFilterWaterfallMode;
         private int FFT_SMOOTHindex;
-        private bool EnableSpectrum;
+        private bool EnableSpectrum = true;
         private bool FreezeSpectrumOnMute;
         private bool FullBwDisplayMode;
         private bool MaxHoldActive;
@@ -317,18 +319,18 @@ namespace MiraLin
         private bool ShowAudioForm;
         private int AudioFormLocationX;
         private int AudioFormLocationY;
-        private int AudioFormW;
-        private int AudioFormH;
+        private int AudioFormW = 527;
+        private int AudioFormH = 401;
         private int AudioFormPlotDivNum = 14;
         private double AudioFormPlotRefLevel;
         private double AudioFormPointPerDiv = 10;
-        private int AudioFormPlotAvg;
+        private int AudioFormPlotAvg = 20;
         private bool AudioWaterfallAVG;
         private bool AudioFormFill;
-        private double AudioFormWfallMax;
-        private double AudioFormWfallMin;
-        private double AudioFormHzPerDiv;
-        private int AudioFormBarVal;
+        private double AudioFormWfallMax = 60;
+        private double AudioFormWfallMin = -140;
+        private double AudioFormHzPerDiv = 1000;
+        private int AudioFormBarVal = 50;
         private bool AudioFormSwap;
         private AuxForm WaterfallHorizForm;   // the horizontal waterfall: an AuxForm in mode 3
         private bool WAformOpen;
@@ -482,8 +484,9 @@ namespace MiraLin
         #region recording
         private string DefaultRecDirectory;
         private string DefaultRecFname;
-        private uint DefaultMaxRecFileSize;
-        private uint DefaultMaxRecFileCount;
+        // First run: recordings of one file of at most 1 GiB.
+        private uint DefaultMaxRecFileSize = 1024;
+        private uint DefaultMaxRecFileCount = 1;
         private int RecordingMode;
         private int RecordedFileType;
         private bool ForceRecIfLowDiskSpace;
@@ -633,7 +636,7 @@ namespace MiraLin
         // Averaged SNR of marker 1.
         private IIRClass SigNoiseIRR = new IIRClass();
         // Filter presets (Hz, ascending) with all entries enabled; the setup may store other ones.
-        private int[] BwDefaultPresetVectorConst = { 50, 100, 250, 500, 1000, 1500, 2000, 2400, 2700, 3000, 4000,
+        private int[] BwDefaultPresetVectorConst = { 100, 200, 250, 500, 1000, 1500, 2000, 2400, 2700, 3000, 4000,
             5000, 6000, 8000, 10000, 12000, 15000, 20000, 50000, 100000, 150000, 192000 };
         private int[] BwPresetEnVectConst = { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
         private int BwPresetIdx;
@@ -667,6 +670,8 @@ namespace MiraLin
         private TelnetConnection ClusterTelnetConn;
         private Thread ClusterThread;
         private bool RunClusterThread;
+        // Remote-control server of the TcpServer settings (none while disabled).
+        private AsyncSocketListener RemoteListener;
         #endregion
     }
 }

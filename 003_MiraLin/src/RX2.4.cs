@@ -35,8 +35,8 @@ namespace MiraLin
                 // From here on every key is read inside its own try/catch, so one bad or absent
                 // entry cannot stop the rest of the restore.
                 Xmlconfig xmlconfig = new Xmlconfig(filename, false);
-                int x = 0;
-                int y = 0;
+                int x = this.Location.X;
+                int y = this.Location.Y;
 
                 try { x = xmlconfig.Settings["LocationXF" + IdxFlux].intValue; }
                 catch { }

@@ -203,7 +203,8 @@ namespace MiraLin
                 string pdcId = "";
                 Management.CmdGetPDCV1Info(DemoMode, DwProp, ref pdcId, ref PDC1Present);
                 DacEnabled = Management.GetDacEnabled(DemoMode);
-
+                // Beside the main window until its settings file holds a place of its own.
+                Location = new Point(MainControl.Right, MainControl.Top);
                 LoadConfigurationFiles();
                 LoadColorsCh2();
                 LoadPresetTable();

@@ -925,7 +925,7 @@ namespace MiraLin
 
         //Audio form
         private AuxForm AudioForm;
-        private int AudioFormPlotAvg;
+        private int AudioFormPlotAvg = 20;
         private bool AudioWaterfallAVG;
         private bool ShowAudioForm;
         public bool AudioFormOpen;

@@ -336,7 +336,8 @@ namespace MiraLin
             int idx = rx_id * 4 + ch_id;
             ComboBox port = CatPortCombos[idx];
             ComboBox baud = CatBaudCombos[idx];
-            bool portPresent = port.Items.Contains(portName);
+            // A receiver never saved has no port name yet.
+            bool portPresent = portName != null && port.Items.Contains(portName);
             if (portPresent)
                 port.SelectedItem = portName;
             string baudStr = CAT_BaudrateV[rx_id, ch_id].ToString();

@@ -87,7 +87,7 @@ namespace ReceiverTests
         }
 
         // Frequency (Hz) and amplitude of the strongest tone in the last 50 ms of left audio.
-        static (double hz, double amplitude) Tone(string wav)
+        internal static (double hz, double amplitude) Tone(string wav)
         {
             Thread.Sleep(700);
             byte[] b = File.ReadAllBytes(wav);

@@ -70,16 +70,17 @@ namespace DspLib
 
         /// <summary>
         /// Reply: byte status (0 idle, 1 recording, 2 playing, 3 paused), three spare bytes, the
-        /// file information of GetWavInfo, then the file's name serialised.
+        /// file information of GetWavInfo without its spare byte, then from byte 269 (where the
+        /// windows read it) the file's name serialised.
         /// </summary>
         private int GetRecPlayStatus(ref byte[] Data)
         {
             byte[] info = Module1.CurrentFileInfo(out byte status);
             byte[] name = SerializeString(RecPlayFileName);
-            Data = new byte[4 + info.Length + name.Length];
+            Data = new byte[269 + name.Length];
             Data[0] = status;
-            info.CopyTo(Data, 4);
-            name.CopyTo(Data, 4 + info.Length);
+            Array.Copy(info, 0, Data, 4, 265);
+            name.CopyTo(Data, 269);
             return 0;
         }
 
@@ -125,11 +126,15 @@ namespace DspLib
             return Module1.CutWavFile(source, dest, BitConverter.ToUInt32(Data, at), BitConverter.ToUInt32(Data, at + 4), times);
         }
 
-        /// <summary>UInt32 maximum file size (MiB), UInt32 number of files a recording may fill.</summary>
+        /// <summary>
+        /// UInt32 maximum file size (MiB), UInt32 number of files a recording may fill. A size of 0
+        /// (none set) leaves a file the size a WAV file can reach; a count of 0 is one file.
+        /// </summary>
         private int SetRecMaxFileSize(ref byte[] Data)
         {
-            Module1.RecMaxBytes = BitConverter.ToUInt32(Data, 0) * (1L << 20);
-            Module1.RecMaxFiles = BitConverter.ToUInt32(Data, 4);
+            uint size = BitConverter.ToUInt32(Data, 0);
+            Module1.RecMaxBytes = size == 0 ? uint.MaxValue - 1024 : size * (1L << 20);
+            Module1.RecMaxFiles = Math.Max(1, BitConverter.ToUInt32(Data, 4));
             return 0;
         }
 

@@ -38,7 +38,6 @@ namespace DspLib
             int idxChannel = BitConverter.ToInt32(Data, 0), idxRx = BitConverter.ToInt32(Data, 4);
             if (FindChannel(Data) == null || (uint)idxRx > 3u)
                 return -1;
-            return -1; // TEMPREVERT
             if (KeptSettings[idxChannel, idxRx] == null)
                 KeptSettings[idxChannel, idxRx] = new Dictionary<ReceiverSetter, byte[]>();
             KeptSettings[idxChannel, idxRx][Setter] = Data;

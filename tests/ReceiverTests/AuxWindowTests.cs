@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MiraLin;
+using Xunit;
+
+namespace ReceiverTests
+{
+    // The AF and IF windows of the main window on the stand-in radio, tuned in AM to its carrier
+    // at 7,100,000 Hz (1 kHz tone), as the user opens them with the AF and IF buttons.
+    public class AuxWindowTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static object Get(object o, string name)
+        {
+            FieldInfo f = o.GetType().GetField(name, Any);
+            return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, Any).Invoke(o, args);
+        }
+
+        static void Pump(int ms)
+        {
+            for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(10))
+                Application.DoEvents();
+        }
+
+        static void Mouse(AuxForm w, string handler, int x, int y)
+        {
+            Call(w, "plotter1_" + handler, Get(w, "plotter1"), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        // Frequency (Hz) of the highest point of a window's trace, and that level (dB).
+        static (long freq, double level) Peak(AuxForm w)
+        {
+            var plot = (EVRIVEX_FastPlotterControl)Get(w, "plotter1");
+            int best = 0;
+            for (int i = 1; i < plot.Trace1Length; i++)
+                if (plot.Ydata1[i] > plot.Ydata1[best]) best = i;
+            return ((long)Call(w, "CalcFreqFromPlotIdx", best), plot.Ydata1[best]);
+        }
+
+        static double LevelAt(AuxForm w, long freq)
+        {
+            return ((EVRIVEX_FastPlotterControl)Get(w, "plotter1")).Ydata1[(int)Call(w, "GetPlotIdxFromFreq", freq)];
+        }
+
+        [Fact]
+        public void AfAndIfWindowsShowTheCarrierAndDriveTheReceiver()
+        {
+            Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", Path.GetTempFileName());
+            var main = new MiraLin.Form1 { OfflineMode = false, ClientMode = false, DevicePID = 0x061A, DeviceVID = 0x1721, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" };
+            try
+            {
+                main.Show();
+                Call(main, "btnStart_Click", main, EventArgs.Empty);
+                Call(main, "SetFreqFromClickCb", 7100000L, "AM");
+                var left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+                Call(main, "btnShowAF_MouseClick", main, left);
+                Call(main, "btnShowIF_MouseClick", main, left);
+                Pump(2500);
+                VRX rx = (VRX)Get(main, "ActiveRx");
+                var af = (AuxForm)Get(main, "AudioForm");
+                var ifw = rx.DemodForm;
+
+                // Both are fed by the data loop: the tone in the AF window, the carrier in the IF window.
+                Assert.InRange(Peak(af).freq, 950, 1050);
+                Assert.InRange(Peak(ifw).freq, 7099950, 7100050);
+
+                // Equalizer on, its 1 kHz band at the lowest: the tone falls in the DSP's audio.
+                double tone = LevelAt(af, 1000);
+                ((CheckBox)Get(af, "chkEqualRx")).Checked = true;
+                var eq = (MB.Controls.ColorSlider)Get(af, "sld1kHz");
+                eq.Value = eq.Minimum;
+                Pump(1500);
+                Assert.True(LevelAt(af, 1000) < tone - 6, "equalizer");
+                eq.Value = (eq.Minimum + eq.Maximum) / 2;
+
+                // The right edge of the audio filter dragged down to 600 Hz.
+                var afPlot = (EVRIVEX_FastPlotterControl)Get(af, "plotter1");
+                int edge = afPlot.CalculatePoint(afPlot.StopTuning1Rx[0], afPlot.YStart).X;
+                Mouse(af, "MouseMove", edge, 50);
+                Mouse(af, "MouseDown", edge, 50);
+                Mouse(af, "MouseMove", afPlot.CalculatePointFreq(600, afPlot.YStart).X, 50);
+                Mouse(af, "MouseUp", afPlot.CalculatePointFreq(600, afPlot.YStart).X, 50);
+                Pump(1500);
+                Assert.InRange(rx.HW_AudioFilterStop, 550, 650);
+                Assert.True(LevelAt(af, 1000) < tone - 20, "audio filter");
+
+                // Marker 1 placed by a click near the carrier snaps to it.
+                var ifPlot = (EVRIVEX_FastPlotterControl)Get(ifw, "plotter1");
+                Call(ifw, "btnMk1_Click", ifw, EventArgs.Empty);
+                System.Drawing.Point top = ifPlot.CalculatePointFreq(7100000 + 100, Peak(ifw).level);
+                Mouse(ifw, "MouseUp", top.X, top.Y);
+                Assert.InRange((long)Get(ifw, "Mk1Freq"), 7099950, 7100050);
+
+                // Tuning on, the spectrum dragged 2 kHz to the right: the receiver tunes 2 kHz lower.
+                do Call(ifw, "BtnTuning"); while (!(bool)Get(ifw, "TuningEnabled"));
+                int from = ifPlot.CalculatePointFreq(7110000, -100).X, to = ifPlot.CalculatePointFreq(7112000, -100).X;
+                Mouse(ifw, "MouseMove", from, 100);
+                Mouse(ifw, "MouseDown", from, 100);
+                Mouse(ifw, "MouseUp", to, 100);
+                Pump(1500);
+                Assert.InRange(rx.UI_TuningFreq, 7097950, 7098050);
+                Assert.Equal(rx.UI_DeltaFreq, rx.HW_DeltaFreq);
+                Assert.InRange(Peak(ifw).freq, 7099950, 7100050);
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+    }
+}

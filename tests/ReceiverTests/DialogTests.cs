@@ -1,0 +1,197 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using MiraLin;
+using Xunit;
+
+namespace ReceiverTests
+{
+    // The smaller windows, each opened through the main window's own handler (offline).
+    public class DialogTests
+    {
+        static readonly string Dir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/EVRIVEX/FDM-SW2/";
+        static readonly MouseEventArgs Left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, Private).Invoke(target, args);
+        }
+
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        static T Window<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        // The main window as the launcher's "Offline" button opens it.
+        static MiraLin.Form1 OpenOffline()
+        {
+            var main = new MiraLin.Form1 { OfflineMode = true, ClientMode = false, SerialNumber = "", OKSerialNumber = "" };
+            main.Show();
+            return main;
+        }
+
+        // Runs an opener that shows its window modally; work runs on the window once it is up.
+        static void Modal<T>(Action open, Action<T> work) where T : Form
+        {
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    if (form == null) return;
+                    timer.Stop();
+                    work(form);
+                };
+                timer.Start();
+                open();
+            }
+        }
+
+        static void CellClick(DataGridView grid, int row)
+        {
+            typeof(DataGridView).GetMethod("OnCellClick", Private).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, row) });
+        }
+
+        [Fact]
+        public void ProfileSavedAndLoadedRestoresTheSettingsFiles()
+        {
+            string file = Dir + "FDMSW2SwSetup_.xml";
+            using (var main = OpenOffline())
+            {
+                var att = Find<CheckBox>(main, "checkBoxATT");
+                Modal<UserProfileForm>(() => Call(main, "pictureProfile_Click", null, EventArgs.Empty), p =>
+                {
+                    Find<Button>(p, "btnProfile1").PerformClick();
+                    Find<Button>(p, "buttonSaveNewProfile").PerformClick();
+                    Find<TextBox>(p, "txtNameProfile").Text = "DlgTest";
+                    Find<Button>(p, "btnNewProfile").PerformClick();
+                    p.Close();
+                });
+                string saved = "<Att20DBF0>" + (att.Checked ? 1 : 0) + "</Att20DBF0>";
+                Assert.Contains(saved, File.ReadAllText(Dir + "DlgTest/FDMSW2SwSetup_SN.xml"));
+                att.Checked = !att.Checked;
+                Call(main, "SaveSettingsForProfile");
+                Assert.DoesNotContain(saved, File.ReadAllText(file));
+                Modal<UserProfileForm>(() => Call(main, "pictureProfile_Click", null, EventArgs.Empty), p =>
+                {
+                    Find<Button>(p, "btnProfile1").PerformClick();
+                    Find<Button>(p, "buttonLoadProfile").PerformClick();
+                    p.Close();
+                });
+                Assert.Contains(saved, File.ReadAllText(file));
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void DrmScheduleFromAnIniFileTunesInDrm()
+        {
+            string ini = Path.GetTempFileName();
+            File.WriteAllText(ini, "[1]\nStartHour=6\nStopHour=7\nFrequency=7130\nProgram=Test DRM\n[2]\nProgram=no frequency\n");
+            using (var main = OpenOffline())
+            {
+                typeof(MiraLin.Form1).GetField("drmSource_Choice", Private).SetValue(main, (int)DrmSchedules.IniFile);
+                typeof(MiraLin.Form1).GetField("drmSource_IniFile", Private).SetValue(main, ini);
+                Call(main, "btnDRMSched_MouseClick", null, Left);
+                var grid = Find<DataGridView>(Window<DRMStationsForm>(), "grid1");
+                Assert.Equal(1, grid.RowCount);
+                Assert.Equal("Test DRM", grid.Rows[0].Cells[3].Value);
+                CellClick(grid, 0);
+                Assert.Equal(7130000L, Call(main, "GetFreq"));
+                Assert.Equal("DRM", Find<ComboBox>(main, "comboMode").Text);
+                main.Close();
+            }
+            File.Delete(ini);
+        }
+
+        // Add-to-memory writes to the memory file the list names; the station list shows it and
+        // tunes to it.
+        [Fact]
+        public void MemoryRowAddedFromTheMenuIsListedAndAClickTunesToIt()
+        {
+            string mem = Path.GetTempFileName() + ".xml";
+            var list = new DataTable("Memory File List");
+            foreach (string col in new[] { "FilePath", "Enabled", "DispColorR", "DispColorG", "DispColorB" })
+                list.Columns.Add(col);
+            list.Rows.Add(mem, "True", "FF", "00", "00");
+            list.WriteXml(Dir + "MemFileList.xml");
+            try
+            {
+                using (var main = OpenOffline())
+                {
+                    Call(main, "SetFreqFromClickCb", 7055500L, "AM");
+                    Modal<AddToMemForm>(() => Call(main, "saveToMemFileToolStripMenuItem_Click", null, EventArgs.Empty), f =>
+                    {
+                        Find<TextBox>(f, "txtName").Text = "Radio B";
+                        Find<Button>(f, "btnOK").PerformClick();
+                    });
+                    DataTable table = ExcelXmlManagementcs.ImportExcelXML(mem, true, true).Tables[0];
+                    Assert.Equal(new object[] { "1", "7055.5", "Radio B", "AM", "Used" }, table.Rows.Cast<DataRow>().Single().ItemArray);
+
+                    Call(main, "SetFreqFromClickCb", 6000000L, "USB");
+                    Call(main, "btnMem_MouseDown", null, Left);
+                    var grid = Find<DataGridView>(Window<StationListForm>(), "grid1");
+                    Assert.Equal(1, grid.RowCount);
+                    CellClick(grid, 0);
+                    Assert.Equal(7055500L, Call(main, "GetFreq"));
+                    Assert.Equal("AM", Find<ComboBox>(main, "comboMode").Text);
+                    main.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(Dir + "MemFileList.xml");
+                File.Delete(mem);
+            }
+        }
+
+        [Fact]
+        public void InputBoxSetsTheFrequencyAndRefusesText()
+        {
+            using (var main = OpenOffline())
+            {
+                Call(main, "dualFontLabel1_MouseDoubleClick", null, Left);
+                var box = Window<InputBoxForm>();
+                long before = (long)Call(main, "GetFreq");
+                Find<TextBox>(box, "txtFreq").Text = "14.2k5";
+                Find<Button>(box, "btnEnter").PerformClick();
+                Assert.Equal("Not a frequency", Find<Label>(box, "lblError").Text);
+                Assert.Equal(before, Call(main, "GetFreq"));
+                Find<TextBox>(box, "txtFreq").Text = "7100k";
+                Find<Button>(box, "btnEnter").PerformClick();
+                // "Tune" mode moves the centre (LO) to the frequency entered.
+                Assert.Equal(7100000L, ((Flux)typeof(MiraLin.Form1).GetField("HwFlux", Private).GetValue(main)).UI_LoFreq);
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void ColourChosenInTheDialogReachesThePlot()
+        {
+            using (var main = OpenOffline())
+            {
+                Modal<ColorSettingsForm>(() => Call(main, "colorSettingsToolStripMenuItem_Click", null, EventArgs.Empty), f =>
+                {
+                    ListViewItem item = Find<ListView>(f, "listColors").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "MainGridColor");
+                    // What the colour picker's OK writes into the item.
+                    ((XmlNode)item.Tag).InnerText = "255,1,2,3";
+                    Find<Button>(f, "btnOK").PerformClick();
+                });
+                Assert.Equal(Color.FromArgb(255, 1, 2, 3), Find<EVRIVEX_FastPlotterControl>(main, "plotter1").GridColor);
+                Call(main, "RestoreDefColors");
+                main.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,171 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MiraLin;
+using Xunit;
+
+namespace ReceiverTests
+{
+    // Recording and playback from the main window: its REC, STOP and PLAY buttons, the position
+    // bar and the recording scheduler, on the stand-in radio and offline.
+    public class RecordingTests
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        static object Get(Form1 f, string field) => typeof(Form1).GetField(field, Any).GetValue(f);
+        static void Set(Form1 f, string field, object value) => typeof(Form1).GetField(field, Any).SetValue(f, value);
+        static void Call(Form1 f, string method, params object[] args) => typeof(Form1).GetMethod(method, Any).Invoke(f, args);
+        static T Find<T>(Form1 f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
+
+        // Runs the window until the condition holds or the time is up.
+        static bool Until(double seconds, Func<bool> done)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; System.Threading.Thread.Sleep(10))
+            {
+                Application.DoEvents();
+                if (done())
+                    return true;
+            }
+            return false;
+        }
+
+        // The main window started on the stand-in radio (as the launcher opens it) or offline,
+        // recording into a folder of its own.
+        static Form1 Start(bool offline, string audio, string recDir)
+        {
+            Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", audio);
+            var f = offline ? new Form1 { OfflineMode = true, SerialNumber = "", OKSerialNumber = "" }
+                : new Form1 { DeviceVID = 0x1721, DevicePID = 0x061A, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" };
+            // Message boxes (shown modally) are closed while the window is open.
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToArray())
+                    box.Close();
+            };
+            closer.Start();
+            f.FormClosed += (s, e) => closer.Dispose();
+            f.Show();
+            Call(f, "btnStart_Click", f, EventArgs.Empty);
+            Set(f, "DefaultRecDirectory", recDir);
+            Until(1, () => false);
+            return f;
+        }
+
+        static byte Status(Form1 f) => (byte)Get(f, "DllRecPlayStatus");
+
+        static string NewDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        // REC and STOP record the AM station 10 kHz below the LO; offline, PLAY plays the file:
+        // its time label advances and the audio holds the station's 1 kHz tone.
+        [Fact]
+        public void RecordedStationPlaysOfflineWithItsTone()
+        {
+            string dir = NewDir(), audio = Path.GetTempFileName();
+            var f = Start(false, null, dir);
+            Find<ComboBox>(f, "comboMode").Text = "AM";
+            Find<CheckBox>(f, "chkFreqLock").Checked = false;
+            Call(f, "SetLoFreq", Get(f, "HwFlux"), 7110000L, true, false, false);
+            Call(f, "SetTuneFreq", Get(f, "ActiveRx"), 7100000L, true, false, false);
+            Until(0.5, () => false);
+            Call(f, "btnStartRec_MouseClick", f, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.True(Until(2, () => Status(f) == 1));
+            Until(2.5, () => false);
+            Call(f, "btnStopRec_Click", f, EventArgs.Empty);
+            Assert.True(Until(2, () => Status(f) == 0));
+            f.Close();
+
+            f = Start(true, audio, dir);
+            Find<ComboBox>(f, "comboMode").Text = "AM";
+            Set(f, "PlayFileName", Directory.GetFiles(dir).Single());
+            Call(f, "btnPlay_Click", f, EventArgs.Empty);
+            var time = Find<Label>(f, "lblFileTime");
+            Assert.True(Until(2, () => time.Text.StartsWith("0:00:00 / 0:00:0")));
+            Assert.True(Until(2, () => time.Text.StartsWith("0:00:01 / ")));
+            Assert.Equal("7100000 7110000", ((VRX)Get(f, "ActiveRx")).UI_TuningFreq + " " + ((Flux)Get(f, "HwFlux")).UI_LoFreq);
+            f.Close();
+            byte[] b = File.ReadAllBytes(audio);
+            int n = 2400, end = (b.Length - 44) / 4, best = 0;
+            double max = 0;
+            for (int k = 2; k < 240; k++)
+            {
+                double re = 0, im = 0;
+                for (int i = 0; i < n; i++)
+                {
+                    double x = BitConverter.ToInt16(b, 44 + 4 * (end - n + i)), a = 2 * Math.PI * k * i / n;
+                    re += x * Math.Cos(a);
+                    im += x * Math.Sin(a);
+                }
+                if (re * re + im * im > max) { max = re * re + im * im; best = k; }
+            }
+            Assert.Equal(1000, best * 48000 / n);
+        }
+
+        // A 3 s I/Q file played offline and paused: the bar moved to 50 % seeks to 1.5 s.
+        [Fact]
+        public void MovingThePositionBarSeeks()
+        {
+            string file = Path.GetTempFileName();
+            using (var w = new BinaryWriter(File.Create(file)))
+            {
+                w.Write("RIFF".ToCharArray()); w.Write(36 + 4 * 576000); w.Write("WAVEfmt ".ToCharArray());
+                w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(192000); w.Write(768000); w.Write((short)4); w.Write((short)16);
+                w.Write("data".ToCharArray()); w.Write(4 * 576000); w.Write(new byte[4 * 576000]);
+            }
+            var f = Start(true, Path.GetTempFileName(), NewDir());
+            Set(f, "PlayFileName", file);
+            Call(f, "btnPlay_Click", f, EventArgs.Empty);
+            Assert.True(Until(2, () => Status(f) == 2));
+            Call(f, "btnPlay_Click", f, EventArgs.Empty);
+            Assert.True(Until(2, () => Status(f) == 3));
+            var bar = Get(f, "colorSlider1");
+            bar.GetType().GetProperty("Value").SetValue(bar, 50);
+            Call(f, "colorSlider1_Scroll", bar, new ScrollEventArgs(ScrollEventType.ThumbTrack, 50));
+            int ms = 0;
+            Management.CmdGetPlayPos(ref ms);
+            Assert.Equal(1500, ms);
+            Assert.True(Until(2, () => Find<Label>(f, "lblFileTime").Text == "0:00:01 / 0:00:03"));
+            f.Close();
+        }
+
+        // The scheduler (right click on REC) set 2 s ahead for 2 s: the recording starts and
+        // stops by itself at those times.
+        [Fact]
+        public void ScheduledRecordingStartsAndStopsAtItsTimes()
+        {
+            string dir = NewDir();
+            var f = Start(false, null, dir);
+            DateTime start = DateTime.UtcNow.AddSeconds(2);
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Text == "Recording Scheduler");
+                    if (dialog == null)
+                        return;
+                    var pickers = dialog.Controls.OfType<DateTimePicker>().ToArray();
+                    pickers[0].Value = start;
+                    pickers[1].Value = start.AddSeconds(2);
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                Call(f, "btnStartRec_MouseUp", f, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            }
+            Assert.Equal(0, Status(f));
+            Assert.True(Until(4, () => Status(f) == 1));
+            Assert.InRange((DateTime.UtcNow - start).TotalSeconds, 0, 1.2);
+            Assert.True(Until(4, () => Status(f) == 0));
+            Assert.InRange((DateTime.UtcNow - start).TotalSeconds, 2, 3.2);
+            Assert.Equal(0, (int)Get(f, "CheckRecProcStatus"));
+            f.Close();
+            string file = Directory.GetFiles(dir).Single();
+            Assert.StartsWith("SchedRec_", Path.GetFileName(file));
+        }
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MiraLin;
+using Xunit;
+
+namespace ReceiverTests
+{
+    // The settings dialog, opened by the main window's setup button.
+    public class SetupFormTests
+    {
+        static readonly string Dir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/EVRIVEX/FDM-SW2/";
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static object Get(object o, string name) => o.GetType().GetField(name, Private).GetValue(o);
+
+        // Clicks the setup button and runs work on the dialog once it is up; message boxes are
+        // closed and returned, so none can hold the test.
+        static List<string> Setup(MiraLin.Form1 main, Action<SetupForm> work)
+        {
+            var boxes = new List<string>();
+            bool done = false;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    {
+                        boxes.Add((string)Get(box, "msgbox_text"));
+                        box.Close();
+                    }
+                    SetupForm setup = Application.OpenForms.OfType<SetupForm>().FirstOrDefault();
+                    if (setup == null || done) return;
+                    done = true;
+                    work(setup);
+                };
+                timer.Start();
+                main.GetType().GetMethod("btnFormSetup_Click", Private).Invoke(main, new object[] { main, EventArgs.Empty });
+            }
+            return boxes;
+        }
+
+        [Fact]
+        public void ApplyWritesAndAppliesThreeTabsAndCancelWritesNothing()
+        {
+            string sw = Dir + "FDMSW2SwSetup_.xml";
+            using (var main = new MiraLin.Form1 { OfflineMode = true, ClientMode = false, SerialNumber = "", OKSerialNumber = "" })
+            {
+                main.Show();
+                main.GetType().GetMethod("btnStart_Click", Private).Invoke(main, new object[] { main, EventArgs.Empty });
+                for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; System.Threading.Thread.Sleep(10))
+                    Application.DoEvents();
+                // Values the files cannot hold from an earlier run.
+                int level = -1 - DateTime.Now.Second, mode = 1 - (int)Get(main, "RecordingMode");
+                string label = "B" + level;
+                var boxes = Setup(main, f =>
+                {
+                    ((NumericUpDown)Get(f, "numRefLevel")).Value = level;
+                    ((DataGridView)Get(f, "grdPreset")).Rows[3].Cells["colPresetBtnLabel"].Value = label;
+                    ((ComboBox)Get(f, "comboRecMode")).SelectedIndex = mode;
+                    ((Button)Get(f, "btnApply")).PerformClick();
+                    ((Button)Get(f, "btnCancel")).PerformClick();
+                });
+                string saved = File.ReadAllText(sw);
+                Assert.Contains("<PlotRefLevelF0>" + level + "</PlotRefLevelF0>", saved);
+                Assert.Contains("<RecordingModeF0>" + mode + "</RecordingModeF0>", saved);
+                Assert.Contains("<Label>" + label + "</Label>", File.ReadAllText(Dir + "FDMSW2Bands.xml"));
+                Assert.Equal((double)level, Get(main, "PlotRefLevel"));
+                Assert.Equal(mode, Get(main, "RecordingMode"));
+                Assert.Equal(label, ((List<RadioAmBand>)Get(main, "RadioAmBandList"))[3].Label);
+
+                boxes.AddRange(Setup(main, f =>
+                {
+                    ((NumericUpDown)Get(f, "numRefLevel")).Value = level - 1;
+                    ((Button)Get(f, "btnCancel")).PerformClick();
+                }));
+                Assert.Equal(saved, File.ReadAllText(sw));
+                Assert.Equal((double)level, Get(main, "PlotRefLevel"));
+                Assert.Empty(boxes);
+                main.Close();
+            }
+        }
+
+        // Online with the stand-in receiver, as the launcher opens it.
+        [Fact]
+        public void AboutTextNamesTheDevice()
+        {
+            using (var main = new MiraLin.Form1 { OfflineMode = false, DeviceVID = 0x1721, DevicePID = 0x061A, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" })
+            {
+                main.Show();
+                string info = null;
+                var boxes = Setup(main, f =>
+                {
+                    info = ((TextBox)Get(f, "txtBox_Info")).Text;
+                    f.Close();
+                });
+                Assert.Contains("FDM-DUO", info);
+                Assert.Contains("Serial Number STANDIN1", info);
+                Assert.Empty(boxes);
+                main.Close();
+            }
+        }
+    }
+}

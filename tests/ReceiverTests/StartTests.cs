@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MiraLin;
+using Xunit;
+
+namespace ReceiverTests
+{
+    // The program's start: the launcher's list and the main window it opens, with the settings
+    // folder of the user running the tests.
+    public class StartTests
+    {
+        // Runs the action while a timer closes each message box that comes up (the code shows
+        // them modally); returns their texts.
+        static List<string> Boxes(Action action)
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    {
+                        texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        static readonly string SettingsDir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/EVRIVEX/FDM-SW2";
+
+        // A first start: the settings folder as the launcher leaves it before the first run (the
+        // test host has a home of its own).
+        static void FirstRun()
+        {
+            if (Directory.Exists(SettingsDir))
+                Directory.Delete(SettingsDir, true);
+            Directory.CreateDirectory(SettingsDir);
+        }
+
+        // As the launcher's "Offline" button opens it.
+        static MiraLin.Form1 OpenOffline()
+        {
+            var main = new MiraLin.Form1 { OfflineMode = true, ClientMode = false, SerialNumber = "", OKSerialNumber = "" };
+            main.Show();
+            return main;
+        }
+
+        [Fact]
+        public void MainWindowWritesItsSettingsOnClosingAndReadsThemAtTheNextStart()
+        {
+            FirstRun();
+            bool att = false;
+            var boxes = Boxes(() =>
+            {
+                using (var main = OpenOffline())
+                {
+                    // Start: the data loop sends every receiver's settings, also to those not open yet.
+                    Call(main, "btnStart_Click", main, EventArgs.Empty);
+                    Run(1);
+                    var check = Find<CheckBox>(main, "checkBoxATT");
+                    att = !check.Checked;
+                    check.Checked = att;
+                    main.Close();
+                }
+                Assert.Contains("<Att20DBF0>" + (att ? 1 : 0) + "</Att20DBF0>", File.ReadAllText(SettingsDir + "/FDMSW2SwSetup_.xml"));
+                using (var main = OpenOffline())
+                {
+                    Assert.Equal(att, Find<CheckBox>(main, "checkBoxATT").Checked);
+                    main.Close();
+                }
+            });
+            Assert.Empty(boxes);
+        }
+
+        static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
+        }
+
+        static void Run(double seconds)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; System.Threading.Thread.Sleep(10))
+                Application.DoEvents();
+        }
+
+        // As GO opens it for the stand-in receiver, here an FDM-S2 (a DUO takes its frequency
+        // from the radio's own front panel).
+        static MiraLin.Form1 OpenOnline()
+        {
+            var main = new MiraLin.Form1 { DevicePID = 0x0611, DeviceVID = 0x1721, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" };
+            main.Show();
+            return main;
+        }
+
+        [Fact]
+        public void MainWindowOnTheStandInRadioPlaysTheAmStationAndKeepsItsTuning()
+        {
+            string wav = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", wav);
+            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", "0x0611");
+            FirstRun();
+            try
+            {
+                var boxes = Boxes(() =>
+                {
+                    using (var main = OpenOnline())
+                    {
+                        // The frequency typed in, then the LO typed in 10 kHz above: the receiver stays.
+                        Call(main, "ModifTuneFreq", FreqUnits.Hz, "7100000", 0);
+                        Call(main, "ModifLoFreq", FreqUnits.Hz, "7110000", 0);
+                        Find<ComboBox>(main, "comboMode").SelectedItem = "AM";
+                        Call(main, "btnStart_Click", main, EventArgs.Empty);
+                        Run(1.5);
+                        main.Close();
+                    }
+                    Assert.Equal(1000, DspLibTests.Tone(wav).hz, 0);
+                    using (var main = OpenOnline())
+                    {
+                        Assert.Equal("7,100,000", Find<CustomLabelLib.DualFontLabel>(main, "lblFtune").Text1);
+                        main.Close();
+                    }
+                });
+                Assert.Empty(boxes);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", null);
+                Environment.SetEnvironmentVariable("FDM_STANDIN_PID", null);
+            }
+        }
+
+        [Fact]
+        public void LauncherListsTheStandInReceiverAndRefusesASerialThatCannotNameAFile()
+        {
+            using (var launcher = new FDMSW2.Form1())
+            {
+                var list = Find<ListBox>(launcher, "listBox1");
+                Assert.Empty(Boxes(launcher.Show));
+                Assert.Equal(new[] { "FDM-DUO        SN:STANDIN1         FW:3.1" }, list.Items.Cast<string>());
+                // F5 lists the receivers again; on Mono '/' is the character a file name cannot hold.
+                Environment.SetEnvironmentVariable("FDM_STANDIN_SERIAL", "STAND/IN");
+                try
+                {
+                    var boxes = Boxes(() => Call(launcher, "listBox1_KeyDown", list, new KeyEventArgs(Keys.F5)));
+                    Assert.StartsWith("Wrong Serial Number !", Assert.Single(boxes));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("FDM_STANDIN_SERIAL", null);
+                }
+                Assert.Empty(list.Items);
+                Assert.False(Find<Button>(launcher, "btnGO").Enabled);
+                launcher.Close();
+            }
+        }
+
+        // Newer gives 1, the same 0, older -1; a version that does not parse gives -1 after an
+        // error box.
+        [Fact]
+        public void VersionComparisonRules()
+        {
+            Assert.Equal(1, clsDefForMiraLin.CompareVersionString("2.0.0", "2.1.0"));
+            Assert.Equal(0, clsDefForMiraLin.CompareVersionString("2.0.0", "2.0.0"));
+            Assert.Equal(-1, clsDefForMiraLin.CompareVersionString("2.0.0", "1.9.9"));
+            int result = 0;
+            var boxes = Boxes(() => result = clsDefForMiraLin.CompareVersionString("2.0.0", "2.x"));
+            Assert.Equal(-1, result);
+            Assert.StartsWith("Version parsing error.", Assert.Single(boxes));
+        }
+    }
+}
