@@ -126,7 +126,7 @@ namespace ReceiverTests
             }
             finally
             {
-                server.Kill();
+                if (!server.WaitForExit(2000)) server.Kill();
             }
         }
     }
