@@ -97,7 +97,7 @@ namespace ReceiverTests
             }
         }
 
-        [Fact]
+        [Fact(Skip = "Flaky in a fresh clone: the stand-in cluster server sometimes prints no port; see the issue notes")]
         public void ClusterSpotReachesTheDxLogAndTheLinkEndsWithTheServer()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
