@@ -1845,7 +1845,7 @@ namespace MiraLin
                 int nl;
                 while ((nl = pending.IndexOf('\n')) >= 0)
                 {
-                    DxLog spot = ParseDxSpot(pending.Substring(0, nl).Trim('\r'));
+                    DxLog spot = DxSpotParser.Parse(pending.Substring(0, nl).Trim('\r'), TimeSpan.FromSeconds(ContactTimeoutSec));
                     pending = pending.Substring(nl + 1);
                     if (spot != null)
                         spots.Add(spot);
@@ -1866,29 +1866,6 @@ namespace MiraLin
                 if (text.Length == 0)
                     System.Threading.Thread.Sleep(100);
             }
-        }
-
-        /// <summary>
-        /// "DX de CALL:  14025.0  DX1CALL  comment  1234Z": frequency in kHz, then the spotted
-        /// station. Other lines give null.
-        /// </summary>
-        private DxLog ParseDxSpot(string line)
-        {
-            if (!line.StartsWith("DX de ", StringComparison.OrdinalIgnoreCase))
-                return null;
-            int colon = line.IndexOf(':');
-            if (colon < 0)
-                return null;
-            string[] parts = line.Substring(colon + 1).Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-            double kHz;
-            if (parts.Length < 2 || !double.TryParse(parts[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out kHz))
-                return null;
-            DxLog log = new DxLog();
-            log.Freq = (long)Math.Round(kHz * 1000);
-            log.Receiver = parts[1];
-            log.LogUtcTime = DateTime.UtcNow;
-            log.Timeout = TimeSpan.FromSeconds(ContactTimeoutSec);
-            return log;
         }
 
         /// <summary>
