@@ -433,12 +433,13 @@ namespace MiraLin
                 StartHwOptions.ServerConfigId = ServerConfigId;
                 StartHwFlag = true;
                 Started = true;
+                // The receivers of a running channel stay open across a stop and start.
+                SetRecvOpenFlag();
             }
 
             // The result is ignored here; a missing device only shows up as disabled volume
             // controls through CheckAudioControls below.
             ChekAudioDevice();
-            SetRecvOpenFlag();
             SetRecvSelectFlag(ActiveRx.RxIdx);
 
             if ((DeviceName == "FDM-DUO") || (DeviceName == "FDM-DUOr"))

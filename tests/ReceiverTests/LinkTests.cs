@@ -97,7 +97,7 @@ namespace ReceiverTests
             }
         }
 
-        [Fact(Skip = "Flaky in a fresh clone: the stand-in cluster server sometimes prints no port; see the issue notes")]
+        [Fact]
         public void ClusterSpotReachesTheDxLogAndTheLinkEndsWithTheServer()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;

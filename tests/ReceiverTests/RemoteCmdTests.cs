@@ -49,7 +49,7 @@ namespace ReceiverTests
             config.Save(file);
         }
 
-        [Fact(Skip = "Flaky: the loopback port 1895 may still be held by an earlier main window in the same test host; see the issue notes")]
+        [Fact]
         public void ClientDrivesVrx1OfTheMainWindowAndTheWebPlotIsWritten()
         {
             var free = new TcpListener(IPAddress.Loopback, 0);
@@ -78,8 +78,9 @@ namespace ReceiverTests
                     "0 LO", "0 TUNE 0", "0 MODE 0", "0 STEP 0", "0 SMETER 0", "0 VOLUME 0");
                 main.RemoteCmdGetFreqStep(0, out int step);
                 main.RemoteCmdGetTuning(0, out long tune);
-                main.RemoteCmdGetSMeter(0, out int smeter);
-                Assert.Equal(new List<string> { "1", "1", "1", "1", "1 " + lo, "1 " + tune, "1 0", "1 " + step, "1 " + smeter,
+                // The S-meter moves with the data loop: its reply only has to be a level.
+                Assert.Matches("^1 -?[0-9]+$", r[8]);
+                Assert.Equal(new List<string> { "1", "1", "1", "1", "1 " + lo, "1 " + tune, "1 0", "1 " + step, r[8],
                     "ERR unknown command 0 VOLUME 0" }, r);
                 Assert.NotEqual(before, step);
                 Assert.InRange(tune, lo, lo + 1000);

@@ -34,7 +34,7 @@ namespace ReceiverTests
             }
         }
 
-        [Fact(Skip = "Flaky under the test host: a modal box or a data-thread fault; see the issue notes")]
+        [Fact]
         public void Rx2OpensBesideTheMainWindowRunsChannelOneAndWritesItsSettingsOnClosing()
         {
             var boxes = new List<string>();

@@ -43,9 +43,7 @@ namespace ReceiverTests
             return boxes;
         }
 
-        // Skipped: an Apply that restarts the data loop reopens RX1 in the loop thread, whose
-        // "RX1 opening error. Code 0." box then holds Form1's closing (see the lead's report).
-        [Fact(Skip = "Hangs under the test host since 08:40 (passed once at 08:29); see the report")]
+        [Fact]
         public void ApplyWritesAndAppliesThreeTabsAndCancelWritesNothing()
         {
             string sw = Dir + "FDMSW2SwSetup_.xml";

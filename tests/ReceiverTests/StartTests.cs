@@ -104,7 +104,7 @@ namespace ReceiverTests
             return main;
         }
 
-        [Fact(Skip = "Depends on being the first test to open the stand-in device (the DSP library is one shared instance); see the issue notes")]
+        [Fact]
         public void MainWindowOnTheStandInRadioPlaysTheAmStationAndKeepsItsTuning()
         {
             string wav = Path.GetTempFileName();
