@@ -124,6 +124,8 @@ namespace MiraLin
             if (ServerConfigId < HwConfigList.Count)
             {
                 Management.CmdSetHwConfig(ServerConfigId, HwConfigList[ServerConfigId].ChannelNumber);
+                // A configuration with a second channel offers its window.
+                btnRX2.Visible = HwConfigList[ServerConfigId].ChannelNumber > 1;
             }
 
             // The span shown limits the tuning offsets the receiver controls take back, so it is

@@ -281,7 +281,9 @@ namespace MiraLin {
 			// The result is ignored here; a missing device only shows up as disabled volume
 			// controls through CheckAudioControls below.
 			ChekAudioDevice();
-			SetRecvOpenFlag();
+			// Load opens the channel and its receivers; a later start finds them open.
+			if (!Started)
+				SetRecvOpenFlag();
 			SetRecvSelectFlag(ActiveRx.RxIdx);
 			#region CBDEV
 			if (DeviceName == "FDM-DUO") {

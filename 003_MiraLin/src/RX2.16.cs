@@ -514,7 +514,9 @@ namespace MiraLin
 				// The image is written as plot1.png first and then copied over plot.png.
 				string text = string.Format("{0}\\plot1.png", this.PlotWebPath);
 				string text2 = string.Format("{0}\\plot.png", this.PlotWebPath);
-				bitmap.Save(text, System.Drawing.Imaging.ImageFormat.Png);
+				// Through a FileStream, so the path is mapped as every other file path is.
+				using (FileStream png = File.Create(text))
+					bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
 				File.Copy(text, text2, true);
 			}
 		}

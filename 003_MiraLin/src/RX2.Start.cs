@@ -118,7 +118,7 @@ namespace MiraLin
             smVrxAvgVector = new double[10];
 
             // Filter presets (Hz, ascending) with all entries enabled, and the tuning steps.
-            BwDefaultPresetVectorConst = new int[] { 50, 100, 250, 500, 1000, 1500, 2000, 2400, 2700, 3000, 4000,
+            BwDefaultPresetVectorConst = new int[] { 100, 200, 250, 500, 1000, 1500, 2000, 2400, 2700, 3000, 4000,
                 5000, 6000, 8000, 10000, 12000, 15000, 20000, 50000, 100000, 150000, 192000 };
             BwPresetEnVectConst = new int[BwDefaultPresetVectorConst.Length];
             for (int i = 0; i < BwPresetEnVectConst.Length; i++)
@@ -206,6 +206,7 @@ namespace MiraLin
                 // Beside the main window until its settings file holds a place of its own.
                 Location = new Point(MainControl.Right, MainControl.Top);
                 LoadConfigurationFiles();
+                lblConn.Text = DeviceName + " SN: " + OKSerialNumber;
                 LoadColorsCh2();
                 LoadPresetTable();
                 LoadDxClusterBands();

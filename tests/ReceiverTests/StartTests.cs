@@ -14,7 +14,7 @@ namespace ReceiverTests
     {
         // Runs the action while a timer closes each message box that comes up (the code shows
         // them modally); returns their texts.
-        static List<string> Boxes(Action action)
+        internal static List<string> Boxes(Action action)
         {
             var texts = new List<string>();
             using (var timer = new Timer { Interval = 100 })
@@ -84,12 +84,12 @@ namespace ReceiverTests
             Assert.Empty(boxes);
         }
 
-        static object Call(object form, string method, params object[] args)
+        internal static object Call(object form, string method, params object[] args)
         {
             return form.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
         }
 
-        static void Run(double seconds)
+        internal static void Run(double seconds)
         {
             for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; System.Threading.Thread.Sleep(10))
                 Application.DoEvents();
