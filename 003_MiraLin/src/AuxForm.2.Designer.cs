@@ -395,8 +395,6 @@ namespace MiraLin
             plotter1.StopTuning2Rx[0] = -1;
 
 
-            plotter1.TuningRx[0] = CalcPoint1(demodFreq);
-
             plotter1.XStart = 0;
             plotter1.XStop = PlotSpectrumPointN - 1;
             plotter1.YStartR = -140;
@@ -415,6 +413,7 @@ namespace MiraLin
             }
             plotter1.StartFreq = centerFreq - sampleFreq / 2;
             plotter1.StopFreq = centerFreq + sampleFreq / 2;
+            plotter1.TuningRx[0] = CalcPoint1(demodFreq);
             plotter1.StartFreqStr = "START " + FormatFreqValue((int)(plotter1.StartFreq), 0, FreqUnits.Hz);
             plotter1.StopFreqStr = "STOP " + FormatFreqValue((int)(plotter1.StopFreq), 0, FreqUnits.Hz);
             plotter1.CenterFreqStr = "CENTER " + FormatFreqValue(centerFreq, 0, FreqUnits.Hz);

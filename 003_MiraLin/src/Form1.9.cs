@@ -660,6 +660,7 @@ namespace MiraLin
                 try { EnableN1MM = a.Settings["SendToN1MM"].intValue == 1; } catch { }
                 try { N1MM_IP = a.Settings["N1MMipaddress"].Value; } catch { }
                 try { EnableHorizontalWaterfall = a.Settings["EnHorizontalWaterfall"].intValue == 1; } catch { }
+                btnMultiPlot.Visible = EnableHorizontalWaterfall;
 
                 //Waterfall analysis window:
                 try { WAformLocationX = a.Settings["WAFormLocationX"].intValue; } catch { }

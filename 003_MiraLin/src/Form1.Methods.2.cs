@@ -398,6 +398,13 @@ namespace MiraLin
                 rx.IFShowAdvMeas = IFShowAdvMeas;
                 rx.AuxSwapState = AuxSwapState;
             }
+            if (mode == 3)
+            {
+                WAformLocationX = LocationX;
+                WAformLocationY = LocationY;
+                WAformW = W;
+                WAformH = H;
+            }
             return 0;
         }
 

@@ -34,7 +34,7 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// The horizontal waterfall: an AuxForm in mode 3, fed by TimerRoutine while WAformOpen.
+        /// The horizontal waterfall: an AuxForm in mode 3, fed by the data loop while WAformOpen.
         /// </summary>
         private void OpenWaterfallHoriz()
         {
@@ -57,7 +57,62 @@ namespace MiraLin
                 WaterfallHorizForm.Width = WAformW;
                 WaterfallHorizForm.Height = WAformH;
             }
+            WaterfallHorizForm.SetFileInfo("", "", "", "", "", 3);
+            WAformCenter = new long[6];
             WAformOpen = true;
+        }
+
+        /// <summary>
+        /// Data loop: each pane of the horizontal waterfall gets the spectrum its GraphicPos names
+        /// (0 the main spectrum around the LO, 1-4 the IF of VRX 1-4 while it runs, 5 the audio of
+        /// the active receiver). A pane's centre and span go to the window, on its thread, when
+        /// they change; a pane that gets no data stays hidden.
+        /// </summary>
+        private void FeedWaterfallHoriz()
+        {
+            AuxForm wa = WaterfallHorizForm;
+            ushort points = (ushort)wa.PlotSpectrumPointN;
+            for (int k = 0; k < wa.GraphicPos.Length; k++)
+            {
+                int src = wa.GraphicPos[k], pane = k;
+                VRX rx = (src >= 1 && src <= 4) ? HwFlux.VRXVector[src - 1] : ActiveRx;
+                long center = rx.UI_TuningFreq;
+                int fs = (rx.UI_DemodType == (int)DemodMode.wbfm || rx.UI_DemodType == (int)DemodMode.wbfm_p) ? 192000 : 48000;
+                byte[] array;
+                int ret;
+                if (src == 0)
+                {
+                    center = HwFlux.UI_LoFreq;
+                    fs = SampligFrequency;
+                    ret = Management.CmdGetRemoteSpectrum(HwFlux.FluxIdx, -fs / 2, fs / 2, points, out array);
+                }
+                else if (src == 5)
+                {
+                    center = 8000;
+                    fs = 16000;
+                    ret = Management.CmdGetRemoteSpecturmAudio(rx.FluxIdx, rx.RxIdx, points, out array);
+                }
+                else if (VRXStatusVector[src - 1] == VRXButtonStatus.Off)
+                {
+                    continue;
+                }
+                else
+                {
+                    ret = Management.CmdGetRemoteSpectrumIF(rx.FluxIdx, rx.RxIdx, -fs / 2, fs / 2, points, out array);
+                }
+                if (center != WAformCenter[k] || fs != WAformFs[k])
+                {
+                    WAformCenter[k] = center;
+                    WAformFs[k] = fs;
+                    long demod = (src == 5) ? center : rx.UI_TuningFreq;
+                    int demodType = rx.UI_DemodType;
+                    BeginInvoke((Action)(() => wa.SetCenterDemodFreq(center, demod, demodType, 0, 0, 0, fs, fs / 8.0, pane)));
+                }
+                if (ret == 0)
+                {
+                    wa.SetData(DecodeRemoteSpectrum(array), k);
+                }
+            }
         }
 
         /// <summary>

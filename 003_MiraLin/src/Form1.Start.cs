@@ -706,6 +706,10 @@ namespace MiraLin
                         }
                     }
                 }
+                if (WAformOpen && EnableSpectrum)
+                {
+                    FeedWaterfallHoriz();
+                }
                 if (EnableSpectrum)
                 {
                     // The spectrum request uses frequencies relative to the LO.

@@ -672,6 +672,9 @@ namespace MiraLin
         private bool RunClusterThread;
         // Remote-control server of the TcpServer settings (none while disabled).
         private AsyncSocketListener RemoteListener;
+        // Centre and span last sent to each pane of the horizontal waterfall.
+        private long[] WAformCenter = new long[6];
+        private int[] WAformFs = new int[6];
         #endregion
     }
 }

@@ -51,70 +51,75 @@ namespace ReceiverTests
             return ((EVRIVEX_FastPlotterControl)Get(w, "plotter1")).Ydata1[(int)Call(w, "GetPlotIdxFromFreq", freq)];
         }
 
-        [Fact(Skip = "Flaky under the test host: a modal box or a data-thread fault; see the issue notes")]
+        [Fact]
         public void AfAndIfWindowsShowTheCarrierAndDriveTheReceiver()
         {
             Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", Path.GetTempFileName());
+            StartTests.FirstRun();
             var main = new MiraLin.Form1 { OfflineMode = false, ClientMode = false, DevicePID = 0x061A, DeviceVID = 0x1721, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" };
-            try
+            var boxes = StartTests.Boxes(() =>
             {
-                main.Show();
-                Call(main, "btnStart_Click", main, EventArgs.Empty);
-                Call(main, "SetFreqFromClickCb", 7100000L, "AM");
-                var left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-                Call(main, "btnShowAF_MouseClick", main, left);
-                Call(main, "btnShowIF_MouseClick", main, left);
-                Pump(2500);
-                VRX rx = (VRX)Get(main, "ActiveRx");
-                var af = (AuxForm)Get(main, "AudioForm");
-                var ifw = rx.DemodForm;
+                try
+                {
+                    main.Show();
+                    Call(main, "btnStart_Click", main, EventArgs.Empty);
+                    Call(main, "SetFreqFromClickCb", 7100000L, "AM");
+                    var left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+                    Call(main, "btnShowAF_MouseClick", main, left);
+                    Call(main, "btnShowIF_MouseClick", main, left);
+                    Pump(2500);
+                    VRX rx = (VRX)Get(main, "ActiveRx");
+                    var af = (AuxForm)Get(main, "AudioForm");
+                    var ifw = rx.DemodForm;
 
-                // Both are fed by the data loop: the tone in the AF window, the carrier in the IF window.
-                Assert.InRange(Peak(af).freq, 950, 1050);
-                Assert.InRange(Peak(ifw).freq, 7099950, 7100050);
+                    // Both are fed by the data loop: the tone in the AF window, the carrier in the IF window.
+                    Assert.InRange(Peak(af).freq, 950, 1050);
+                    Assert.InRange(Peak(ifw).freq, 7099950, 7100050);
 
-                // Equalizer on, its 1 kHz band at the lowest: the tone falls in the DSP's audio.
-                double tone = LevelAt(af, 1000);
-                ((CheckBox)Get(af, "chkEqualRx")).Checked = true;
-                var eq = (MB.Controls.ColorSlider)Get(af, "sld1kHz");
-                eq.Value = eq.Minimum;
-                Pump(1500);
-                Assert.True(LevelAt(af, 1000) < tone - 6, "equalizer");
-                eq.Value = (eq.Minimum + eq.Maximum) / 2;
+                    // Equalizer on, its 1 kHz band at the lowest: the tone falls in the DSP's audio.
+                    double tone = LevelAt(af, 1000);
+                    ((CheckBox)Get(af, "chkEqualRx")).Checked = true;
+                    var eq = (MB.Controls.ColorSlider)Get(af, "sld1kHz");
+                    eq.Value = eq.Minimum;
+                    Pump(1500);
+                    Assert.True(LevelAt(af, 1000) < tone - 6, "equalizer");
+                    eq.Value = (eq.Minimum + eq.Maximum) / 2;
 
-                // The right edge of the audio filter dragged down to 600 Hz.
-                var afPlot = (EVRIVEX_FastPlotterControl)Get(af, "plotter1");
-                int edge = afPlot.CalculatePoint(afPlot.StopTuning1Rx[0], afPlot.YStart).X;
-                Mouse(af, "MouseMove", edge, 50);
-                Mouse(af, "MouseDown", edge, 50);
-                Mouse(af, "MouseMove", afPlot.CalculatePointFreq(600, afPlot.YStart).X, 50);
-                Mouse(af, "MouseUp", afPlot.CalculatePointFreq(600, afPlot.YStart).X, 50);
-                Pump(1500);
-                Assert.InRange(rx.HW_AudioFilterStop, 550, 650);
-                Assert.True(LevelAt(af, 1000) < tone - 20, "audio filter");
+                    // The right edge of the audio filter dragged down to 600 Hz.
+                    var afPlot = (EVRIVEX_FastPlotterControl)Get(af, "plotter1");
+                    int edge = afPlot.CalculatePoint(afPlot.StopTuning1Rx[0], afPlot.YStart).X;
+                    Mouse(af, "MouseMove", edge, 50);
+                    Mouse(af, "MouseDown", edge, 50);
+                    Mouse(af, "MouseMove", afPlot.CalculatePointFreq(600, afPlot.YStart).X, 50);
+                    Mouse(af, "MouseUp", afPlot.CalculatePointFreq(600, afPlot.YStart).X, 50);
+                    Pump(1500);
+                    Assert.InRange(rx.HW_AudioFilterStop, 550, 650);
+                    Assert.True(LevelAt(af, 1000) < tone - 20, "audio filter");
 
-                // Marker 1 placed by a click near the carrier snaps to it.
-                var ifPlot = (EVRIVEX_FastPlotterControl)Get(ifw, "plotter1");
-                Call(ifw, "btnMk1_Click", ifw, EventArgs.Empty);
-                System.Drawing.Point top = ifPlot.CalculatePointFreq(7100000 + 100, Peak(ifw).level);
-                Mouse(ifw, "MouseUp", top.X, top.Y);
-                Assert.InRange((long)Get(ifw, "Mk1Freq"), 7099950, 7100050);
+                    // Marker 1 placed by a click near the carrier snaps to it.
+                    var ifPlot = (EVRIVEX_FastPlotterControl)Get(ifw, "plotter1");
+                    Call(ifw, "btnMk1_Click", ifw, EventArgs.Empty);
+                    System.Drawing.Point top = ifPlot.CalculatePointFreq(7100000 + 100, Peak(ifw).level);
+                    Mouse(ifw, "MouseUp", top.X, top.Y);
+                    Assert.InRange((long)Get(ifw, "Mk1Freq"), 7099950, 7100050);
 
-                // Tuning on, the spectrum dragged 2 kHz to the right: the receiver tunes 2 kHz lower.
-                do Call(ifw, "BtnTuning"); while (!(bool)Get(ifw, "TuningEnabled"));
-                int from = ifPlot.CalculatePointFreq(7110000, -100).X, to = ifPlot.CalculatePointFreq(7112000, -100).X;
-                Mouse(ifw, "MouseMove", from, 100);
-                Mouse(ifw, "MouseDown", from, 100);
-                Mouse(ifw, "MouseUp", to, 100);
-                Pump(1500);
-                Assert.InRange(rx.UI_TuningFreq, 7097950, 7098050);
-                Assert.Equal(rx.UI_DeltaFreq, rx.HW_DeltaFreq);
-                Assert.InRange(Peak(ifw).freq, 7099950, 7100050);
-            }
-            finally
-            {
-                main.Close();
-            }
+                    // Tuning on, the spectrum dragged 2 kHz to the right: the receiver tunes 2 kHz lower.
+                    do Call(ifw, "BtnTuning"); while (!(bool)Get(ifw, "TuningEnabled"));
+                    int from = ifPlot.CalculatePointFreq(7110000, -100).X, to = ifPlot.CalculatePointFreq(7112000, -100).X;
+                    Mouse(ifw, "MouseMove", from, 100);
+                    Mouse(ifw, "MouseDown", from, 100);
+                    Mouse(ifw, "MouseUp", to, 100);
+                    Pump(1500);
+                    Assert.InRange(rx.UI_TuningFreq, 7097950, 7098050);
+                    Assert.Equal(rx.UI_DeltaFreq, rx.HW_DeltaFreq);
+                    Assert.InRange(Peak(ifw).freq, 7099950, 7100050);
+                }
+                finally
+                {
+                    main.Close();
+                }
+            });
+            Assert.Empty(boxes);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace ReceiverTests
     {
         // Runs the action while a timer closes each message box that comes up (the code shows
         // them modally); returns their texts.
-        static List<string> Boxes(Action action)
+        internal static List<string> Boxes(Action action)
         {
             var texts = new List<string>();
             using (var timer = new Timer { Interval = 100 })
@@ -42,7 +42,7 @@ namespace ReceiverTests
 
         // A first start: the settings folder as the launcher leaves it before the first run (the
         // test host has a home of its own).
-        static void FirstRun()
+        internal static void FirstRun()
         {
             if (Directory.Exists(SettingsDir))
                 Directory.Delete(SettingsDir, true);
