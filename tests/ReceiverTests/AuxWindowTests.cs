@@ -121,5 +121,46 @@ namespace ReceiverTests
             });
             Assert.Empty(boxes);
         }
+
+        [Fact]
+        public void HorizontalWaterfallOpensWhereTheSettingShowsItsButtonAndGetsTheSpectra()
+        {
+            Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", Path.GetTempFileName());
+            StartTests.FirstRun();
+            string file = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/EVRIVEX/FDM-SW2/FDMSW2SwSetup.xml";
+            var config = new Xmlconfig(file, true);
+            config.Settings["EnHorizontalWaterfall"].intValue = 1;
+            config.Save(file);
+            var main = new MiraLin.Form1 { OfflineMode = false, ClientMode = false, DevicePID = 0x061A, DeviceVID = 0x1721, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" };
+            var boxes = StartTests.Boxes(() =>
+            {
+                try
+                {
+                    main.Show();
+                    Call(main, "btnStart_Click", main, EventArgs.Empty);
+                    Call(main, "SetFreqFromClickCb", 7100000L, "AM");
+                    var button = (Button)Get(main, "btnMultiPlot");
+                    Assert.True(button.Visible);
+                    button.PerformClick();
+                    Pump(4000);
+                    var wa = (AuxForm)Get(main, "WaterfallHorizForm");
+
+                    // The main spectrum, the IF of VRX 1 (the only one running) and the audio get data.
+                    Assert.Equal(new[] { true, true, false, false, false, true }, (bool[])Get(wa, "activePlot_array"));
+                    // The IF pane spans 48 kHz around the receiver, its carrier in the middle.
+                    var plot = (EVRIVEX_FastPlotterControl)Get(wa, "plotter2");
+                    int best = 0;
+                    for (int i = 1; i < plot.Trace1Length; i++)
+                        if (plot.Ydata1[i] > plot.Ydata1[best]) best = i;
+                    Assert.Equal(7076000, plot.StartFreq);
+                    Assert.InRange(plot.StartFreq + best * (plot.StopFreq - plot.StartFreq) / plot.XStop, 7099900, 7100100);
+                }
+                finally
+                {
+                    main.Close();
+                }
+            });
+            Assert.Empty(boxes);
+        }
     }
 }
