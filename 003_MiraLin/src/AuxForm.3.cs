@@ -367,9 +367,8 @@ namespace MiraLin
             // For example, two bins at -30 dB add 10^-3 + 10^-3 = 0.002. The sum is left linear
             // and not turned back into dB.
             double cp_v = 0;         // Channel Power
-            // Any SystemException is swallowed. If it is thrown after EnableSetData was cleared,
-            // the flag stays false and all groups stop taking frames until something else sets it
-            // again.
+            // Any SystemException is swallowed, and the guard is released again so the groups
+            // keep taking frames.
             try{
             switch (gr_number) {
                 case 0:
@@ -1166,6 +1165,7 @@ namespace MiraLin
             EnableSetData = true;
             }catch (System.SystemException e){
                 String msg = e.Message;
+                EnableSetData = true;
             }// end try
         }
     }
