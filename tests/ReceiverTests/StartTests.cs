@@ -42,7 +42,7 @@ namespace ReceiverTests
 
         // A first start: the settings folder as the launcher leaves it before the first run (the
         // test host has a home of its own).
-        static void FirstRun()
+        internal static void FirstRun()
         {
             if (Directory.Exists(SettingsDir))
                 Directory.Delete(SettingsDir, true);
