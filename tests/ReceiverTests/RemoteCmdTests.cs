@@ -79,8 +79,10 @@ namespace ReceiverTests
                 main.RemoteCmdGetFreqStep(0, out int step);
                 main.RemoteCmdGetTuning(0, out long tune);
                 // The S-meter moves with the data loop: its reply only has to be a level.
+                // The tuning may still be brought inside the span shown after the reply.
                 Assert.Matches("^1 -?[0-9]+$", r[8]);
-                Assert.Equal(new List<string> { "1", "1", "1", "1", "1 " + lo, "1 " + tune, "1 0", "1 " + step, r[8],
+                Assert.InRange(long.Parse(r[5].Substring(2)), lo, lo + 1000);
+                Assert.Equal(new List<string> { "1", "1", "1", "1", "1 " + lo, r[5], "1 0", "1 " + step, r[8],
                     "ERR unknown command 0 VOLUME 0" }, r);
                 Assert.NotEqual(before, step);
                 Assert.InRange(tune, lo, lo + 1000);
