@@ -18,27 +18,27 @@ namespace ReceiverTests
         static readonly MouseEventArgs Left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
-        static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, Private).Invoke(target, args);
-        }
+        static object Call(object target, string name, params object[] args) => StartTests.Call(target, name, args);
 
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
+        static T Find<T>(Control form, string name) where T : Control => StartTests.Find<T>(form, name);
 
         static T Window<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Single();
         }
 
-        // The main window as the launcher's "Offline" button opens it.
-        static MiraLin.Form1 OpenOffline()
+        // The main window as the launcher's "Offline" button opens it, with a check that it shows
+        // no message box (one would hold the test).
+        static void Offline(Action<MiraLin.Form1> work)
         {
-            var main = new MiraLin.Form1 { OfflineMode = true, ClientMode = false, SerialNumber = "", OKSerialNumber = "" };
-            main.Show();
-            return main;
+            Assert.Empty(StartTests.Boxes(() =>
+            {
+                using (var main = StartTests.OpenOffline())
+                {
+                    work(main);
+                    main.Close();
+                }
+            }));
         }
 
         // Runs an opener that shows its window modally; work runs on the window once it is up.
@@ -63,11 +63,11 @@ namespace ReceiverTests
             typeof(DataGridView).GetMethod("OnCellClick", Private).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, row) });
         }
 
-        [Fact(Skip = "Hangs on a modal box under the test host; see the issue notes")]
+        [Fact]
         public void ProfileSavedAndLoadedRestoresTheSettingsFiles()
         {
             string file = Dir + "FDMSW2SwSetup_.xml";
-            using (var main = OpenOffline())
+            Offline(main =>
             {
                 var att = Find<CheckBox>(main, "checkBoxATT");
                 Modal<UserProfileForm>(() => Call(main, "pictureProfile_Click", null, EventArgs.Empty), p =>
@@ -90,16 +90,15 @@ namespace ReceiverTests
                     p.Close();
                 });
                 Assert.Contains(saved, File.ReadAllText(file));
-                main.Close();
-            }
+            });
         }
 
-        [Fact(Skip = "Hangs on a modal box under the test host; see the issue notes")]
+        [Fact]
         public void DrmScheduleFromAnIniFileTunesInDrm()
         {
             string ini = Path.GetTempFileName();
             File.WriteAllText(ini, "[1]\nStartHour=6\nStopHour=7\nFrequency=7130\nProgram=Test DRM\n[2]\nProgram=no frequency\n");
-            using (var main = OpenOffline())
+            Offline(main =>
             {
                 typeof(MiraLin.Form1).GetField("drmSource_Choice", Private).SetValue(main, (int)DrmSchedules.IniFile);
                 typeof(MiraLin.Form1).GetField("drmSource_IniFile", Private).SetValue(main, ini);
@@ -110,14 +109,14 @@ namespace ReceiverTests
                 CellClick(grid, 0);
                 Assert.Equal(7130000L, Call(main, "GetFreq"));
                 Assert.Equal("DRM", Find<ComboBox>(main, "comboMode").Text);
-                main.Close();
-            }
+            });
             File.Delete(ini);
         }
 
-        // Add-to-memory writes to the memory file the list names; the station list shows it and
-        // tunes to it.
-        [Fact(Skip = "Hangs on a modal box under the test host; see the issue notes")]
+        // Add-to-memory writes to the memory file the list names (the list is set while the
+        // window is open, as the setup dialog does; the file does not exist before); the station
+        // list shows it and tunes to it.
+        [Fact]
         public void MemoryRowAddedFromTheMenuIsListedAndAClickTunesToIt()
         {
             string mem = Path.GetTempFileName() + ".xml";
@@ -125,11 +124,11 @@ namespace ReceiverTests
             foreach (string col in new[] { "FilePath", "Enabled", "DispColorR", "DispColorG", "DispColorB" })
                 list.Columns.Add(col);
             list.Rows.Add(mem, "True", "FF", "00", "00");
-            list.WriteXml(Dir + "MemFileList.xml");
             try
             {
-                using (var main = OpenOffline())
+                Offline(main =>
                 {
+                    list.WriteXml(Dir + "MemFileList.xml");
                     Call(main, "SetFreqFromClickCb", 7055500L, "AM");
                     Modal<AddToMemForm>(() => Call(main, "saveToMemFileToolStripMenuItem_Click", null, EventArgs.Empty), f =>
                     {
@@ -146,8 +145,7 @@ namespace ReceiverTests
                     CellClick(grid, 0);
                     Assert.Equal(7055500L, Call(main, "GetFreq"));
                     Assert.Equal("AM", Find<ComboBox>(main, "comboMode").Text);
-                    main.Close();
-                }
+                });
             }
             finally
             {
@@ -156,10 +154,10 @@ namespace ReceiverTests
             }
         }
 
-        [Fact(Skip = "Hangs on a modal box under the test host; see the issue notes")]
+        [Fact]
         public void InputBoxSetsTheFrequencyAndRefusesText()
         {
-            using (var main = OpenOffline())
+            Offline(main =>
             {
                 Call(main, "dualFontLabel1_MouseDoubleClick", null, Left);
                 var box = Window<InputBoxForm>();
@@ -172,14 +170,13 @@ namespace ReceiverTests
                 Find<Button>(box, "btnEnter").PerformClick();
                 // "Tune" mode moves the centre (LO) to the frequency entered.
                 Assert.Equal(7100000L, ((Flux)typeof(MiraLin.Form1).GetField("HwFlux", Private).GetValue(main)).UI_LoFreq);
-                main.Close();
-            }
+            });
         }
 
-        [Fact(Skip = "Hangs on a modal box under the test host; see the issue notes")]
+        [Fact]
         public void ColourChosenInTheDialogReachesThePlot()
         {
-            using (var main = OpenOffline())
+            Offline(main =>
             {
                 Modal<ColorSettingsForm>(() => Call(main, "colorSettingsToolStripMenuItem_Click", null, EventArgs.Empty), f =>
                 {
@@ -190,8 +187,7 @@ namespace ReceiverTests
                 });
                 Assert.Equal(Color.FromArgb(255, 1, 2, 3), Find<EVRIVEX_FastPlotterControl>(main, "plotter1").GridColor);
                 Call(main, "RestoreDefColors");
-                main.Close();
-            }
+            });
         }
     }
 }
