@@ -189,5 +189,37 @@ namespace ReceiverTests
                 Call(main, "RestoreDefColors");
             });
         }
+
+        // On the stand-in radio's FM station (an S2, which takes the frequency typed in): the RDS
+        // button's window shows the name and PI code the DSP decodes.
+        [Fact]
+        public void RdsWindowShowsWhatTheDspDecodes()
+        {
+            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", "0x0611");
+            try
+            {
+                Assert.Empty(StartTests.Boxes(() =>
+                {
+                    using (var main = StartTests.OpenOnline())
+                    {
+                        Call(main, "ModifLoFreq", FreqUnits.Hz, "100000000", 0);
+                        Call(main, "ModifTuneFreq", FreqUnits.Hz, "100000000", 0);
+                        Find<ComboBox>(main, "comboMode").SelectedItem = "WB FM";
+                        Call(main, "btnStart_Click", main, EventArgs.Empty);
+                        Call(main, "btnRDS_MouseClick", null, Left);
+                        var rds = Window<RdsForm>();
+                        for (int i = 0; i < 60 && Find<Label>(rds, "lblPS").Text != "STANDIN "; i++)
+                            StartTests.Run(0.1);
+                        Assert.Equal("STANDIN ", Find<Label>(rds, "lblPS").Text);
+                        Assert.Equal("PI Code: 5354", Find<Label>(rds, "lblPICode").Text);
+                        main.Close();
+                    }
+                }));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FDM_STANDIN_PID", null);
+            }
+        }
     }
 }

@@ -97,7 +97,7 @@ namespace ReceiverTests
 
         // As GO opens it for the stand-in receiver, here an FDM-S2 (a DUO takes its frequency
         // from the radio's own front panel).
-        static MiraLin.Form1 OpenOnline()
+        internal static MiraLin.Form1 OpenOnline()
         {
             var main = new MiraLin.Form1 { DevicePID = 0x0611, DeviceVID = 0x1721, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" };
             main.Show();
