@@ -155,17 +155,13 @@ namespace ReceiverTests
         }
 
         [Fact]
-        public void InputBoxSetsTheFrequencyAndRefusesText()
+        public void InputBoxSetsTheFrequency()
         {
             Offline(main =>
             {
                 Call(main, "dualFontLabel1_MouseDoubleClick", null, Left);
+                // Text that is not a number: SmallWindowTests.InputBoxRefusesTextThatIsNotANumberAndTunesBack.
                 var box = Window<InputBoxForm>();
-                long before = (long)Call(main, "GetFreq");
-                Find<TextBox>(box, "txtFreq").Text = "14.2k5";
-                Find<Button>(box, "btnEnter").PerformClick();
-                Assert.Equal("Not a frequency", Find<Label>(box, "lblError").Text);
-                Assert.Equal(before, Call(main, "GetFreq"));
                 Find<TextBox>(box, "txtFreq").Text = "7100k";
                 Find<Button>(box, "btnEnter").PerformClick();
                 // "Tune" mode moves the centre (LO) to the frequency entered.
