@@ -33,7 +33,7 @@ namespace ReceiverTests
             return texts;
         }
 
-        static T Find<T>(Control form, string name) where T : Control
+        internal static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
         }
@@ -50,7 +50,7 @@ namespace ReceiverTests
         }
 
         // As the launcher's "Offline" button opens it.
-        static MiraLin.Form1 OpenOffline()
+        internal static MiraLin.Form1 OpenOffline()
         {
             var main = new MiraLin.Form1 { OfflineMode = true, ClientMode = false, SerialNumber = "", OKSerialNumber = "" };
             main.Show();
@@ -86,7 +86,7 @@ namespace ReceiverTests
 
         internal static object Call(object form, string method, params object[] args)
         {
-            return form.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
+            return form.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Invoke(form, args);
         }
 
         internal static void Run(double seconds)
@@ -97,7 +97,7 @@ namespace ReceiverTests
 
         // As GO opens it for the stand-in receiver, here an FDM-S2 (a DUO takes its frequency
         // from the radio's own front panel).
-        static MiraLin.Form1 OpenOnline()
+        internal static MiraLin.Form1 OpenOnline()
         {
             var main = new MiraLin.Form1 { DevicePID = 0x0611, DeviceVID = 0x1721, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" };
             main.Show();
