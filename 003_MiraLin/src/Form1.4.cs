@@ -1649,6 +1649,10 @@ namespace MiraLin
 				{
 					SetOmniRigControl();
 				}
+				if (EnableN1MM)
+				{
+					SendN1MM();
+				}
 				#endregion
 
 				#region Spectrum form

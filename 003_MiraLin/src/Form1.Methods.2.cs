@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.IO.Ports;
 using System.Windows.Forms;
 
 namespace MiraLin
@@ -1075,6 +1076,64 @@ namespace MiraLin
             return TMate.TMateDevice.SetLed(status);
         }
 
+        /// <summary>
+        /// Opens the knobs in use (active in the settings and found at the settings read) and
+        /// reads them every 50 ms on a thread of their own until the window closes.
+        /// </summary>
+        private void StartTMateThread()
+        {
+            if (TMateActive && TMateConnected && !TMateConnectionOpen)
+                TMateOpen();
+            if (TMate2Active && TMate2Connected && !TMate2ConnectionOpen)
+                TMate2Open();
+            if ((!TMateConnectionOpen && !TMate2ConnectionOpen) || (TMateThread != null && TMateThread.IsAlive))
+                return;
+            RunTMateThread = true;
+            TMateThread = new System.Threading.Thread(TMateLoop);
+            TMateThread.IsBackground = true;
+            TMateThread.Start();
+        }
+
+        /// <summary>
+        /// TMate: the knob tunes, the keys are decoded. TMate2: the main knob tunes, knob 2 works
+        /// on the knob-1 function the keys select (volume, NR, NB, AN), knob 3 on the filter, and
+        /// the keys are decoded; its LCD is refreshed by the timer routine.
+        /// </summary>
+        private void TMateLoop()
+        {
+            while (RunTMateThread)
+            {
+                int enc1 = 0, enc2 = 0, enc3 = 0, keys = 0;
+                if (TMateConnectionOpen && TMateRead(ref enc1, ref keys) >= 0)
+                {
+                    if (enc1 != 0)
+                        TMateKnobEvent(enc1);
+                    TMateKeyStatusDecode(keys);
+                }
+                if (TMate2ConnectionOpen && TMate2Read(ref enc1, ref enc2, ref enc3, ref keys) == 0)
+                {
+                    TMateEnc1Rd = enc1;
+                    if (enc1 != 0)
+                        TMate2KnobEvent();
+                    if (enc2 != 0)
+                    {
+                        TMate2LastEncoderEventTime = DateTime.Now;
+                        switch (Tmate2Enc1FunctionId)
+                        {
+                            case 0: SetVolCb(enc2); break;
+                            case 2: SetBarNrCb(enc2); break;
+                            case 3: SetBarNbCb(enc2); break;
+                            case 4: SetBarAnCb(enc2); break;
+                        }
+                    }
+                    if (enc3 != 0)
+                        Tmate2Enc2Function(enc3);
+                    TMate2KeyStatusDecode(keys);
+                }
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
         private int TMate2OpenConnection()
         {
             return TMate.TMate2Device.TMate2OpenConnection();
@@ -1679,6 +1738,98 @@ namespace MiraLin
                 }
             }
             btnOmnirig.Visible = true;
+            // Rig 1 follows the first receiver and rig 2 the second; with "all receivers" both
+            // follow the active one.
+            if (OmniRigEnableRig1)
+                OmnirigRig1Tx = SyncOmniRig(OmniRigServer.Rig1, OmniRigAllRXs ? ActiveRx : HwFlux.VRXVector[0], ref OmniRigSyncFreq1);
+            if (OmniRigEnableRig2)
+                OmnirigRig2Tx = SyncOmniRig(OmniRigServer.Rig2, OmniRigAllRXs ? ActiveRx : HwFlux.VRXVector[Math.Min(1, HwFlux.VRXVector.Length - 1)], ref OmniRigSyncFreq2);
+        }
+
+        /// <summary>
+        /// Keeps a rig on line and a receiver in step: the side that moved since the last pass
+        /// (syncFreq) sets the other, the rig first. The rig gets the receiver's frequency as
+        /// simplex, or with OmniRigSplit as split with the TX frequency; its mode follows the
+        /// receiver. Returns whether the rig transmits.
+        /// </summary>
+        private bool SyncOmniRig(OmniRig.RigX rig, VRX rx, ref long syncFreq)
+        {
+            if ((int)rig.Status != (int)OmniRig.RigStatusX.ST_ONLINE)
+                return false;
+            if (rig.Freq != syncFreq)
+            {
+                syncFreq = rig.Freq;
+                SetTuneFreq(rx, rig.Freq, true, true, true);
+            }
+            else if (rx.UI_TuningFreq != syncFreq)
+            {
+                syncFreq = rx.UI_TuningFreq;
+                if (OmniRigSplit)
+                    rig.SetSplitMode((int)rx.UI_TuningFreq, (int)HwFlux.UI_TxFreq);
+                else
+                    rig.SetSimplexMode((int)rx.UI_TuningFreq);
+                OmniRig.RigParamX mode;
+                if (OmniRigModes.TryGetValue((DemodMode)rx.UI_DemodType, out mode))
+                    rig.Mode = mode;
+            }
+            return rig.Tx == OmniRig.RigParamX.PM_TX;
+        }
+
+        /// <summary>
+        /// The AOR receiver's serial link, opened again after its settings are read; a port that
+        /// cannot be opened is shown once and the link stays off for the session.
+        /// </summary>
+        private void OpenAorPort()
+        {
+            if (AorInterface.RS232Port != null)
+                AorInterface.RS232Port.Close();
+            AorInterface.RS232Port = null;
+            if (!AorInterface.RS232Enabled)
+                return;
+            try
+            {
+                AorInterface.RS232Port = new SerialPort(AorInterface.RS232PortName, AorInterface.RS232BaudRate, Parity.None, 8, StopBits.Two);
+                AorInterface.RS232Port.ReadTimeout = 1000;
+                AorInterface.RS232Port.Open();
+                AorInterface.RS232Init();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("RS232 Serial port error\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                AorInterface.RS232Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// N1MM: the active receiver's frequency (and TX frequency, in 10 Hz) and mode, as a
+        /// RadioInfo datagram to N1MM_IP ("address" or "address:port", port 12060 by default),
+        /// sent when it changes.
+        /// </summary>
+        private void SendN1MM()
+        {
+            string mode = ((DemodMode)ActiveRx.UI_DemodType).ToString().ToUpperInvariant();
+            string text = string.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?><RadioInfo><RadioNr>1</RadioNr><Freq>{0}</Freq><TXFreq>{1}</TXFreq><Mode>{2}</Mode></RadioInfo>",
+                ActiveRx.UI_TuningFreq / 10, HwFlux.UI_TxFreq / 10, mode);
+            if (text == N1MMSent)
+                return;
+            N1MMSent = text;
+            string[] parts = (N1MM_IP ?? "").Split(':');
+            System.Net.IPAddress address;
+            int port = 12060;
+            if (!System.Net.IPAddress.TryParse(parts[0].Trim(), out address) || (parts.Length > 1 && !int.TryParse(parts[1], out port)))
+                return;
+            try
+            {
+                using (System.Net.Sockets.UdpClient udp = new System.Net.Sockets.UdpClient())
+                {
+                    byte[] data = System.Text.Encoding.UTF8.GetBytes(text);
+                    udp.Send(data, data.Length, new System.Net.IPEndPoint(address, port));
+                }
+            }
+            catch (System.Net.Sockets.SocketException ex)
+            {
+                Log("N1MM", ex.Message);
+            }
         }
 
         /// <summary>
@@ -1756,15 +1907,40 @@ namespace MiraLin
         private int ConnectToCluster(string host, int port)
         {
             CloseClusterConnection();
-            try
+            // With the CW Skimmer interface the spots come from the skimmer program: it is started
+            // when it does not run, and its port is tried for up to CwSkimmerExecutableDelay ms.
+            DateTime until = DateTime.Now;
+            if (CwSkimmerInterfaceEnabled && !string.IsNullOrWhiteSpace(CwSkimmerExecutablePath))
             {
-                ClusterTelnetConn = new TelnetConnection(host, port);
+                if (CwSkimmerProcess == null || CwSkimmerProcess.HasExited)
+                {
+                    try
+                    {
+                        CwSkimmerProcess = Process.Start(new ProcessStartInfo(CwSkimmerExecutablePath) { UseShellExecute = false });
+                    }
+                    catch (Exception ex)
+                    {
+                        Log("CW Skimmer", "cannot start " + CwSkimmerExecutablePath + ": " + ex.Message);
+                    }
+                }
+                until = until.AddMilliseconds(CwSkimmerExecutableDelay);
             }
-            catch (Exception ex)
+            while (ClusterTelnetConn == null)
             {
-                MessageBox.Show("DX cluster connection error.\n\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                ClusterTelnetConn = null;
-                return -1;
+                try
+                {
+                    ClusterTelnetConn = new TelnetConnection(host, port);
+                }
+                catch (Exception ex)
+                {
+                    if (DateTime.Now < until)
+                    {
+                        System.Threading.Thread.Sleep(200);
+                        continue;
+                    }
+                    MessageBox.Show("DX cluster connection error.\n\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return -1;
+                }
             }
             DxClusterHost = host;
             DxClusterPort = port;

@@ -76,6 +76,17 @@ namespace MiraLin
             lbl.Dock = DockStyle.Fill;
             lbl.ForeColor = Color.Silver;
             f.Controls.Add(lbl);
+            // The rigs kept in step (OmniRigEnableRig1/2).
+            CheckBox[] rigs = { new CheckBox { Text = "Rig 1", Checked = OmniRigEnableRig1 }, new CheckBox { Text = "Rig 2", Checked = OmniRigEnableRig2 } };
+            rigs[0].CheckedChanged += (s, e) => { OmniRigEnableRig1 = rigs[0].Checked; };
+            rigs[1].CheckedChanged += (s, e) => { OmniRigEnableRig2 = rigs[1].Checked; };
+            foreach (CheckBox c in rigs)
+            {
+                c.Dock = DockStyle.Bottom;
+                c.ForeColor = Color.Silver;
+                f.Controls.Add(c);
+            }
+            f.ClientSize = new Size(260, 110);
             Timer t = new Timer();
             t.Interval = 1000;
             t.Tick += (s, e) =>

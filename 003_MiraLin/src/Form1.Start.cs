@@ -138,6 +138,8 @@ namespace MiraLin
             LoadRXGui(ActiveRx, false, false);
             LoadRxVolPanel();
             LoadTMateConfig();
+            StartTMateThread();
+            OpenAorPort();
 
             // Servers: the loopback command server, the remote-control server and the web plot.
             StartTcpServer();
@@ -366,8 +368,15 @@ namespace MiraLin
             SavePresetTable();
             SaveDxClusterBands();
 
+            RunTMateThread = false;
+            TMateThread?.Join(1000);
             TMateClose();
             TMate2Close();
+            foreach (VRX rx in HwFlux.VRXVector)
+            {
+                CATManager.UnInitCatVRX(rx);
+            }
+            AorInterface.RS232Port?.Close();
             if (RunTcpServer)
             {
                 RunTcpServer = false;
@@ -1509,6 +1518,7 @@ namespace MiraLin
             {
                 Read_FDMSW2RxSetup_SN(HwFlux.VRXVector[i]);
             }
+            OpenAorPort();
             Read_ProfilesSettings();
             Read_FullBwOption();
             ReloadRecOptions();

@@ -672,6 +672,22 @@ namespace MiraLin
         private bool RunClusterThread;
         // Remote-control server of the TcpServer settings (none while disabled).
         private AsyncSocketListener RemoteListener;
+        // OmniRig: the frequency each rig and its receiver last agreed on; the rig modes of the
+        // demodulators a rig has.
+        private long OmniRigSyncFreq1;
+        private long OmniRigSyncFreq2;
+        // N1MM: the last datagram sent. CW Skimmer: the program started for the cluster window.
+        private string N1MMSent;
+        private System.Diagnostics.Process CwSkimmerProcess;
+        // The thread reading the TMate knobs.
+        private Thread TMateThread;
+        private bool RunTMateThread;
+        private static readonly Dictionary<DemodMode, OmniRig.RigParamX> OmniRigModes = new Dictionary<DemodMode, OmniRig.RigParamX>
+        {
+            { DemodMode.cw, OmniRig.RigParamX.PM_CW_U }, { DemodMode.usb, OmniRig.RigParamX.PM_SSB_U },
+            { DemodMode.lsb, OmniRig.RigParamX.PM_SSB_L }, { DemodMode.am, OmniRig.RigParamX.PM_AM },
+            { DemodMode.fm, OmniRig.RigParamX.PM_FM }
+        };
         #endregion
     }
 }

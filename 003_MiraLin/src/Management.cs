@@ -1542,6 +1542,7 @@ namespace MiraLin
                 // loFreq is then PanAdapterIF - 3,456 plus the demod offset.
                 int roundedFreq = ((int)ActiveRx.UI_TuningFreq + roundOffset) / 10000 * 10000;
                 int residual = (int)ActiveRx.UI_TuningFreq - roundedFreq;
+                AorInterface.RS232SetFreq(roundedFreq);
                 loFreq = PanProp.PanAdapterIF - residual + AorInterface.RS232DemodOffset(ActiveRx.UI_DemodType);
             }
             if (TransvProp.TransvMode)

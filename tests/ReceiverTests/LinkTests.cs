@@ -2,6 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using MiraLin;
 using Xunit;
@@ -22,6 +25,9 @@ namespace ReceiverTests
                 Thread.Sleep(100);
             return socat;
         }
+
+        // Debug or Release, as the tests were built.
+        private static readonly string Config = Path.GetFileName(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)));
 
         private static string ReadFor(SerialPort port, int ms)
         {
@@ -100,9 +106,7 @@ namespace ReceiverTests
         [Fact]
         public void ClusterSpotReachesTheDxLogAndTheLinkEndsWithTheServer()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            string config = Path.GetFileName(Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar)));
-            string exe = Path.GetFullPath(Path.Combine(dir, "../../../../../stubs/DxCluster/bin", config, "net48/DxCluster.exe"));
+            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/DxCluster/bin", Config, "net48/DxCluster.exe"));
             Process server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 0") { UseShellExecute = false, RedirectStandardOutput = true });
             try
             {
@@ -128,6 +132,114 @@ namespace ReceiverTests
             {
                 if (!server.WaitForExit(2000)) server.Kill();
             }
+        }
+    
+
+        // The main window as GO opens it for the stand-in receiver (an FDM-S2), with the links set
+        // up as the settings give them, after START; message boxes fail the test.
+        private static void Started(Action<Form1> link, Action<Form1> check, params (string, object)[] settings)
+        {
+            StartTests.FirstRun();
+            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", "0x0611");
+            Assert.Empty(StartTests.Boxes(() =>
+            {
+                using (var main = StartTests.OpenOnline())
+                {
+                    foreach (var (field, value) in settings)
+                        RecordingTests.Set(main, field, value);
+                    link?.Invoke(main);
+                    StartTests.Call(main, "btnStart_Click", main, EventArgs.Empty);
+                    StartTests.Run(1);
+                    check(main);
+                    main.Close();
+                }
+            }));
+            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", null);
+        }
+
+        private static VRX Active(Form1 main) => (VRX)RecordingTests.Get(main, "ActiveRx");
+
+        [Fact]
+        public void OmniRigAndTheTuningFollowEachOther()
+        {
+            var rig = new OmniRig.OmniRigX().Rig1;
+            rig.SetSimplexMode(7050000);
+            Started(null, main =>
+            {
+                Assert.Equal(7050000, Active(main).UI_TuningFreq);
+                StartTests.Call(main, "SetchkFreqLock", true);
+                StartTests.Call(main, "ModifLoFreq", FreqUnits.Hz, "7200000", 0);
+                StartTests.Run(1);
+                Assert.Equal(7200000, rig.Freq);
+            }, ("OmniRigControl", true), ("OmniRigEnableRig1", true));
+        }
+
+        [Fact]
+        public void N1mmGetsTheFrequencyDatagram()
+        {
+            using (var n1mm = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                n1mm.Client.ReceiveTimeout = 3000;
+                Started(null, main =>
+                {
+                    var from = new IPEndPoint(IPAddress.Any, 0);
+                    string text = Encoding.UTF8.GetString(n1mm.Receive(ref from));
+                    Assert.Contains("<Freq>" + Active(main).UI_TuningFreq / 10 + "</Freq>", text);
+                }, ("EnableN1MM", true), ("N1MM_IP", "127.0.0.1:" + ((IPEndPoint)n1mm.Client.LocalEndPoint).Port));
+            }
+        }
+
+        [Fact]
+        public void Tmate2KnobStepTunesAndTheLcdShowsTheFrequency()
+        {
+            TMate.TMate2Device.Plugged = true;
+            try
+            {
+                Started(main => StartTests.Call(main, "StartTMateThread"), main =>
+                {
+                    VRX rx = Active(main);
+                    long freq = rx.UI_TuningFreq + 2 * rx.FreqStep;
+                    TMate.TMate2Device.Turn(1, 2);
+                    StartTests.Run(1);
+                    Assert.Equal(freq, rx.UI_TuningFreq);
+                    byte[] shown = new byte[TMate.TMate2Device.LCD_FRAME_LENGTH];
+                    TMate.TMate2Device.TMate2WriteNumberOnMainDisplay(shown, (int)freq);
+                    for (int seg = 0; seg < 256; seg++)
+                        Assert.True((shown[seg / 8] & (1 << (seg % 8))) == 0 || TMate.TMate2Device.IsSegmentLit(seg), "segment " + seg);
+                }, ("TMate2Active", true));
+            }
+            finally
+            {
+                TMate.TMate2Device.Plugged = false;
+            }
+        }
+
+        // The cluster window's Connect with the CW Skimmer interface on: the skimmer program is
+        // started, and its spot reaches the DX log and the plot's labels.
+        [Fact]
+        public void CwSkimmerIsStartedAndItsSpotReachesTheDxLog()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/CwSkimmer/bin", Config, "net48/CwSkimmer.exe");
+            Started(null, main =>
+            {
+                try
+                {
+                    StartTests.Call(main, "ModifLoFreq", FreqUnits.Hz, "7050000", 0);
+                    Assert.Equal(0, StartTests.Call(main, "ConnectToCluster", "127.0.0.1", 7300));
+                    var log = (System.Collections.Generic.List<DxLog>)RecordingTests.Get(main, "LogList");
+                    for (int i = 0; i < 50 && log.Count == 0; i++)
+                        StartTests.Run(0.1);
+                    Assert.Contains(log, l => l.Receiver == "OK1XYZ" && l.Freq == 7012300);
+                    Assert.Contains(((EVRIVEX_FastPlotterControl)RecordingTests.Get(main, "plotter1")).StationContactList, c => c.Text == "OK1XYZ");
+                }
+                finally
+                {
+                    StartTests.Call(main, "CloseClusterConnection");
+                    ((Process)RecordingTests.Get(main, "CwSkimmerProcess")).Kill();
+                }
+            }, ("CwSkimmerInterfaceEnabled", true), ("CwSkimmerExecutablePath", Path.GetFullPath(exe)), ("CwSkimmerExecutableDelay", 10000),
+               ("DxCommandsDefault", new DxClusterCommands("N0CALL", "", "", "", "")), ("memoryType", MemoryTypes.DxCluster),
+               ("labelDisplayMode", LabelsDisplayModes.FreqRange));
         }
     }
 }

@@ -13,8 +13,8 @@ namespace ReceiverTests
     public class RecordingTests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-        static object Get(Form1 f, string field) => typeof(Form1).GetField(field, Any).GetValue(f);
-        static void Set(Form1 f, string field, object value) => typeof(Form1).GetField(field, Any).SetValue(f, value);
+        internal static object Get(Form1 f, string field) => typeof(Form1).GetField(field, Any).GetValue(f);
+        internal static void Set(Form1 f, string field, object value) => typeof(Form1).GetField(field, Any).SetValue(f, value);
         static void Call(Form1 f, string method, params object[] args) => typeof(Form1).GetMethod(method, Any).Invoke(f, args);
         static T Find<T>(Form1 f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
