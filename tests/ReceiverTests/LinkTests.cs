@@ -77,28 +77,33 @@ namespace ReceiverTests
             }
         }
 
+        // The AOR link as the settings give it: an LO set in the main window tunes the receiver to
+        // its 10 kHz step over the port.
         [Fact]
         public void AorReceiverIsTunedOverItsPort()
         {
             Process socat = PtyPair(out string near, out string far);
-            var aor = new AorRS232 { RS232Enabled = true, RS232PortName = near, RS232BaudRate = 9600 };
             var receiver = new SerialPort(far, 9600, Parity.None, 8, StopBits.Two);
             try
             {
                 receiver.Open();
-                receiver.Write("stale");
-                Thread.Sleep(100);
-                aor.RS232Port = new SerialPort(aor.RS232PortName, aor.RS232BaudRate, Parity.None, 8, StopBits.Two);
-                aor.RS232Port.Open();
-                aor.RS232Init();
-                Assert.Equal(0, aor.RS232Port.BytesToRead);
-                aor.RS232SetFreq(7120000);
-                Assert.Equal("RF0007.120000\r", ReadFor(receiver, 200));
+                Started(main =>
+                {
+                    var aor = (AorRS232)RecordingTests.Get(main, "AorInterface");
+                    aor.RS232Enabled = true;
+                    aor.RS232PortName = near;
+                    StartTests.Call(main, "OpenAorPort");
+                }, main =>
+                {
+                    StartTests.Call(main, "SetchkFreqLock", true);
+                    StartTests.Call(main, "ModifLoFreq", FreqUnits.Hz, "7123456", 0);
+                    StartTests.Run(0.5);
+                    Assert.EndsWith("RF0007.120000\r", receiver.ReadExisting());
+                });
             }
             finally
             {
                 receiver.Close();
-                aor.RS232Port?.Close();
                 socat.Kill();
             }
         }
