@@ -276,9 +276,8 @@ namespace MiraLin
 				try { mAttSw = (uint)xs_FDMSW2SwSetup_SN.Settings["S3Att"].intValue; if (mAttSw > 3) { mAttSw = 3; } comboAttDUOrS3.SelectedIndex = (int)mAttSw; }
 				catch { comboAttDUOrS3.SelectedIndex = 0; }
 
-				// This read has no guard of its own, so a missing S3Preamp key throws to the outer
-				// catch and skips every setting loaded after this point.
-				S3PreampStateWhenEnable = (xs_FDMSW2SwSetup_SN.Settings["S3Preamp"].intValue == 1);
+				try { S3PreampStateWhenEnable = (xs_FDMSW2SwSetup_SN.Settings["S3Preamp"].intValue == 1); }
+				catch { }
 				try { UI_Att20DB = xs_FDMSW2SwSetup_SN.Settings["Att20DBF0"].intValue == 1; }
 				catch { }
 				checkBoxATT.Checked = UI_Att20DB;

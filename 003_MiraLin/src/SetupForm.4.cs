@@ -88,7 +88,9 @@ namespace MiraLin
             // The stored resolution is one more than the combo index. Index 0 is saved as 1 and
             // index 2 as 3, and any reader must subtract 1 to get back to the combo position.
             XmlSetup.Settings["PlotDataSize"].intValue = comboVertRes.SelectedIndex + 1;
-            XmlSetup.Settings["ServerConfigId"].intValue = comboConfIdx.SelectedIndex;
+            // The configuration list comes from the device; offline it is empty and the stored id stays.
+            if (comboConfIdx.SelectedIndex >= 0)
+                XmlSetup.Settings["ServerConfigId"].intValue = comboConfIdx.SelectedIndex;
             XmlSetup.Settings["EnableSpectrum"].intValue = chkEnableSpectrum.Checked ? 1 : 0;
             XmlSetup.Settings["LockForms"].intValue = chkLockPos.Checked ? 1 : 0;
             // An empty server path is written as a single space instead of an empty string.

@@ -35,7 +35,8 @@ namespace ReceiverTests
                     SetupForm setup = Application.OpenForms.OfType<SetupForm>().FirstOrDefault();
                     if (setup == null || done) return;
                     done = true;
-                    work(setup);
+                    // Run after the tick: Mono fires no tick while one runs, and a box must still close.
+                    setup.BeginInvoke((Action)(() => work(setup)));
                 };
                 timer.Start();
                 main.GetType().GetMethod("btnFormSetup_Click", Private).Invoke(main, new object[] { main, EventArgs.Empty });
@@ -50,9 +51,8 @@ namespace ReceiverTests
             using (var main = new MiraLin.Form1 { OfflineMode = true, ClientMode = false, SerialNumber = "", OKSerialNumber = "" })
             {
                 main.Show();
-                main.GetType().GetMethod("btnStart_Click", Private).Invoke(main, new object[] { main, EventArgs.Empty });
-                for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; System.Threading.Thread.Sleep(10))
-                    Application.DoEvents();
+                // A file from an older version holds only some keys: the readers keep their defaults.
+                File.WriteAllText(sw, "<Settings><PlotRefLevelF0>0</PlotRefLevelF0></Settings>");
                 // Values the files cannot hold from an earlier run.
                 int level = -1 - DateTime.Now.Second, mode = 1 - (int)Get(main, "RecordingMode");
                 string label = "B" + level;
@@ -71,6 +71,13 @@ namespace ReceiverTests
                 Assert.Equal((double)level, Get(main, "PlotRefLevel"));
                 Assert.Equal(mode, Get(main, "RecordingMode"));
                 Assert.Equal(label, ((List<RadioAmBand>)Get(main, "RadioAmBandList"))[3].Label);
+                // Offline the device's configuration list is empty: the stored choice stays.
+                Assert.DoesNotContain("<ServerConfigId>-1", File.ReadAllText(Dir + "FDMSW2SwSetup.xml"));
+
+                // Opened again after Start.
+                main.GetType().GetMethod("btnStart_Click", Private).Invoke(main, new object[] { main, EventArgs.Empty });
+                for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; System.Threading.Thread.Sleep(10))
+                    Application.DoEvents();
 
                 boxes.AddRange(Setup(main, f =>
                 {
@@ -82,6 +89,28 @@ namespace ReceiverTests
                 Assert.Empty(boxes);
                 main.Close();
             }
+        }
+
+        [Fact]
+        public void InfoTabNamesTheStandInRadio()
+        {
+            string info = null;
+            var boxes = StartTests.Boxes(() =>
+            {
+                using (var main = new MiraLin.Form1 { DeviceVID = 0x1721, DevicePID = 0x061A, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" })
+                {
+                    main.Show();
+                    Setup(main, f =>
+                    {
+                        info = ((TextBox)Get(f, "txtBox_Info")).Text;
+                        ((Button)Get(f, "btnCancel")).PerformClick();
+                    });
+                    main.Close();
+                }
+            });
+            Assert.Contains("FDM-DUO", info);
+            Assert.Contains("Serial Number STANDIN1", info);
+            Assert.Empty(boxes);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace ReceiverTests
     {
         // Runs the action while a timer closes each message box that comes up (the code shows
         // them modally); returns their texts.
-        static List<string> Boxes(Action action)
+        internal static List<string> Boxes(Action action)
         {
             var texts = new List<string>();
             using (var timer = new Timer { Interval = 100 })

@@ -345,12 +345,12 @@ namespace DspLib
             return s.Length == 0 ? "\0" : s.ToString();
         }
 
-        /// <summary>Int32 channel. Reply: float, the channel's sample rate (the device's for a closed channel).</summary>
+        /// <summary>Int32 channel. Reply: float, the channel's sample rate (for a closed channel the device's, or without a device the rate a channel opens at).</summary>
         private int GetDisplSampleRate(ref byte[] Data)
         {
             int idxChannel = BitConverter.ToInt32(Data, 0);
             Channel* channel = FindChannel(Data);
-            float rate = channel != null ? channel->SampleRate : Module1.DeviceOpen ? Module1.ExtIO_GetSampleRate(idxChannel) : -1;
+            float rate = channel != null ? channel->SampleRate : Module1.DeviceOpen ? Module1.ExtIO_GetSampleRate(idxChannel) : Module1.DefaultChannelSampleRate;
             if (rate <= 0)
                 return -1;
             Data = BitConverter.GetBytes(rate);
