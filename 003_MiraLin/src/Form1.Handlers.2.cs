@@ -1213,11 +1213,11 @@ namespace MiraLin
 
         /// <summary>
         /// TimerRoutine disables the button while a file plays: the second channel cannot run then,
-        /// so its window closes.
+        /// so its window closes. A modal dialog disabling this whole window (Mono) leaves it open.
         /// </summary>
         private void btnRX2_EnabledChanged(object sender, EventArgs e)
         {
-            if (!btnRX2.Enabled && Rx2Open)
+            if (!btnRX2.Enabled && Rx2Open && Enabled)
             {
                 RX2Form.Close();
                 Rx2Open = false;

@@ -17,9 +17,9 @@ namespace ReceiverTests
 
         static object Get(object o, string name) => o.GetType().GetField(name, Private).GetValue(o);
 
-        // Clicks the setup button and runs work on the dialog once it is up; message boxes are
+        // Clicks the setup button (of the main window or RX2) and runs work on the dialog once it is up; message boxes are
         // closed and returned, so none can hold the test.
-        static List<string> Setup(MiraLin.Form1 main, Action<SetupForm> work)
+        static List<string> Setup(Form main, Action<SetupForm> work)
         {
             var boxes = new List<string>();
             bool done = false;
@@ -92,7 +92,7 @@ namespace ReceiverTests
         }
 
         [Fact]
-        public void InfoTabNamesTheStandInRadio()
+        public void InfoTabNamesTheStandInRadioAndRx2StaysOpen()
         {
             string info = null;
             var boxes = StartTests.Boxes(() =>
@@ -100,11 +100,14 @@ namespace ReceiverTests
                 using (var main = new MiraLin.Form1 { DeviceVID = 0x1721, DevicePID = 0x061A, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" })
                 {
                     main.Show();
-                    Setup(main, f =>
+                    main.GetType().GetMethod("btnRX2_MouseClick", Private).Invoke(main, new object[] { main, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                    var rx2 = (RX2)Get(main, "RX2Form");
+                    Setup(rx2, f =>
                     {
                         info = ((TextBox)Get(f, "txtBox_Info")).Text;
                         ((Button)Get(f, "btnCancel")).PerformClick();
                     });
+                    Assert.True(rx2.Visible);
                     main.Close();
                 }
             });
