@@ -1138,6 +1138,8 @@ namespace MiraLin
             // The file's receiver settings are applied once its header is read (TimerRoutine).
             ApplyFileSettings = true;
             EnableLoChange(false);
+            // The position bar and the markers act on the played file only.
+            colorSlider1.Enabled = btnA.Enabled = btnB.Enabled = true;
             StartDemodThread(true);
             if (PlayAudioMode)
                 SetStartStopPlot(0, true);
@@ -1163,6 +1165,7 @@ namespace MiraLin
                 StartDemodThread(false);
             }
             EnableLoChange(true);
+            colorSlider1.Enabled = btnA.Enabled = btnB.Enabled = false;
             bScheduledRecordingStarted = false;
             if (IsSchedRecordingLogEnabled())
             {

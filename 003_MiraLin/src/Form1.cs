@@ -291,7 +291,7 @@ namespace MiraLin
             this.btnLoop2.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Black;
             this.btnLoop2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnLoop2.ForeColor = System.Drawing.Color.Black;
-            this.btnLoop2.Location = new System.Drawing.Point(28, 48);
+            this.btnLoop2.Location = new System.Drawing.Point(73, 48);
             this.btnLoop2.Name = "btnLoop2";
             this.btnLoop2.Size = new System.Drawing.Size(22, 22);
             this.btnLoop2.TabIndex = 1163;
@@ -313,7 +313,7 @@ namespace MiraLin
             this.btnA.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Black;
             this.btnA.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnA.ForeColor = System.Drawing.Color.Black;
-            this.btnA.Location = new System.Drawing.Point(380, 48);
+            this.btnA.Location = new System.Drawing.Point(95, 48);
             this.btnA.Name = "btnA";
             this.btnA.Size = new System.Drawing.Size(22, 22);
             this.btnA.TabIndex = 1160;
@@ -869,7 +869,7 @@ namespace MiraLin
             this.btnLoadFile.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnLoadFile.Font = new System.Drawing.Font("Trebuchet MS", 8.25F);
             this.btnLoadFile.ForeColor = System.Drawing.Color.Black;
-            this.btnLoadFile.Location = new System.Drawing.Point(232, 13);
+            this.btnLoadFile.Location = new System.Drawing.Point(124, 13);
             this.btnLoadFile.Name = "btnLoadFile";
             this.btnLoadFile.Size = new System.Drawing.Size(SEG_DRV, FREQ_SETTINGS_LIST_LENGTH);
             this.btnLoadFile.TabIndex = 1110;

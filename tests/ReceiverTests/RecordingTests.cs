@@ -32,6 +32,8 @@ namespace ReceiverTests
 
         // The main window started on the stand-in radio (as the launcher opens it) or offline,
         // recording into a folder of its own.
+        static readonly System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
+
         static Form1 Start(bool offline, string audio, string recDir)
         {
             Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", audio);
@@ -42,12 +44,16 @@ namespace ReceiverTests
             closer.Tick += (s, e) =>
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    boxes.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
                     box.Close();
+                }
             };
             closer.Start();
             f.FormClosed += (s, e) => closer.Dispose();
+            boxes.Clear();
             f.Show();
-            Call(f, "btnStart_Click", f, EventArgs.Empty);
+            Call(f, "pictPower_Click", f, EventArgs.Empty);
             Set(f, "DefaultRecDirectory", recDir);
             Until(1, () => false);
             return f;
@@ -89,6 +95,9 @@ namespace ReceiverTests
             Assert.True(Until(2, () => time.Text.StartsWith("0:00:00 / 0:00:0")));
             Assert.True(Until(2, () => time.Text.StartsWith("0:00:01 / ")));
             Assert.Equal("7100000 7110000", ((VRX)Get(f, "ActiveRx")).UI_TuningFreq + " " + ((Flux)Get(f, "HwFlux")).UI_LoFreq);
+            Call(f, "btnStopRec_Click", f, EventArgs.Empty);
+            Assert.True(Until(2, () => Status(f) == 0));
+            Assert.Empty(boxes);
             f.Close();
             byte[] b = File.ReadAllBytes(audio);
             int n = 2400, end = (b.Length - 44) / 4, best = 0;
@@ -107,11 +116,13 @@ namespace ReceiverTests
             Assert.Equal(1000, best * 48000 / n);
         }
 
-        // A 3 s I/Q file played offline and paused: the bar moved to 50 % seeks to 1.5 s.
+        // A 3 s I/Q file played offline and paused: the bar moved to 50 % seeks to 1.5 s; markers
+        // A (50 %) and B (80 %) with the loop keep the playback between them, and the part between
+        // them is cut into a new file of 0.9 s.
         [Fact]
-        public void MovingThePositionBarSeeks()
+        public void PositionBarSeeksAndMarkersLoopAndCut()
         {
-            string file = Path.GetTempFileName();
+            string file = Path.GetTempFileName(), cut = Path.Combine(NewDir(), "cut.wav");
             using (var w = new BinaryWriter(File.Create(file)))
             {
                 w.Write("RIFF".ToCharArray()); w.Write(36 + 4 * 576000); w.Write("WAVEfmt ".ToCharArray());
@@ -125,12 +136,31 @@ namespace ReceiverTests
             Call(f, "btnPlay_Click", f, EventArgs.Empty);
             Assert.True(Until(2, () => Status(f) == 3));
             var bar = Get(f, "colorSlider1");
-            bar.GetType().GetProperty("Value").SetValue(bar, 50);
-            Call(f, "colorSlider1_Scroll", bar, new ScrollEventArgs(ScrollEventType.ThumbTrack, 50));
+            Action<int> move = v =>
+            {
+                bar.GetType().GetProperty("Value").SetValue(bar, v);
+                Call(f, "colorSlider1_Scroll", bar, new ScrollEventArgs(ScrollEventType.ThumbTrack, v));
+            };
+            Assert.True(((Control)bar).Enabled && Find<Button>(f, "btnA").Enabled);
+            move(50);
             int ms = 0;
             Management.CmdGetPlayPos(ref ms);
             Assert.Equal(1500, ms);
             Assert.True(Until(2, () => Find<Label>(f, "lblFileTime").Text == "0:00:01 / 0:00:03"));
+            Find<Button>(f, "btnA").PerformClick();
+            move(80);
+            Find<Button>(f, "btnB").PerformClick();
+            Call(f, "btnLoop_MouseClick", f, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Call(f, "btnPlay_Click", f, EventArgs.Empty);
+            // Played on beyond B, the position comes back to A.
+            Assert.True(Until(3, () => { Management.CmdGetPlayPos(ref ms); return Status(f) == 2 && ms < 2000; }));
+            Assert.Equal(2, Status(f));
+            Call(f, "btnStopRec_Click", f, EventArgs.Empty);
+            Assert.True(Until(2, () => Status(f) == 0));
+            // As the menu's "Save A->B selection" does once its file dialog is answered.
+            Management.CmdCutFile(file, cut, (DateTime)Get(f, "FileStartTime"), (uint)Get(f, "FileDuration_ms"), (int)Get(f, "MkAPosition"), (int)Get(f, "MkBPosition"));
+            Assert.InRange(new FileInfo(cut).Length, 4 * 172800, 4 * 172800 + 2000);
+            Assert.Empty(boxes);
             f.Close();
         }
 
