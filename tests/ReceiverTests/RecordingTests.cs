@@ -164,6 +164,31 @@ namespace ReceiverTests
             f.Close();
         }
 
+        // Offline, DRM is limited to 2 minutes: at the limit the played file stops, the receiver
+        // leaves DRM for AM and a box tells why.
+        [Fact]
+        public void OfflineDrmStopsAtItsLimit()
+        {
+            string file = Path.GetTempFileName();
+            using (var w = new BinaryWriter(File.Create(file)))
+            {
+                w.Write("RIFF".ToCharArray()); w.Write(36 + 4 * 960000); w.Write("WAVEfmt ".ToCharArray());
+                w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(192000); w.Write(768000); w.Write((short)4); w.Write((short)16);
+                w.Write("data".ToCharArray()); w.Write(4 * 960000); w.Write(new byte[4 * 960000]);
+            }
+            var f = Start(true, Path.GetTempFileName(), NewDir());
+            Set(f, "PlayFileName", file);
+            Call(f, "btnPlay_Click", f, EventArgs.Empty);
+            Assert.True(Until(2, () => Status(f) == 2));
+            Find<ComboBox>(f, "comboMode").Text = "DRM";
+            Set(f, "DrmTime", TimeSpan.FromSeconds(119));
+            Assert.True(Until(3, () => Status(f) == 0));
+            Assert.Equal("AM", Find<ComboBox>(f, "comboMode").Text);
+            Assert.True(Until(1, () => boxes.Count > 0));
+            Assert.StartsWith("Maximum DRM use time in offline mode is 2 minutes", Assert.Single(boxes));
+            f.Close();
+        }
+
         // The scheduler (right click on REC) set 2 s ahead for 2 s: the recording starts and
         // stops by itself at those times.
         [Fact]
