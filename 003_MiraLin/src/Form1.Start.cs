@@ -97,6 +97,13 @@ namespace MiraLin
             DefaultMemDirectory = SettingsDir + "\\Memories";
             DefaultRecDirectory = SettingsDir + "\\Recordings";
 
+            // Mouse wheel events are not exposed to the designer: the plots step the active
+            // receiver, the frequency bars move the LO to the value they scrolled to.
+            plotter1.MouseWheel += (s, e) => TuneWithMouseWheel(e.Delta);
+            evrivexWaterfall1.MouseWheel += (s, e) => TuneWithMouseWheel(e.Delta);
+            foreach (FreqScrollBarLib.FreqScrollBar bar in new[] { freqScrollBar1, freqScrollBar2, freqScrollBar3 })
+                bar.MouseWheel += (s, e) => { if (!TuningLocked && LoChangeEnable) SetLoFreq(HwFlux, (long)((FreqScrollBarLib.FreqScrollBar)s).RealValue, true, true, false); };
+
             RefreshAllGraphics = refreshAllGraphicsToolStripMenuItem.Checked;
             ForceResetZoomFlag = true;
             strSwVer = typeof(Form1).Assembly.GetName().Version.ToString(3);

@@ -14,7 +14,7 @@ namespace ReceiverTests
     {
         // Runs the action while a timer closes each message box that comes up (the code shows
         // them modally); returns their texts.
-        static List<string> Boxes(Action action)
+        internal static List<string> Boxes(Action action)
         {
             var texts = new List<string>();
             using (var timer = new Timer { Interval = 100 })
@@ -33,7 +33,7 @@ namespace ReceiverTests
             return texts;
         }
 
-        static T Find<T>(Control form, string name) where T : Control
+        internal static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
         }
@@ -42,7 +42,7 @@ namespace ReceiverTests
 
         // A first start: the settings folder as the launcher leaves it before the first run (the
         // test host has a home of its own).
-        static void FirstRun()
+        internal static void FirstRun()
         {
             if (Directory.Exists(SettingsDir))
                 Directory.Delete(SettingsDir, true);
@@ -50,7 +50,7 @@ namespace ReceiverTests
         }
 
         // As the launcher's "Offline" button opens it.
-        static MiraLin.Form1 OpenOffline()
+        internal static MiraLin.Form1 OpenOffline()
         {
             var main = new MiraLin.Form1 { OfflineMode = true, ClientMode = false, SerialNumber = "", OKSerialNumber = "" };
             main.Show();
@@ -84,12 +84,12 @@ namespace ReceiverTests
             Assert.Empty(boxes);
         }
 
-        static object Call(object form, string method, params object[] args)
+        internal static object Call(object form, string method, params object[] args)
         {
             return form.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args);
         }
 
-        static void Run(double seconds)
+        internal static void Run(double seconds)
         {
             for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; System.Threading.Thread.Sleep(10))
                 Application.DoEvents();
@@ -97,7 +97,7 @@ namespace ReceiverTests
 
         // As GO opens it for the stand-in receiver, here an FDM-S2 (a DUO takes its frequency
         // from the radio's own front panel).
-        static MiraLin.Form1 OpenOnline()
+        internal static MiraLin.Form1 OpenOnline()
         {
             var main = new MiraLin.Form1 { DevicePID = 0x0611, DeviceVID = 0x1721, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" };
             main.Show();

@@ -1,0 +1,174 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using MiraLin;
+using Xunit;
+using static ReceiverTests.StartTests;
+
+namespace ReceiverTests
+{
+    // The main window's jobs driven through its own handlers, as a user clicks them, on the
+    // stand-in radio (an FDM-S2) started from the window's Start button.
+    public class MainWindowJobTests
+    {
+        [DllImport("ExtIO")] static extern double ExtIO_GetControl(string name);
+
+        static object Get(object o, string field)
+        {
+            return o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        static MouseEventArgs Mouse(MouseButtons b, int x = 0, int delta = 0) => new MouseEventArgs(b, 1, x, 10, delta);
+
+        // Opens the window on the stand-in radio, tuned to the AM station, and starts it; the
+        // action runs with the window and the audio file; no message box may come up.
+        static void Online(string mode, Action<MiraLin.Form1, string> action)
+        {
+            string wav = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", wav);
+            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", "0x0611");
+            FirstRun();
+            try
+            {
+                Assert.Empty(Boxes(() =>
+                {
+                    using (var main = OpenOnline())
+                    {
+                        Call(main, "ModifTuneFreq", FreqUnits.Hz, "7100000", 0);
+                        Call(main, "ModifLoFreq", FreqUnits.Hz, "7110000", 0);
+                        Find<ComboBox>(main, "comboMode").SelectedItem = mode;
+                        Call(main, "btnStart_Click", main, EventArgs.Empty);
+                        Run(1);
+                        action(main, wav);
+                        main.Close();
+                    }
+                }));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", null);
+                Environment.SetEnvironmentVariable("FDM_STANDIN_PID", null);
+            }
+        }
+
+        [Fact]
+        public void FrontEndControlsReachTheStandInRadioAndTheSMeterFollows()
+        {
+            Online("AM", (main, wav) =>
+            {
+                Assert.StartsWith("S9", Find<Label>(main, "lblSmeter").Text);
+                Find<CheckBox>(main, "checkBoxATT").Checked = true;
+                Find<CheckBox>(main, "checkBoxLP30MHZ").Checked = true;
+                Run(1);
+                Assert.Equal(1, ExtIO_GetControl("ATT"));
+                Assert.Equal(1, ExtIO_GetControl("LP30"));
+                // The attenuator's offset keeps the reading the level at the antenna.
+                Assert.StartsWith("S9+40", Find<Label>(main, "lblSmeter").Text);
+            });
+        }
+
+        [Fact]
+        public void DemodulationSettingsReachTheAudio()
+        {
+            Online("CW", (main, wav) =>
+            {
+                // CW on the plain carrier: the tone is the BFO of the settings.
+                Call(main, "ModifTuneFreq", FreqUnits.Hz, "7130000", 0);
+                Assert.Equal((double)Find<NumericUpDown>(main, "numCwBfoFreq").Value, DspLibTests.Tone(wav).hz, 0);
+                // USB 1 kHz below it, then a filter narrower than the tone.
+                Find<ComboBox>(main, "comboMode").SelectedItem = "USB";
+                Call(main, "ModifTuneFreq", FreqUnits.Hz, "7129000", 0);
+                Run(0.5);
+                var (hz, amplitude) = DspLibTests.Tone(wav);
+                Assert.Equal(1000, hz, 0);
+                Find<NumericUpDown>(main, "numFilterBW").Value = Find<NumericUpDown>(main, "numFilterBW").Minimum;
+                Run(0.5);
+                Assert.True(DspLibTests.Tone(wav).amplitude < amplitude / 4);
+                // AM: the squelch over the level closes the audio.
+                Call(main, "ModifTuneFreq", FreqUnits.Hz, "7100000", 0);
+                Find<ComboBox>(main, "comboMode").SelectedItem = "AM";
+                Run(0.5);
+                Assert.True(DspLibTests.Tone(wav).amplitude > 100);
+                Find<MB.Controls.ColorSlider>(main, "barRx1Sql").Value = Find<MB.Controls.ColorSlider>(main, "barRx1Sql").Maximum;
+                Find<CheckBox>(main, "chkRx1Sql").Checked = true;
+                Run(0.5);
+                Assert.True(DspLibTests.Tone(wav).amplitude < 10);
+            });
+        }
+
+        // VRX 2 opens on its button with its own filter on the plot, VRX 1 is selected back, a
+        // right click closes VRX 2.
+        [Fact]
+        public void VrxOpenSelectClose()
+        {
+            Online("AM", (main, wav) =>
+            {
+                var status = (VRXButtonStatus[])Get(main, "VRXStatusVector");
+                Call(main, "btnVR2_MouseDown", main, Mouse(MouseButtons.Left));
+                Run(0.5);
+                Assert.Equal(VRXButtonStatus.Selected, status[1]);
+                Assert.Equal(1, ((VRX)Get(main, "ActiveRx")).RxIdx);
+                var plot = Find<EVRIVEX_FastPlotterControl>(main, "plotter1");
+                Assert.True(plot.DisplayFilterRectRx[1]);
+                Call(main, "btnVR1_MouseDown", main, Mouse(MouseButtons.Left));
+                Call(main, "btnVR2_MouseDown", main, Mouse(MouseButtons.Right));
+                Run(0.5);
+                Assert.Equal(VRXButtonStatus.Selected, status[0]);
+                Assert.Equal(VRXButtonStatus.Off, status[1]);
+            });
+        }
+
+        [Fact]
+        public void PlotMenusZoomAndPan()
+        {
+            Online("AM", (main, wav) =>
+            {
+                var plot = Find<EVRIVEX_FastPlotterControl>(main, "plotter1");
+                var fall = Find<EVRIVEXWaterfall>(main, "evrivexWaterfall1");
+                Call(main, "spectrumToolStripMenuItem_Click", main, EventArgs.Empty);
+                Assert.True(plot.Visible && !fall.Visible);
+                Call(main, "waterfallToolStripMenuItem_Click", main, EventArgs.Empty);
+                Assert.True(!plot.Visible && fall.Visible);
+                Call(main, "bothSpectrumWaterfallToolStripMenuItem_Click", main, EventArgs.Empty);
+                Assert.True(plot.Visible && fall.Visible);
+                double span = plot.StopFreq - plot.StartFreq;
+                Call(main, "btnZoomP_Click", main, EventArgs.Empty);
+                Run(0.3);
+                Assert.True(plot.StopFreq - plot.StartFreq < span);
+                double start = plot.StartFreq;
+                Call(main, "btnPanLeft_Click", main, EventArgs.Empty);
+                Run(0.3);
+                Assert.True(plot.StartFreq < start);
+            });
+        }
+
+        [Fact]
+        public void TuningByClickWheelLockAndBandButton()
+        {
+            Online("AM", (main, wav) =>
+            {
+                var plot = Find<EVRIVEX_FastPlotterControl>(main, "plotter1");
+                var rx = (VRX)Get(main, "ActiveRx");
+                Call(main, "plotter1_MouseClick", plot, Mouse(MouseButtons.Left, plot.Width / 2));
+                Assert.InRange(rx.UI_TuningFreq, 7100000, 7120000);
+                long f = rx.UI_TuningFreq;
+                Call(main, "lblStep_MouseDown", main, Mouse(MouseButtons.Left));
+                Call(main, "TuneWithMouseWheel", 120);
+                Assert.Equal(f + rx.FreqStep, rx.UI_TuningFreq);
+                Call(main, "setMarkerToolStripMenuItem_Click", main, EventArgs.Empty);
+                Call(main, "plotter1_MouseClick", plot, Mouse(MouseButtons.Left, plot.Width / 4));
+                Assert.True(plot.Mk1Enabled);
+                Find<CheckBox>(main, "chkTuneLock").Checked = true;
+                Call(main, "setTuneFrequencyToolStripMenuItem_Click", main, EventArgs.Empty);
+                Call(main, "plotter1_MouseClick", plot, Mouse(MouseButtons.Left, plot.Width / 4));
+                Assert.Equal(f + rx.FreqStep, rx.UI_TuningFreq);
+                Find<CheckBox>(main, "chkTuneLock").Checked = false;
+                Call(main, "btnPreset2_Click", main, EventArgs.Empty);
+                Run(0.5);
+                Assert.NotEqual(f + rx.FreqStep, ((VRX)Get(main, "ActiveRx")).UI_TuningFreq);
+            });
+        }
+    }
+}
