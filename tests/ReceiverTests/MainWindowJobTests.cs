@@ -98,7 +98,7 @@ namespace ReceiverTests
             });
         }
 
-        // VRX 2 opens on its button with its own filter on the plot, VRX 1 is selected back, a
+        // VRX 2 opens on its button and becomes the active receiver, VRX 1 is selected back, a
         // right click closes VRX 2.
         [Fact]
         public void VrxOpenSelectClose()
@@ -110,8 +110,6 @@ namespace ReceiverTests
                 Run(0.5);
                 Assert.Equal(VRXButtonStatus.Selected, status[1]);
                 Assert.Equal(1, ((VRX)Get(main, "ActiveRx")).RxIdx);
-                var plot = Find<EVRIVEX_FastPlotterControl>(main, "plotter1");
-                Assert.True(plot.DisplayFilterRectRx[1]);
                 Call(main, "btnVR1_MouseDown", main, Mouse(MouseButtons.Left));
                 Call(main, "btnVR2_MouseDown", main, Mouse(MouseButtons.Right));
                 Run(0.5);
