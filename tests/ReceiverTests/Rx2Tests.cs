@@ -17,6 +17,7 @@ namespace ReceiverTests
         [Fact]
         public void Rx2OpensBesideTheMainWindowRunsChannelOneAndWritesItsSettingsOnClosing()
         {
+            FirstRun();
             string wav = Path.GetTempFileName();
             Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", wav);
             string dir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/EVRIVEX/FDM-SW2/";
