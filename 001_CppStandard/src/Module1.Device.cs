@@ -36,7 +36,12 @@ internal unsafe partial class Module1
     [DllImport(ExtIO, CallingConvention = CallingConvention.Cdecl)] private static extern void ExtIO_StopStream(int ch);
     [DllImport(ExtIO, CallingConvention = CallingConvention.Cdecl)] private static extern int ExtIO_ReadIQ(int ch, Ipp32fc* iq, int n);
 
+    [DllImport(ExtIO, CallingConvention = CallingConvention.Cdecl)] private static extern int ExtIO_GetStatus();
+
     internal static bool DeviceOpen;
+
+    /// <summary>The driver's status word while the device is open (bit 0x200: keyed), else the result of the open.</summary>
+    internal static int ExtIODllErrorCode => DeviceOpen ? ExtIO_GetStatus() : ExtIOOpenStatus;
     internal static string DeviceModel = "";
     internal static int AdcClock, FwMajor, FwMinor, ExtIODllMajor, ExtIODllMinor;
 
@@ -45,7 +50,7 @@ internal unsafe partial class Module1
 
     private static readonly string[] OffsetControl = { null, "ATT", "LP30", "PREAMP", null, "ATT2" };
 
-    /// <summary>Opens the device with this identity; its status becomes ExtIODllErrorCode.</summary>
+    /// <summary>Opens the device with this identity; its result becomes ExtIOOpenStatus.</summary>
     internal static int OpenDevice(ushort VID, ushort PID, string SerialNumber)
     {
         if (ExtIO_Open(VID, PID, SerialNumber) != 0)

@@ -17,7 +17,7 @@ internal unsafe partial class Module1
     internal static bool HostIs64BitOS;
     internal static int HwTuningFrequency;
     internal static int DspLibErrorState;
-    internal static int ExtIODllErrorCode, ExtIOcntReadUsbError, ExtIOcntWriteUsbError;
+    internal static int ExtIOOpenStatus, ExtIOcntReadUsbError, ExtIOcntWriteUsbError;
     internal static ushort ThRecBuffMilliSec;
     internal static float SoundCardAudioFull_OffLine, SoundcarAudioFull = 0.5f;
     internal static float SMeterCompensation;
@@ -33,7 +33,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Starts the library for the device the host names and, online, opens that device (its
-    /// status becomes ExtIODllErrorCode). Returns the IPP start-up status, which DemodClass keeps
+    /// result becomes ExtIOOpenStatus). Returns the IPP start-up status, which DemodClass keeps
     /// in IppCompatibilityError. Service mode is granted only to a device
     /// identified by its serial number; offline (no device) it stays off.
     /// </summary>
@@ -49,7 +49,7 @@ internal unsafe partial class Module1
         CalcSMeterCompensation(PID);
         SetServiceMode(ServiceMode && !Offline && DeviceSerialNumber.Length > 0);
         ExtIOcntReadUsbError = ExtIOcntWriteUsbError = 0;
-        ExtIODllErrorCode = Offline ? 0 : OpenDevice(VID, PID, DeviceSerialNumber);
+        ExtIOOpenStatus = Offline ? 0 : OpenDevice(VID, PID, DeviceSerialNumber);
         DspLibErrorState = (int)status;
         return (int)status;
     }

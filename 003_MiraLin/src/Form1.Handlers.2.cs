@@ -439,7 +439,7 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// Right click on ADV opens the advanced TX window on this VRX, or brings it forward.
+        /// Right click on ADV opens the advanced TX window on this VRX and its TX mode, or brings it forward.
         /// </summary>
         private void TxPanelAdvMouseDown(int rxIdx, MouseEventArgs e)
         {
@@ -453,7 +453,11 @@ namespace MiraLin
                 if (AdvTxNew.WindowState == FormWindowState.Minimized) AdvTxNew.WindowState = FormWindowState.Normal;
                 AdvTxNew.Activate();
             }
-            if (AdvTxOpen) AdvTxNew.SetRxSelected(rxIdx);
+            if (AdvTxOpen)
+            {
+                AdvTxNew.SetRxSelected(rxIdx);
+                AdvTxNew.SetTxMode(TXDuoPanelList[rxIdx].ComboTxMode.Text);
+            }
         }
 
         private void TxPanelModeChanged(int rxIdx)

@@ -265,6 +265,9 @@ int ExtIO_CatRead(char *buf, int len) {
     return had ? 16 : 0;
 }
 
+/* The driver's status word: bit 0x200 is set while the transceiver is keyed. */
+int ExtIO_GetStatus(void) { return opened && tx_state != '0' ? 0x200 : 0; }
+
 /* ---- IQ streaming ---- */
 static double now_seconds(void) {
     struct timespec ts;

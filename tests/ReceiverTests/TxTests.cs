@@ -74,6 +74,9 @@ namespace ReceiverTests
                 ((RoundedBasicCheckbox)Get(panel, "ChkTx")).Checked = true;
                 Call(main, "TxPanelAdvMouseDown", 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
                 var adv = (AdvTxFormNew)Get(main, "AdvTxNew");
+                // The window opens on the panel's TX mode.
+                Assert.Equal(((ComboBox)Get(panel, "ComboTxMode")).Text, ((ComboBox)Get(adv, "comboTxMode")).Text);
+                Assert.NotEqual("", ((ComboBox)Get(adv, "comboTxMode")).Text);
                 ((CheckBox)Get(adv, "chkTxInAdv")).Checked = true;
                 ((CheckBox)Get(adv, "chkCompOn")).Checked = false;
                 ((CheckBox)Get(adv, "chkEqOn")).Checked = true;
@@ -91,11 +94,12 @@ namespace ReceiverTests
 
                 var duo = (FDMDuoSyncClass)Get(main, "FDMDUO");
                 var onAir = (Label)Get(adv, "lblOnAir");
-                bool shown = false;
-                onAir.VisibleChanged += (s, e) => shown |= onAir.Visible;
+                var mainTx = (Label)Get(main, "lblTxMute");
                 ((CheckBox)Get(adv, "chkPTT")).Checked = true;
                 Assert.True(duo.UI_PTT);
-                Assert.True(Until(() => duo.HW_PTT && shown, 3000, boxes));
+                // ON AIR here and TX in the main window stay while keyed (the radio reports it).
+                Assert.True(Until(() => duo.HW_PTT && onAir.Visible && mainTx.Visible, 3000, boxes));
+                Assert.False(Until(() => !onAir.Visible || !mainTx.Visible, 2000, boxes));
                 ((CheckBox)Get(adv, "chkPTT")).Checked = false;
                 Assert.True(Until(() => !duo.HW_PTT, 3000, boxes));
 
