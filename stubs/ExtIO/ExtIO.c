@@ -58,6 +58,7 @@ static Stream streams[CHANNELS];
 static unsigned char i2c_regs[256][256];
 static char cat_reply[17];
 static int cat_pending;
+static char tx_state = '0';
 
 static int device_pid(void) {
     const char *s = getenv("FDM_STANDIN_PID");
@@ -81,6 +82,7 @@ int ExtIO_Open(unsigned short vid, unsigned short pid, const char *serial) {
     pthread_mutex_lock(&lock);
     identify();
     opened = vid == 0x1721 && pid == device_pid() && serial && strcmp(serial, eeprom_text[0]) == 0;
+    tx_state = '0'; /* a new session starts on receive */
     pthread_mutex_unlock(&lock);
     return opened ? 0 : -1;
 }
@@ -203,7 +205,6 @@ static struct { char key[8]; char value[16]; } cat_vars[64] = {
     { "MD", "2" }, { "MX", "2" }, { "AT", "0" }, { "LP", "0" }, { "SP", "0" }, { "FR", "0" }, { "AN", "1" },
     { "VM", "050" }, { "VA", "050" }, { "TP", "05" }, { "MG", "050" }, { "CS", "020020" }, { "CD", "0100" },
     { "GC", "0" }, { "CJ", "+000000" }, { "AC", "000" }, { "TI", "0" }, { "CI", "0" }, { "IQ", "0" }, { "PT", "0" } };
-static char tx_state = '0';
 
 static char *cat_var(const char *key, int create) {
     for (int i = 0; i < 64; i++) {
