@@ -28,6 +28,8 @@ internal unsafe partial class Module1
     {
         ippsZero_32f((float*)t, (int)(ReceiverAllocSize / 4));
         LayoutReceiver(t);
+        // No level measured yet: the S-meter reads as empty until a frame has passed.
+        t->SmeterDbm = -200f;
         t->SampleRate = SampleRate;
         t->FreqCorrectionScale = SampleRate;
         // Type 1 is a receiver fed from a file; its data type says how the file holds the signal.

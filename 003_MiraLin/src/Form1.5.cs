@@ -1129,6 +1129,9 @@ namespace MiraLin
 
                 // [Att20dB Attenuator commutation]-> Att Y7
                 if ((HW_Att20DB != UI_Att20DB) || (RX.ForceSettings)) { HW_Att20DB = UI_Att20DB; Management.SetAtt20DB(HW_Att20DB); }
+
+                // [FDM-S1 ADC DC correction], from the setup
+                if (UI_ADC_Corr != HW_ADC_Corr) { HW_ADC_Corr = UI_ADC_Corr; Management.SetADCdccorr(DeviceName, UI_ADC_Corr); }
             }
 
 

@@ -1167,6 +1167,8 @@ namespace MiraLin
                 // places. For example, with Maximum 100, a value of 30 becomes 70.
                 trackBar1.Value = trackBar1.Maximum - trackBar1.Value;
                 UpdateWaterfallDirection(mMainSwapWaterfSpectState);
+                // At the middle the value stays the same and raises no change: the swap is laid out here.
+                ResizeRoutine();
             }
         }
 

@@ -692,5 +692,8 @@ namespace MiraLin
             { DemodMode.fm, OmniRig.RigParamX.PM_FM }
         };
         #endregion
+
+        /// <summary>The ADC DC correction last sent (FDM-S1).</summary>
+        private bool HW_ADC_Corr;
     }
 }

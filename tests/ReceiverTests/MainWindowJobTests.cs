@@ -24,17 +24,17 @@ namespace ReceiverTests
 
         // Opens the window on the stand-in radio, tuned to the AM station, and starts it; the
         // action runs with the window and the audio file; no message box may come up.
-        static void Online(string mode, Action<MiraLin.Form1, string> action)
+        static void Online(string mode, Action<MiraLin.Form1, string> action, ushort pid = 0x0611)
         {
             string wav = Path.GetTempFileName();
             Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", wav);
-            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", "0x0611");
+            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", pid.ToString());
             FirstRun();
             try
             {
                 Assert.Empty(Boxes(() =>
                 {
-                    using (var main = OpenOnline())
+                    using (var main = OpenOnline(pid))
                     {
                         Call(main, "ModifTuneFreq", FreqUnits.Hz, "7100000", 0);
                         Call(main, "ModifLoFreq", FreqUnits.Hz, "7110000", 0);
@@ -58,15 +58,52 @@ namespace ReceiverTests
         {
             Online("AM", (main, wav) =>
             {
-                Assert.StartsWith("S9", Find<Label>(main, "lblSmeter").Text);
+                double level = ((VRX)Get(main, "ActiveRx")).SmeterVal;
                 Find<CheckBox>(main, "checkBoxATT").Checked = true;
                 Find<CheckBox>(main, "checkBoxLP30MHZ").Checked = true;
                 Run(1);
                 Assert.Equal(1, ExtIO_GetControl("ATT"));
                 Assert.Equal(1, ExtIO_GetControl("LP30"));
-                // The attenuator's offset keeps the reading the level at the antenna.
-                Assert.StartsWith("S9+40", Find<Label>(main, "lblSmeter").Text);
+                // The attenuator's offset keeps the reading the level at the antenna (-26 dBm: S9+40).
+                Assert.InRange(((VRX)Get(main, "ActiveRx")).SmeterVal, level - 2, level + 2);
+                Assert.Equal("S9+40", Find<Label>(main, "lblSmeter").Text);
             });
+        }
+
+        // The controls of some models only: the S3's preamp, antenna, ADC dither and fs (these two
+        // from the setup), the S1's ADC DC correction (from the setup), the DUO's RF gain.
+        [Fact]
+        public void ModelFrontEndControlsReachTheStandInRadio()
+        {
+            Action<MiraLin.Form1, string[]> setup = (main, boxes) => Assert.Empty(SetupFormTests.Setup(main, f =>
+            {
+                foreach (string name in boxes)
+                    ((CheckBox)Get(f, name)).Checked = true;
+                ((Button)Get(f, "btnApply")).PerformClick();
+                ((Button)Get(f, "btnCancel")).PerformClick();
+            }));
+            Online("AM", (main, wav) =>
+            {
+                var antenna = Find<ComboBox>(main, "comboAntenna");
+                antenna.SelectedIndex = 1 - Math.Max(0, antenna.SelectedIndex);
+                Find<CheckBox>(main, "chkPreamp").Checked = true;
+                setup(main, new[] { "chkAdcDither", "chkAdcFs" });
+                Run(1);
+                Assert.Equal(antenna.SelectedIndex + 1, ExtIO_GetControl("ANTENNA")); // the device counts from 1
+                Assert.Equal(new[] { 1.0, 1, 1 }, new[] { ExtIO_GetControl("PREAMP"), ExtIO_GetControl("ADC_DITHER"), ExtIO_GetControl("ADC_FS") });
+            }, 0x0628);
+            Online("AM", (main, wav) =>
+            {
+                setup(main, new[] { "chkAdcCorr" });
+                Run(1);
+                Assert.Equal(1, ExtIO_GetControl("ADC_DCCORR"));
+            }, 0x0610);
+            Online("AM", (main, wav) =>
+            {
+                Find<MB.Controls.ColorSlider>(main, "barRFGain").Value = 20;
+                Run(1);
+                Assert.Equal(20, ExtIO_GetControl("RF_GAIN"));
+            }, 0x061A);
         }
 
         [Fact]
@@ -130,7 +167,15 @@ namespace ReceiverTests
                 Call(main, "waterfallToolStripMenuItem_Click", main, EventArgs.Empty);
                 Assert.True(!plot.Visible && fall.Visible);
                 Call(main, "bothSpectrumWaterfallToolStripMenuItem_Click", main, EventArgs.Empty);
-                Assert.True(plot.Visible && fall.Visible);
+                Assert.True(plot.Visible && fall.Visible && fall.Top < plot.Top);
+                // Invert puts the spectrum above the waterfall, centre shares the height evenly.
+                Call(main, "invertSpectrumWaterfallToolStripMenuItem_Click", main, EventArgs.Empty);
+                Run(0.2);
+                Assert.True(plot.Top < fall.Top);
+                Find<MB.Controls.ColorSlider>(main, "trackBar1").Value = 30;
+                Call(main, "centerSpectrumWaterfallToolStripMenuItem_Click", main, EventArgs.Empty);
+                Run(0.2);
+                Assert.InRange(fall.Height - plot.Height, -plot.Height / 5, plot.Height / 5);
                 double span = plot.StopFreq - plot.StartFreq;
                 Call(main, "btnZoomP_Click", main, EventArgs.Empty);
                 Run(0.3);
@@ -165,7 +210,8 @@ namespace ReceiverTests
                 Find<CheckBox>(main, "chkTuneLock").Checked = false;
                 Call(main, "btnPreset2_Click", main, EventArgs.Empty);
                 Run(0.5);
-                Assert.NotEqual(f + rx.FreqStep, ((VRX)Get(main, "ActiveRx")).UI_TuningFreq);
+                var band = ((System.Collections.Generic.List<RadioAmBand>)Get(main, "RadioAmBandList"))[1];
+                Assert.InRange(((VRX)Get(main, "ActiveRx")).UI_TuningFreq, band.StartFreq, band.StopFreq);
             });
         }
     }

@@ -19,7 +19,7 @@ namespace ReceiverTests
 
         // Clicks the setup button (of the main window or RX2) and runs work on the dialog once it is up; message boxes are
         // closed and returned, so none can hold the test.
-        static List<string> Setup(Form main, Action<SetupForm> work)
+        internal static List<string> Setup(Form main, Action<SetupForm> work)
         {
             var boxes = new List<string>();
             bool done = false;

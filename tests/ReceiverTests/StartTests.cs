@@ -69,6 +69,8 @@ namespace ReceiverTests
                     // Start: the data loop sends every receiver's settings, also to those not open yet.
                     Call(main, "btnStart_Click", main, EventArgs.Empty);
                     Run(1);
+                    // No signal offline: the S-meter shows none.
+                    Assert.Equal("--", Find<Label>(main, "lblSmeter").Text);
                     var check = Find<CheckBox>(main, "checkBoxATT");
                     att = !check.Checked;
                     check.Checked = att;
@@ -97,9 +99,9 @@ namespace ReceiverTests
 
         // As GO opens it for the stand-in receiver, here an FDM-S2 (a DUO takes its frequency
         // from the radio's own front panel).
-        internal static MiraLin.Form1 OpenOnline()
+        internal static MiraLin.Form1 OpenOnline(ushort pid = 0x0611)
         {
-            var main = new MiraLin.Form1 { DevicePID = 0x0611, DeviceVID = 0x1721, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" };
+            var main = new MiraLin.Form1 { DevicePID = pid, DeviceVID = 0x1721, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" };
             main.Show();
             return main;
         }
