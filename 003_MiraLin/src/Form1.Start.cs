@@ -160,6 +160,9 @@ namespace MiraLin
                 OpenFDMDuoSync();
             }
 
+            // The S-meter shows the level known so far (none) rather than the designer's text.
+            UpdateSMeter();
+
             if (AutoStart)
             {
                 StartDemodThread(false);

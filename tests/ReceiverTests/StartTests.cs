@@ -66,6 +66,7 @@ namespace ReceiverTests
             {
                 using (var main = OpenOffline())
                 {
+                    Assert.Equal("--", Find<Label>(main, "lblSmeter").Text);
                     // Start: the data loop sends every receiver's settings, also to those not open yet.
                     Call(main, "btnStart_Click", main, EventArgs.Empty);
                     Run(1);
