@@ -69,7 +69,9 @@ namespace MiraLin
             lock (Pending)
             {
                 Pending.TryGetValue(RX, out text);
-                text += port.ReadExisting();
+                // Mono's ReadExisting waits for a byte when none has come: read only what is there.
+                if (port.BytesToRead > 0)
+                    text += port.ReadExisting();
                 int end;
                 while ((end = text.IndexOf(';')) >= 0)
                 {

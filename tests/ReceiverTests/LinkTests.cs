@@ -77,6 +77,40 @@ namespace ReceiverTests
             }
         }
 
+        // RX1's CAT port as the setup writes it, read by the main window's Load: a logger's FA sets
+        // the LO; closing the window releases the port.
+        [Fact]
+        public void CatPortOfTheSetupTunesTheMainWindowAndIsFreedOnClosing()
+        {
+            Process socat = PtyPair(out string near, out string far);
+            var logger = new SerialPort(far, 9600);
+            try
+            {
+                logger.Open();
+                Started(null, main =>
+                {
+                    logger.Write("FA00007123000;");
+                    StartTests.Run(1);
+                    Assert.Equal(7123000, ((Flux)RecordingTests.Get(main, "HwFlux")).UI_LoFreq);
+                }, before: () =>
+                {
+                    string file = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/EVRIVEX/FDM-SW2/FDMSW2RxSetup_STANDIN1.xml";
+                    var cfg = new Xmlconfig(file, true);
+                    cfg.Settings["CATActiveF0R0"].intValue = 1;
+                    cfg.Settings["CATPortNameF0R0"].Value = near;
+                    cfg.Settings["CATBaudrateF0R0"].intValue = 9600;
+                    cfg.Save(file);
+                });
+                using (var again = new SerialPort(near, 9600))
+                    again.Open();
+            }
+            finally
+            {
+                logger.Close();
+                socat.Kill();
+            }
+        }
+
         // The AOR link as the settings give it: an LO set in the main window tunes the receiver to
         // its 10 kHz step over the port.
         [Fact]
@@ -142,9 +176,12 @@ namespace ReceiverTests
 
         // The main window as GO opens it for the stand-in receiver (an FDM-S2), with the links set
         // up as the settings give them, after START; message boxes fail the test.
-        private static void Started(Action<Form1> link, Action<Form1> check, params (string, object)[] settings)
+        private static void Started(Action<Form1> link, Action<Form1> check, params (string, object)[] settings) => Started(link, check, null, settings);
+
+        private static void Started(Action<Form1> link, Action<Form1> check, Action before, params (string, object)[] settings)
         {
             StartTests.FirstRun();
+            before?.Invoke();
             Environment.SetEnvironmentVariable("FDM_STANDIN_PID", "0x0611");
             Assert.Empty(StartTests.Boxes(() =>
             {
