@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using MiraLin;
 using Xunit;
 
@@ -193,6 +194,50 @@ namespace ReceiverTests
                     StartTests.Call(main, "btnStart_Click", main, EventArgs.Empty);
                     StartTests.Run(1);
                     check(main);
+                    main.Close();
+                }
+            }));
+            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", null);
+        }
+
+        // The service panel with the launcher's service box checked: an offset typed in is stored in
+        // the radio's EEPROM, and the serial number and HW version are written and read back there.
+        [Fact]
+        public void ServicePanelStoresOffsetSerialAndVersionInTheRadio()
+        {
+            StartTests.FirstRun();
+            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", "0x0611");
+            Assert.Empty(StartTests.Boxes(() =>
+            {
+                using (var main = new Form1 { DevicePID = 0x0611, DeviceVID = 0x1721, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" })
+                {
+                    main.ServiceFlag = true;
+                    main.Show();
+                    StartTests.Call(main, "btnStart_Click", main, EventArgs.Empty);
+                    StartTests.Call(main, "pictLogoEvrivex_MouseDown", main, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                    Assert.True(StartTests.Find<Panel>(main, "panService").Visible);
+                    StartTests.Find<NumericUpDown>(main, "numGlobalOffset").Value = 1.5m;
+                    StartTests.Run(0.5);
+                    var stored = new FdmOffsets();
+                    Management.CmdReadOffsets("FDM-S2", ref stored);
+                    Assert.Equal(1.5f, stored.HW_GlbOffset);
+                    StartTests.Find<NumericUpDown>(main, "numGlobalOffset").Value = 0;
+
+                    string RoundTrip(string box, string write, string read, string value)
+                    {
+                        var text = StartTests.Find<TextBox>(main, box);
+                        text.Text = value;
+                        StartTests.Call(main, write, main, EventArgs.Empty);
+                        StartTests.Run(0.5);
+                        text.Text = "";
+                        StartTests.Call(main, read, main, EventArgs.Empty);
+                        StartTests.Run(0.5);
+                        return text.Text;
+                    }
+                    Assert.Equal("SN0042", RoundTrip("txtSN", "btnWrSn_Click", "btnRdSn_Click", "SN0042"));
+                    Assert.Equal("2.1", RoundTrip("txtHWver", "btnStoreHW_Ver_Click", "btnReadHW_Ver_Click", "2.1"));
+                    RoundTrip("txtSN", "btnWrSn_Click", "btnRdSn_Click", "STANDIN1");
+                    RoundTrip("txtHWver", "btnStoreHW_Ver_Click", "btnReadHW_Ver_Click", "2.0");
                     main.Close();
                 }
             }));
