@@ -190,6 +190,15 @@ namespace MiraLin
                     UI_SerialNumberStr = EepromSN;
                 }
                 Management.CmdReadOffsets(DeviceName, ref FdmHwOffsets);
+                // The service panel starts from the stored offsets (its boxes give the UI copies),
+                // so the data loop neither resets them in the radio nor stores them again.
+                NumericUpDown[] offsetBoxes = { numGlobalOffset, numAttOffset, numLP30Offset, numPreOffset, numSwOffset, numAttOffset2, numFmFilOffset, numAttVhfOffset, numAtt2VhfOffset, numPre2VhfOffset, numDcmOffset };
+                float[] stored = { FdmHwOffsets.HW_GlbOffset, FdmHwOffsets.HW_AttOffset, FdmHwOffsets.HW_LP30Offset, FdmHwOffsets.HW_PreOffset, FdmHwOffsets.HW_SwOffset, FdmHwOffsets.HW_Att2Offset,
+                    FdmHwOffsets.HW_FmFilOffset, FdmHwOffsets.HW_AttVhfOffset, FdmHwOffsets.HW_Att2VhfOffset, FdmHwOffsets.HW_Pre2VhfOffset, FdmHwOffsets.HW_DcmOffset };
+                for (int i = 0; i < offsetBoxes.Length; i++)
+                    offsetBoxes[i].Value = Math.Max(offsetBoxes[i].Minimum, Math.Min(offsetBoxes[i].Maximum, (decimal)stored[i]));
+                ApplyServiceOffsets(-1);
+                FlgWriteOffset = -1;
                 Management.GetRfGainEnabled(ref RFGainEnabled);
                 Management.CmdGetS3ExtIODllVersion(DeviceName, ref ExtIODllVersion_S3);
 

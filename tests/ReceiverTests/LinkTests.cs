@@ -201,7 +201,7 @@ namespace ReceiverTests
         }
 
         // The service panel with the launcher's service box checked: an offset typed in is stored in
-        // the radio's EEPROM, and the serial number and HW version are written and read back there.
+        // the radio's EEPROM (the panel starts from the stored ones), and the serial number and HW version are written and read back there.
         [Fact]
         public void ServicePanelStoresOffsetSerialAndVersionInTheRadio()
         {
@@ -216,6 +216,7 @@ namespace ReceiverTests
                     StartTests.Call(main, "btnStart_Click", main, EventArgs.Empty);
                     StartTests.Call(main, "pictLogoEvrivex_MouseDown", main, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
                     Assert.True(StartTests.Find<Panel>(main, "panService").Visible);
+                    Assert.Equal(20m, StartTests.Find<NumericUpDown>(main, "numAttOffset").Value);
                     StartTests.Find<NumericUpDown>(main, "numGlobalOffset").Value = 1.5m;
                     StartTests.Run(0.5);
                     var stored = new FdmOffsets();
