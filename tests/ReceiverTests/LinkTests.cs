@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using MiraLin;
 using Xunit;
 
@@ -77,6 +78,40 @@ namespace ReceiverTests
             }
         }
 
+        // RX1's CAT port as the setup writes it, read by the main window's Load: a logger's FA sets
+        // the LO; closing the window releases the port.
+        [Fact]
+        public void CatPortOfTheSetupTunesTheMainWindowAndIsFreedOnClosing()
+        {
+            Process socat = PtyPair(out string near, out string far);
+            var logger = new SerialPort(far, 9600);
+            try
+            {
+                logger.Open();
+                Started(null, main =>
+                {
+                    logger.Write("FA00007123000;");
+                    StartTests.Run(1);
+                    Assert.Equal(7123000, ((Flux)RecordingTests.Get(main, "HwFlux")).UI_LoFreq);
+                }, before: () =>
+                {
+                    string file = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/EVRIVEX/FDM-SW2/FDMSW2RxSetup_STANDIN1.xml";
+                    var cfg = new Xmlconfig(file, true);
+                    cfg.Settings["CATActiveF0R0"].intValue = 1;
+                    cfg.Settings["CATPortNameF0R0"].Value = near;
+                    cfg.Settings["CATBaudrateF0R0"].intValue = 9600;
+                    cfg.Save(file);
+                });
+                using (var again = new SerialPort(near, 9600))
+                    again.Open();
+            }
+            finally
+            {
+                logger.Close();
+                socat.Kill();
+            }
+        }
+
         // The AOR link as the settings give it: an LO set in the main window tunes the receiver to
         // its 10 kHz step over the port.
         [Fact]
@@ -142,9 +177,12 @@ namespace ReceiverTests
 
         // The main window as GO opens it for the stand-in receiver (an FDM-S2), with the links set
         // up as the settings give them, after START; message boxes fail the test.
-        private static void Started(Action<Form1> link, Action<Form1> check, params (string, object)[] settings)
+        private static void Started(Action<Form1> link, Action<Form1> check, params (string, object)[] settings) => Started(link, check, null, settings);
+
+        private static void Started(Action<Form1> link, Action<Form1> check, Action before, params (string, object)[] settings)
         {
             StartTests.FirstRun();
+            before?.Invoke();
             Environment.SetEnvironmentVariable("FDM_STANDIN_PID", "0x0611");
             Assert.Empty(StartTests.Boxes(() =>
             {
@@ -156,6 +194,51 @@ namespace ReceiverTests
                     StartTests.Call(main, "btnStart_Click", main, EventArgs.Empty);
                     StartTests.Run(1);
                     check(main);
+                    main.Close();
+                }
+            }));
+            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", null);
+        }
+
+        // The service panel with the launcher's service box checked: an offset typed in is stored in
+        // the radio's EEPROM (the panel starts from the stored ones), and the serial number and HW version are written and read back there.
+        [Fact]
+        public void ServicePanelStoresOffsetSerialAndVersionInTheRadio()
+        {
+            StartTests.FirstRun();
+            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", "0x0611");
+            Assert.Empty(StartTests.Boxes(() =>
+            {
+                using (var main = new Form1 { DevicePID = 0x0611, DeviceVID = 0x1721, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" })
+                {
+                    main.ServiceFlag = true;
+                    main.Show();
+                    StartTests.Call(main, "btnStart_Click", main, EventArgs.Empty);
+                    StartTests.Call(main, "pictLogoEvrivex_MouseDown", main, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                    Assert.True(StartTests.Find<Panel>(main, "panService").Visible);
+                    Assert.Equal(20m, StartTests.Find<NumericUpDown>(main, "numAttOffset").Value);
+                    StartTests.Find<NumericUpDown>(main, "numGlobalOffset").Value = 1.5m;
+                    StartTests.Run(0.5);
+                    var stored = new FdmOffsets();
+                    Management.CmdReadOffsets("FDM-S2", ref stored);
+                    Assert.Equal(1.5f, stored.HW_GlbOffset);
+                    StartTests.Find<NumericUpDown>(main, "numGlobalOffset").Value = 0;
+
+                    string RoundTrip(string box, string write, string read, string value)
+                    {
+                        var text = StartTests.Find<TextBox>(main, box);
+                        text.Text = value;
+                        StartTests.Call(main, write, main, EventArgs.Empty);
+                        StartTests.Run(0.5);
+                        text.Text = "";
+                        StartTests.Call(main, read, main, EventArgs.Empty);
+                        StartTests.Run(0.5);
+                        return text.Text;
+                    }
+                    Assert.Equal("SN0042", RoundTrip("txtSN", "btnWrSn_Click", "btnRdSn_Click", "SN0042"));
+                    Assert.Equal("2.1", RoundTrip("txtHWver", "btnStoreHW_Ver_Click", "btnReadHW_Ver_Click", "2.1"));
+                    RoundTrip("txtSN", "btnWrSn_Click", "btnRdSn_Click", "STANDIN1");
+                    RoundTrip("txtHWver", "btnStoreHW_Ver_Click", "btnReadHW_Ver_Click", "2.0");
                     main.Close();
                 }
             }));
