@@ -1187,14 +1187,14 @@ namespace MiraLin
 							StrtMode = 0;
 							evrivexWaterfall1.FilterRectTypeRx[i] = 0;
 						}
-						if ((VObj.UI_DemodType == (int)DemodMode.lsb))
+						if ((VObj.UI_DemodType == (int)DemodMode.usb))
 						{
 							minFreq = VObj.UI_TuningFreq + VObj.UI_SSBFilterStart;
 							maxFreq = VObj.UI_TuningFreq + VObj.UI_SSBFilterStart + VObj.UI_FilterBW;
 							StrtMode = 0;
 							evrivexWaterfall1.FilterRectTypeRx[i] = 2;
 						}
-						if ((VObj.UI_DemodType == (int)DemodMode.usb))
+						if ((VObj.UI_DemodType == (int)DemodMode.lsb))
 						{
 							// For example, tuning 14200000, BW 2700 and start 300 give 14197000 to
 							// 14199700.
@@ -1365,12 +1365,12 @@ namespace MiraLin
 					StartTuning1 = ActiveRx.UI_TuningFreq - UI_CwShDeltaFreq - (ActiveRx.UI_FilterBW / 2);
 					StopTuning1 = ActiveRx.UI_TuningFreq - UI_CwShDeltaFreq + (ActiveRx.UI_FilterBW / 2);
 				}
-				if ((ActiveRx.UI_DemodType == (int)DemodMode.lsb))
+				if ((ActiveRx.UI_DemodType == (int)DemodMode.usb))
 				{
 					StartTuning1 = ActiveRx.UI_TuningFreq + ActiveRx.UI_SSBFilterStart;
 					StopTuning1 = ActiveRx.UI_TuningFreq + ActiveRx.UI_SSBFilterStart + ActiveRx.UI_FilterBW;
 				}
-				if ((ActiveRx.UI_DemodType == (int)DemodMode.usb))
+				if ((ActiveRx.UI_DemodType == (int)DemodMode.lsb))
 				{
 					StartTuning1 = ActiveRx.UI_TuningFreq - ActiveRx.UI_FilterBW - ActiveRx.UI_SSBFilterStart;
 					StopTuning1 = ActiveRx.UI_TuningFreq - ActiveRx.UI_SSBFilterStart;
@@ -1461,12 +1461,12 @@ namespace MiraLin
 						StFr1 = VObj.UI_TuningFreq - UI_CwShDeltaFreq - (VObj.UI_FilterBW / 2);
 						SpFr1 = VObj.UI_TuningFreq - UI_CwShDeltaFreq + (VObj.UI_FilterBW / 2);
 					}
-					if ((VObj.UI_DemodType == (int)DemodMode.lsb))
+					if ((VObj.UI_DemodType == (int)DemodMode.usb))
 					{
 						StFr1 = VObj.UI_TuningFreq + VObj.UI_SSBFilterStart;
 						SpFr1 = VObj.UI_TuningFreq + VObj.UI_SSBFilterStart + VObj.UI_FilterBW;
 					}
-					if ((VObj.UI_DemodType == (int)DemodMode.usb))
+					if ((VObj.UI_DemodType == (int)DemodMode.lsb))
 					{
 						StFr1 = VObj.UI_TuningFreq - VObj.UI_FilterBW - VObj.UI_SSBFilterStart;
 						SpFr1 = VObj.UI_TuningFreq - VObj.UI_SSBFilterStart;

@@ -155,7 +155,7 @@ namespace MiraLin
         private int HW_RFGain;
         private int UI_Window;
         private int HW_Window;
-        private int UI_RttyBfo;
+        private int UI_RttyBfo = 2125;
         private int HW_RttyBfo;
         private int UI_CwBfoFreq;
         private int HW_CwBfoFreq;

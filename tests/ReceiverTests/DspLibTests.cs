@@ -86,8 +86,8 @@ namespace ReceiverTests
             Management.SetTuningFreq(rx);
         }
 
-        // Frequency (Hz) and amplitude of the strongest tone in the last 50 ms of left audio.
-        internal static (double hz, double amplitude) Tone(string wav)
+        // Frequency (Hz) and amplitude of the strongest tone in the last 50 ms of left (or right) audio.
+        internal static (double hz, double amplitude) Tone(string wav, int right = 0)
         {
             Thread.Sleep(700);
             byte[] b = File.ReadAllBytes(wav);
@@ -98,7 +98,7 @@ namespace ReceiverTests
                 double re = 0, im = 0;
                 for (int i = 0; i < n; i++)
                 {
-                    double x = BitConverter.ToInt16(b, 44 + 4 * (end - n + i)), a = 2 * Math.PI * k * i / n;
+                    double x = BitConverter.ToInt16(b, 44 + 4 * (end - n + i) + 2 * right), a = 2 * Math.PI * k * i / n;
                     re += x * Math.Cos(a);
                     im += x * Math.Sin(a);
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -53,6 +54,13 @@ namespace ReceiverTests
             }
         }
 
+        // The audio level after the window has run for half a second.
+        static double Level(string wav, int right = 0)
+        {
+            Run(0.5);
+            return DspLibTests.Tone(wav, right).amplitude;
+        }
+
         [Fact]
         public void FrontEndControlsReachTheStandInRadioAndTheSMeterFollows()
         {
@@ -98,6 +106,74 @@ namespace ReceiverTests
             });
         }
 
+        // RTTY gives the carrier at the RTTY BFO. On the AM station a notch on each sideband (1 by
+        // its boxes, 2 by a click in "notch 2" mode) takes the tone away, ECSS keeps the sideband
+        // it is set to, the auto-notch removes the steady tone, the manual gain lowers it.
+        [Fact]
+        public void RttyEcssNotchesNoiseFiltersAndAgcReachTheAudio()
+        {
+            Online("RTTY", (main, wav) =>
+            {
+                Call(main, "ModifTuneFreq", FreqUnits.Hz, "7130000", 0);
+                Run(0.5);
+                Assert.InRange(DspLibTests.Tone(wav).hz, 2100, 2140);
+                Call(main, "ModifTuneFreq", FreqUnits.Hz, "7100000", 0);
+                Find<ComboBox>(main, "comboMode").SelectedItem = "AM";
+                double tone = Level(wav);
+                Find<NumericUpDown>(main, "numNotch1Bw").Value = Find<NumericUpDown>(main, "numNotch2Bw").Value = 800;
+                Find<NumericUpDown>(main, "numNotch1Freq").Value = 7101000;
+                Find<CheckBox>(main, "checkBoxNotch1").Checked = true;
+                Assert.InRange(Level(wav) / tone, 0.4, 0.8);
+                Find<ComboBox>(main, "comboMode").SelectedItem = "ECSS";
+                Find<RadioButton>(main, "chkEcssH").Checked = true;
+                Assert.True(Level(wav) < tone / 100);
+                Find<RadioButton>(main, "chkEcssL").Checked = true;
+                double lower = Level(wav);
+                Assert.True(lower > tone / 2);
+                var plot = Find<EVRIVEX_FastPlotterControl>(main, "plotter1");
+                int x = Enumerable.Range(0, plot.Width).OrderBy(p =>
+                {
+                    var a = new object[] { p, 0L };
+                    Call(main, "CalcFreqFromPlot", a);
+                    return Math.Abs((long)a[1] - 7099000);
+                }).First();
+                Call(main, "setNotch2FrequencyToolStripMenuItem_Click", main, EventArgs.Empty);
+                Call(main, "plotter1_MouseClick", plot, Mouse(MouseButtons.Left, x));
+                // The click lands within a pixel of the sideband, inside the notch.
+                Assert.True(Find<CheckBox>(main, "checkBoxNotch2").Checked);
+                Assert.True(Level(wav) < lower / 3);
+                Find<CheckBox>(main, "checkBoxNotch1").Checked = Find<CheckBox>(main, "checkBoxNotch2").Checked = false;
+                Find<ComboBox>(main, "comboMode").SelectedItem = "AM";
+                Assert.True(Level(wav) > tone / 2);
+                Find<CheckBox>(main, "chkAutoNotch").Checked = true;
+                Assert.True(Level(wav) < tone / 100);
+                Find<CheckBox>(main, "chkAutoNotch").Checked = false;
+                Find<ComboBox>(main, "comboBoxAGC").SelectedIndex = 0;
+                var gain = Find<MB.Controls.ColorSlider>(main, "barGain");
+                gain.Value = gain.Minimum;
+                Assert.True(Level(wav) < tone / 10);
+            });
+        }
+
+        // Each VRX's panel: the volume scales its audio, a cleared L takes it off the left
+        // channel only, mute silences both.
+        [Fact]
+        public void VolumePanAndMutePanel()
+        {
+            Online("AM", (main, wav) =>
+            {
+                double tone = Level(wav);
+                var bar = Find<MB.Controls.ColorSlider>(main, "barRx1Vol1");
+                bar.Value /= 4;
+                Assert.InRange(Level(wav) / tone, 0.2, 0.3);
+                Find<CheckBox>(main, "chkRx1Vol1L").Checked = false;
+                Assert.True(Level(wav) < 1);
+                Assert.InRange(Level(wav, 1) / tone, 0.2, 0.3);
+                Find<CheckBox>(main, "chkRx1Mute").Checked = true;
+                Assert.True(Level(wav, 1) < 1);
+            });
+        }
+
         // VRX 2 opens on its button and becomes the active receiver, VRX 1 is selected back, a
         // right click closes VRX 2.
         [Fact]
@@ -110,6 +186,15 @@ namespace ReceiverTests
                 Run(0.5);
                 Assert.Equal(VRXButtonStatus.Selected, status[1]);
                 Assert.Equal(1, ((VRX)Get(main, "ActiveRx")).RxIdx);
+                // Each receiver has its own tune line and filter on the plot: VRX 2 in USB
+                // 1 kHz lower has its filter above its line, VRX 1 in AM around its own.
+                Find<ComboBox>(main, "comboMode").SelectedItem = "USB";
+                Call(main, "ModifTuneFreq", FreqUnits.Hz, "7099000", 0);
+                Run(0.5);
+                var plot = Find<EVRIVEX_FastPlotterControl>(main, "plotter1");
+                Assert.True(plot.TuningRx[1] < plot.TuningRx[0]);
+                Assert.True(plot.TuningRx[1] <= plot.StartTuning1Rx[1] && plot.StartTuning1Rx[1] < plot.StopTuning1Rx[1]);
+                Assert.True(plot.StartTuning1Rx[0] < plot.TuningRx[0] && plot.TuningRx[0] < plot.StopTuning1Rx[0]);
                 Call(main, "btnVR1_MouseDown", main, Mouse(MouseButtons.Left));
                 Call(main, "btnVR2_MouseDown", main, Mouse(MouseButtons.Right));
                 Run(0.5);
@@ -158,11 +243,18 @@ namespace ReceiverTests
                 Call(main, "setMarkerToolStripMenuItem_Click", main, EventArgs.Empty);
                 Call(main, "plotter1_MouseClick", plot, Mouse(MouseButtons.Left, plot.Width / 4));
                 Assert.True(plot.Mk1Enabled);
+                Call(main, "setMarker2ToolStripMenuItem_Click", main, EventArgs.Empty);
+                Call(main, "plotter1_MouseClick", plot, Mouse(MouseButtons.Left, plot.Width / 3));
+                Assert.True(plot.Mk2Enabled);
                 Find<CheckBox>(main, "chkTuneLock").Checked = true;
                 Call(main, "setTuneFrequencyToolStripMenuItem_Click", main, EventArgs.Empty);
                 Call(main, "plotter1_MouseClick", plot, Mouse(MouseButtons.Left, plot.Width / 4));
                 Assert.Equal(f + rx.FreqStep, rx.UI_TuningFreq);
                 Find<CheckBox>(main, "chkTuneLock").Checked = false;
+                // Snap puts a frequency typed off the step back on it.
+                Call(main, "ModifTuneFreq", FreqUnits.Hz, "7100123", 0);
+                Find<CheckBox>(main, "chkSnap").Checked = true;
+                Assert.Equal(0, rx.UI_TuningFreq % rx.FreqStep);
                 Call(main, "btnPreset2_Click", main, EventArgs.Empty);
                 Run(0.5);
                 Assert.NotEqual(f + rx.FreqStep, ((VRX)Get(main, "ActiveRx")).UI_TuningFreq);
