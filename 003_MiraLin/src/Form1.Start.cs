@@ -404,6 +404,10 @@ namespace MiraLin
 
         protected override void Dispose(bool disposing)
         {
+            // Disposed without being closed (Dispose raises no FormClosing): the closing still ends
+            // the loop before the library is released, so the loop cannot outlive the window.
+            if (disposing && DemodThread != null)
+                Form1_FormClosing(this, null);
             if (disposing)
             {
                 if (components != null)

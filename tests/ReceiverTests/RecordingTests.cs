@@ -31,11 +31,12 @@ namespace ReceiverTests
         }
 
         // The main window started on the stand-in radio (as the launcher opens it) or offline,
-        // recording into a folder of its own.
+        // recording into a folder of its own, from a first-run settings folder (no test sees another's options).
         static readonly System.Collections.Generic.List<string> boxes = new System.Collections.Generic.List<string>();
 
         static Form1 Start(bool offline, string audio, string recDir)
         {
+            StartTests.FirstRun();
             Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", audio);
             var f = offline ? new Form1 { OfflineMode = true, SerialNumber = "", OKSerialNumber = "" }
                 : new Form1 { DeviceVID = 0x1721, DevicePID = 0x061A, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" };
@@ -74,7 +75,7 @@ namespace ReceiverTests
         public void RecordedStationPlaysOfflineWithItsTone()
         {
             string dir = NewDir(), audio = Path.GetTempFileName();
-            var f = Start(false, null, dir);
+            using var f = Start(false, null, dir);
             Find<ComboBox>(f, "comboMode").Text = "AM";
             Find<CheckBox>(f, "chkFreqLock").Checked = false;
             Call(f, "SetLoFreq", Get(f, "HwFlux"), 7110000L, true, false, false);
@@ -87,18 +88,18 @@ namespace ReceiverTests
             Assert.True(Until(2, () => Status(f) == 0));
             f.Close();
 
-            f = Start(true, audio, dir);
-            Find<ComboBox>(f, "comboMode").Text = "AM";
-            Set(f, "PlayFileName", Directory.GetFiles(dir).Single());
-            Call(f, "btnPlay_Click", f, EventArgs.Empty);
-            var time = Find<Label>(f, "lblFileTime");
+            using var p = Start(true, audio, dir);
+            Find<ComboBox>(p, "comboMode").Text = "AM";
+            Set(p, "PlayFileName", Directory.GetFiles(dir).Single());
+            Call(p, "btnPlay_Click", p, EventArgs.Empty);
+            var time = Find<Label>(p, "lblFileTime");
             Assert.True(Until(2, () => time.Text.StartsWith("0:00:00 / 0:00:0")));
             Assert.True(Until(2, () => time.Text.StartsWith("0:00:01 / ")));
-            Assert.Equal("7100000 7110000", ((VRX)Get(f, "ActiveRx")).UI_TuningFreq + " " + ((Flux)Get(f, "HwFlux")).UI_LoFreq);
-            Call(f, "btnStopRec_Click", f, EventArgs.Empty);
-            Assert.True(Until(2, () => Status(f) == 0));
+            Assert.Equal("7100000 7110000", ((VRX)Get(p, "ActiveRx")).UI_TuningFreq + " " + ((Flux)Get(p, "HwFlux")).UI_LoFreq);
+            Call(p, "btnStopRec_Click", p, EventArgs.Empty);
+            Assert.True(Until(2, () => Status(p) == 0));
             Assert.Empty(boxes);
-            f.Close();
+            p.Close();
             byte[] b = File.ReadAllBytes(audio);
             int n = 2400, end = (b.Length - 44) / 4, best = 0;
             double max = 0;
@@ -129,7 +130,7 @@ namespace ReceiverTests
                 w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(192000); w.Write(768000); w.Write((short)4); w.Write((short)16);
                 w.Write("data".ToCharArray()); w.Write(4 * 576000); w.Write(new byte[4 * 576000]);
             }
-            var f = Start(true, Path.GetTempFileName(), NewDir());
+            using var f = Start(true, Path.GetTempFileName(), NewDir());
             Set(f, "PlayFileName", file);
             Call(f, "btnPlay_Click", f, EventArgs.Empty);
             Assert.True(Until(2, () => Status(f) == 2));
@@ -176,7 +177,7 @@ namespace ReceiverTests
                 w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(192000); w.Write(768000); w.Write((short)4); w.Write((short)16);
                 w.Write("data".ToCharArray()); w.Write(4 * 960000); w.Write(new byte[4 * 960000]);
             }
-            var f = Start(true, Path.GetTempFileName(), NewDir());
+            using var f = Start(true, Path.GetTempFileName(), NewDir());
             Set(f, "PlayFileName", file);
             Call(f, "btnPlay_Click", f, EventArgs.Empty);
             Assert.True(Until(2, () => Status(f) == 2));
@@ -189,13 +190,50 @@ namespace ReceiverTests
             f.Close();
         }
 
+        // The setup dialog's recording options, applied as a user does: the folder, the name with '*' for
+        // the time stamp, I/Q split into two files of 1 MB (then the recording ends), and audio (16-bit, 48 kHz).
+        [Fact]
+        public void SetupRecordingOptionsNameSplitAndFormatTheFiles()
+        {
+            string dir = NewDir();
+            using var f = Start(false, null, NewDir());
+            Action<int> options = mode => Assert.Empty(SetupFormTests.Setup(f, s =>
+            {
+                ((TextBox)SetupFormTests.Get(s, "txtDefaultRecDir")).Text = dir;
+                ((TextBox)SetupFormTests.Get(s, "txtDefaultFilename")).Text = "opt*x";
+                ((ComboBox)SetupFormTests.Get(s, "comboRecMode")).SelectedIndex = mode;
+                ((NumericUpDown)SetupFormTests.Get(s, "numMaxFilezize")).Value = 1;
+                ((NumericUpDown)SetupFormTests.Get(s, "numMaxRecFileCount")).Value = 2;
+                ((Button)SetupFormTests.Get(s, "btnApply")).PerformClick();
+                ((Button)SetupFormTests.Get(s, "btnCancel")).PerformClick();
+            }));
+            options(0);
+            Call(f, "btnStartRec_MouseClick", f, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            // As a user sees it: REC off while recording, on again once it has ended.
+            Assert.True(Until(2, () => !Find<Button>(f, "btnStartRec").Enabled));
+            Assert.True(Until(4, () => Find<Button>(f, "btnStartRec").Enabled));
+            var files = Directory.GetFiles(dir).OrderBy(n => n.Length).ToArray();
+            Assert.Matches("/opt[0-9]{8}_[0-9]{6}Z_[0-9]+kHzx.wav$", files[0]);
+            Assert.Equal(new[] { files[0], files[0].Replace(".wav", "_2.wav") }, files);
+            Assert.InRange(new FileInfo(files[0]).Length, 1 << 20, (1 << 20) + 70000);
+            options(1);
+            Call(f, "btnStartRec_MouseClick", f, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.True(Until(2, () => Find<Button>(f, "btnStopRec").Enabled));
+            Call(f, "btnStopRec_Click", f, EventArgs.Empty);
+            Assert.True(Until(2, () => Status(f) == 0));
+            byte[] b = File.ReadAllBytes(Directory.GetFiles(dir).Except(files).Single());
+            Assert.Equal("1 16 48000", BitConverter.ToInt16(b, 20) + " " + BitConverter.ToInt16(b, 34) + " " + BitConverter.ToInt32(b, 24));
+            Assert.Empty(boxes);
+            f.Close();
+        }
+
         // The scheduler (right click on REC) set 2 s ahead for 2 s: the recording starts and
         // stops by itself at those times.
         [Fact]
         public void ScheduledRecordingStartsAndStopsAtItsTimes()
         {
             string dir = NewDir();
-            var f = Start(false, null, dir);
+            using var f = Start(false, null, dir);
             DateTime start = DateTime.UtcNow.AddSeconds(2);
             using (var timer = new Timer { Interval = 100 })
             {

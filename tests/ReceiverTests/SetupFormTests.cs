@@ -15,11 +15,11 @@ namespace ReceiverTests
         static readonly string Dir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/EVRIVEX/FDM-SW2/";
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static object Get(object o, string name) => o.GetType().GetField(name, Private).GetValue(o);
+        internal static object Get(object o, string name) => o.GetType().GetField(name, Private).GetValue(o);
 
         // Clicks the setup button (of the main window or RX2) and runs work on the dialog once it is up; message boxes are
         // closed and returned, so none can hold the test.
-        static List<string> Setup(Form main, Action<SetupForm> work)
+        internal static List<string> Setup(Form main, Action<SetupForm> work)
         {
             var boxes = new List<string>();
             bool done = false;
