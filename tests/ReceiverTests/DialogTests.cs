@@ -109,6 +109,7 @@ namespace ReceiverTests
                 CellClick(grid, 0);
                 Assert.Equal(7130000L, Call(main, "GetFreq"));
                 Assert.Equal("DRM", Find<ComboBox>(main, "comboMode").Text);
+                Window<DRMStationsForm>().Close();
             });
             File.Delete(ini);
         }
@@ -166,6 +167,7 @@ namespace ReceiverTests
                 Find<Button>(box, "btnEnter").PerformClick();
                 // "Tune" mode moves the centre (LO) to the frequency entered.
                 Assert.Equal(7100000L, ((Flux)typeof(MiraLin.Form1).GetField("HwFlux", Private).GetValue(main)).UI_LoFreq);
+                box.Close();
             });
         }
 
