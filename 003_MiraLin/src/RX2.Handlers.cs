@@ -358,6 +358,7 @@ namespace MiraLin
             {
                 p.ChkTxUsb.Checked = true;
                 OpenAdvTx();
+                AdvTx.SetTxMode(p.ComboTxMode.Text);
             }
             else
             {
