@@ -100,21 +100,7 @@ namespace ReceiverTests
             Assert.True(Until(2, () => Status(p) == 0));
             Assert.Empty(boxes);
             p.Close();
-            byte[] b = File.ReadAllBytes(audio);
-            int n = 2400, end = (b.Length - 44) / 4, best = 0;
-            double max = 0;
-            for (int k = 2; k < 240; k++)
-            {
-                double re = 0, im = 0;
-                for (int i = 0; i < n; i++)
-                {
-                    double x = BitConverter.ToInt16(b, 44 + 4 * (end - n + i)), a = 2 * Math.PI * k * i / n;
-                    re += x * Math.Cos(a);
-                    im += x * Math.Sin(a);
-                }
-                if (re * re + im * im > max) { max = re * re + im * im; best = k; }
-            }
-            Assert.Equal(1000, best * 48000 / n);
+            Assert.Equal(1000, DspLibTests.Tone(audio).hz, 0);
         }
 
         // A 3 s I/Q file played offline and paused: the bar moved to 50 % seeks to 1.5 s; markers
