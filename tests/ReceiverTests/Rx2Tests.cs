@@ -44,8 +44,11 @@ namespace ReceiverTests
                     rx2.Controls.Find("numFilterBW", true).Cast<NumericUpDown>().Single().Value = 6000;
                     var vol = rx2.Controls.Find("barRx1Vol1", true)[0];
                     vol.GetType().GetProperty("Value").SetValue(vol, 60);
-                    Run(2.5);
                     var rx = rx2.HwFlux.VRXVector[0];
+                    // Settings reach the DSP on the loop's passes; the audio of AM follows after.
+                    for (int i = 0; i < 50 && rx.HW_DemodType != Management.ID_MODE_AM; i++)
+                        Run(0.1);
+                    Run(2);
                     Assert.Equal(new[] { Management.ID_MODE_AM, 6000, 60 }, new[] { rx.HW_DemodType, rx.HW_FilterBW, rx.HW_AudioOutVolume });
                     // The second sound output (channel 1's) writes to <name>.1.
                     Assert.Equal(1000, DspLibTests.Tone(wav + ".1").hz, 0);
