@@ -10,6 +10,5 @@ namespace OmniRig
 
         public RigX Rig1 { get { return rig1; } }
         public RigX Rig2 { get { return rig2; } }
-        public bool DialogVisible { get; set; }
     }
 }

@@ -1,12 +1,10 @@
 // Stand-in for the rig interface RigX of the OmniRig COM server (see OmniRigX.cs): a rig on line
-// that keeps the frequencies, mode, split and TX state it is given, whether by the program or by
+// that keeps the receive frequency, mode and TX state it is given, whether by the program or by
 // a test turning its knob.
 namespace OmniRig
 {
     public class RigX
     {
-        private RigParamX split = RigParamX.PM_SPLITOFF;
-
         /// <summary>
         /// RigStatusX as a number (OmniRig.RigStatusX is declared in MiraLin): 4 = ST_ONLINE.
         /// </summary>
@@ -17,27 +15,17 @@ namespace OmniRig
         /// Receive frequency (VFO A), Hz.
         /// </summary>
         public int Freq { get; set; } = 7100000;
-
-        /// <summary>
-        /// Transmit frequency (VFO B) while split, Hz.
-        /// </summary>
-        public int FreqB { get; set; } = 7100000;
         public RigParamX Mode { get; set; } = RigParamX.PM_SSB_L;
         public RigParamX Tx { get; set; } = RigParamX.PM_RX;
-        public RigParamX Split { get { return split; } }
 
         public void SetSimplexMode(int freq)
         {
             Freq = freq;
-            FreqB = freq;
-            split = RigParamX.PM_SPLITOFF;
         }
 
         public void SetSplitMode(int rxFreq, int txFreq)
         {
             Freq = rxFreq;
-            FreqB = txFreq;
-            split = RigParamX.PM_SPLITON;
         }
     }
 
@@ -46,16 +34,11 @@ namespace OmniRig
     /// </summary>
     public enum RigParamX
     {
-        PM_SPLITON = 0x00008000,
-        PM_SPLITOFF = 0x00010000,
         PM_RX = 0x00200000,
         PM_TX = 0x00400000,
         PM_CW_U = 0x00800000,
-        PM_CW_L = 0x01000000,
         PM_SSB_U = 0x02000000,
         PM_SSB_L = 0x04000000,
-        PM_DIG_U = 0x08000000,
-        PM_DIG_L = 0x10000000,
         PM_AM = 0x20000000,
         PM_FM = 0x40000000
     }

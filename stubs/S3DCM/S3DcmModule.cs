@@ -1,20 +1,14 @@
 // Stand-in for the FDM-S3 down-converter module's library (EVRIVEX_S3DCM_SetFreq, _SetPreBypAtt,
-// _SetBias), which no package registry serves. Written from the main window's calls only. It keeps
-// what it is sent; SetFreq mixes the requested frequency down with a synthesizer on the rounding
-// step, low side (no I/Q swap), and returns the IF the receiver is to tune.
+// _SetBias), which no package registry serves. Written from the main window's calls only. SetFreq
+// mixes the requested frequency down with a synthesizer on the rounding step, low side (no I/Q
+// swap), and returns the IF the receiver is to tune; the other two accept what they are sent.
 namespace S3DCM
 {
     public static class S3DcmModule
     {
         /// <summary>IF at the start of each synthesizer step: the output is this plus the
         /// requested frequency's remainder on the step.</summary>
-        public const uint IF_BASE = 10000000;
-
-        public static uint LastFreq { get; private set; }
-        public static uint LastRounding { get; private set; }
-        public static uint Synthesizer { get; private set; }
-        public static byte PreBypAtt { get; private set; }
-        public static byte Bias { get; private set; }
+        private const uint IF_BASE = 10000000;
 
         /// <summary>0 on success, 1 when the rounding is 0 or the frequency lies below one step
         /// plus the IF.</summary>
@@ -24,9 +18,6 @@ namespace S3DCM
             uint synth = freq / rounding * rounding;
             if (synth < IF_BASE + rounding) return 1;
             synth -= IF_BASE;
-            LastFreq = freq;
-            LastRounding = rounding;
-            Synthesizer = synth;
             outFreq = freq - synth;
             swapIQ = 0;
             return 0;
@@ -34,13 +25,11 @@ namespace S3DCM
 
         public static byte SetPreBypAtt(byte pba)
         {
-            PreBypAtt = pba;
             return 0;
         }
 
         public static byte SetBias(byte enable)
         {
-            Bias = enable;
             return 0;
         }
     }

@@ -1,9 +1,10 @@
 // Stand-in for the TMate2 USB knob's device library (TMate2OpenConnection, TMate2CloseConnection,
 // TMate2ReadValue, TMate2SetLcd, TMate2SetSegment, TMate2WriteNumberOnMainDisplay,
 // TMate2WriteNumberOnSmeterDisplay), which no package registry serves. Written from the main
-// window's calls only. Three encoders and nine keys a test sets; the 44-byte LCD frames it is sent
-// are kept. A segment code names one bit of the first 32 bytes of the frame (byte code / 8, bit
-// code % 8); the digit codes below are the ones the main window names (SEG_MAIN_*, SEG_SMETER_*).
+// window's calls only. Three encoders a test turns, nine keys never pressed; the last 44-byte LCD
+// frame it is sent is kept. A segment code names one bit of the first 32 bytes of the frame (byte
+// code / 8, bit code % 8); the digit codes below are the ones the main window names (SEG_MAIN_*,
+// SEG_SMETER_*).
 using System;
 
 namespace TMate
@@ -41,13 +42,9 @@ namespace TMate
         private static readonly object sync = new object();
         private static int enc1, enc2, enc3;
         private static byte[] lastLcd;
+        private static bool isOpen;
 
         public static bool Plugged;
-        public static bool IsOpen { get; private set; }
-        /// <summary>Key lines as the device reports them: a pressed key reads 0 (idle 0x1FF).</summary>
-        public static int Keys = 0x1FF;
-        /// <summary>Frames sent with TMate2SetLcd since the library was loaded.</summary>
-        public static int LcdFrameCount { get; private set; }
 
         /// <summary>Adds counts to encoder 1, 2 or 3; TMate2ReadValue hands them over once.</summary>
         public static void Turn(int encoder, int counts)
@@ -60,16 +57,11 @@ namespace TMate
             }
         }
 
-        /// <summary>A copy of the last frame sent, or null before the first.</summary>
-        public static byte[] LastLcd
-        {
-            get { lock (sync) return lastLcd == null ? null : (byte[])lastLcd.Clone(); }
-        }
-
         /// <summary>Whether a segment is lit in the last frame sent.</summary>
         public static bool IsSegmentLit(int segment)
         {
-            byte[] lcd = LastLcd;
+            byte[] lcd;
+            lock (sync) lcd = lastLcd;
             return lcd != null && segment >= 0 && segment < SEGMENT_BYTES * 8 && (lcd[segment / 8] & (1 << (segment % 8))) != 0;
         }
 
@@ -77,19 +69,19 @@ namespace TMate
         public static int TMate2OpenConnection()
         {
             if (!Plugged) return -1;
-            IsOpen = true;
+            isOpen = true;
             return 0;
         }
 
         public static int TMate2CloseConnection()
         {
-            IsOpen = false;
+            isOpen = false;
             return 0;
         }
 
         public static int TMate2ReadValue(ref int encoder1, ref int encoder2, ref int encoder3, ref int keys)
         {
-            if (!IsOpen) return -1;
+            if (!isOpen) return -1;
             lock (sync)
             {
                 encoder1 = enc1;
@@ -97,7 +89,7 @@ namespace TMate
                 encoder3 = enc3;
                 enc1 = enc2 = enc3 = 0;
             }
-            keys = Keys;
+            keys = 0x1FF; // no key pressed (a pressed key reads 0)
             return 0;
         }
 
@@ -105,14 +97,10 @@ namespace TMate
         public static int TMate2SetLcd(byte[] lcd)
         {
             if (lcd == null || lcd.Length < LCD_FRAME_LENGTH) return -1;
-            if (!IsOpen) return -1;
+            if (!isOpen) return -1;
             byte[] frame = new byte[LCD_FRAME_LENGTH];
             Array.Copy(lcd, frame, LCD_FRAME_LENGTH);
-            lock (sync)
-            {
-                lastLcd = frame;
-                LcdFrameCount++;
-            }
+            lock (sync) lastLcd = frame;
             return 0;
         }
 

@@ -1,21 +1,18 @@
 // Stand-in for the TMate USB knob's device library (entry points OpenConnection, ReadValue, SetLed,
 // CloseConnection), which no package registry serves. Written from the main window's calls only.
-// The knob is a device a test plugs in and turns: Plugged, Turn and Keys; the LED state is kept.
+// The knob is a device a test plugs in and turns: Plugged, Turn and Keys.
 namespace TMate
 {
     public static class TMateDevice
     {
         private static readonly object sync = new object();
         private static int encoderCounts;
+        private static bool isOpen;
 
         /// <summary>Whether a knob is on the bus; OpenConnection fails without one.</summary>
         public static bool Plugged;
-        /// <summary>True between a successful OpenConnection and CloseConnection.</summary>
-        public static bool IsOpen { get; private set; }
         /// <summary>The four key lines as the device reports them: a pressed key reads 0 (idle 0x0F).</summary>
         public static int Keys = 0x0F;
-        /// <summary>The last LED state SetLed sent.</summary>
-        public static int Led { get; private set; }
 
         /// <summary>Adds encoder counts (negative turns left); ReadValue hands them over once.</summary>
         public static void Turn(int counts)
@@ -27,14 +24,14 @@ namespace TMate
         public static int OpenConnection()
         {
             if (!Plugged) return 0;
-            IsOpen = true;
+            isOpen = true;
             return 1;
         }
 
         /// <summary>The counts turned since the last read and the key lines; -1 when not open.</summary>
         public static int ReadValue(ref int encoder, ref int keys)
         {
-            if (!IsOpen) return -1;
+            if (!isOpen) return -1;
             lock (sync)
             {
                 encoder = encoderCounts;
@@ -46,14 +43,12 @@ namespace TMate
 
         public static int SetLed(int status)
         {
-            if (!IsOpen) return -1;
-            Led = status;
-            return 0;
+            return isOpen ? 0 : -1;
         }
 
         public static int CloseConnection()
         {
-            IsOpen = false;
+            isOpen = false;
             return 0;
         }
     }

@@ -16,7 +16,6 @@ static const double PI2 = 6.283185307179586;
 
 /* ---- memory ---- */
 void *ippsMalloc_8u(int len) { return len > 0 ? calloc((size_t)len, 1) : NULL; }
-float *ippsMalloc_32f(int len) { return len > 0 ? calloc((size_t)len, sizeof(float)) : NULL; }
 void ippsFree(void *p) { free(p); }
 IppStatus ippInit(void) { return ippStsNoErr; }
 
@@ -30,36 +29,18 @@ IppStatus ippsSet_32fc(Ipp32fc v, Ipp32fc *d, int n) { for (int i = 0; i < n; i+
 IppStatus ippsAdd_32f(const float *a, const float *b, float *d, int n) { for (int i = 0; i < n; i++) d[i] = a[i] + b[i]; return 0; }
 /* IPP's Sub takes (src1, src2) and gives src2 - src1. */
 IppStatus ippsSub_32f(const float *a, const float *b, float *d, int n) { for (int i = 0; i < n; i++) d[i] = b[i] - a[i]; return 0; }
-IppStatus ippsMulC_32f(const float *s, float c, float *d, int n) { for (int i = 0; i < n; i++) d[i] = s[i] * c; return 0; }
 IppStatus ippsMulC_32f_I(float c, float *d, int n) { for (int i = 0; i < n; i++) d[i] *= c; return 0; }
 IppStatus ippsAdd_32fc(const Ipp32fc *a, const Ipp32fc *b, Ipp32fc *d, int n) {
     for (int i = 0; i < n; i++) { d[i].re = a[i].re + b[i].re; d[i].im = a[i].im + b[i].im; } return 0; }
 static inline Ipp32fc cmul(Ipp32fc a, Ipp32fc b) { Ipp32fc r = { a.re * b.re - a.im * b.im, a.re * b.im + a.im * b.re }; return r; }
-static inline Ipp32fc cdiv(Ipp32fc a, Ipp32fc b) {
-    float m = b.re * b.re + b.im * b.im; Ipp32fc r = { (a.re * b.re + a.im * b.im) / m, (a.im * b.re - a.re * b.im) / m }; return r; }
 IppStatus ippsMul_32fc(const Ipp32fc *a, const Ipp32fc *b, Ipp32fc *d, int n) { for (int i = 0; i < n; i++) d[i] = cmul(a[i], b[i]); return 0; }
 IppStatus ippsMul_32fc_I(const Ipp32fc *s, Ipp32fc *d, int n) { for (int i = 0; i < n; i++) d[i] = cmul(s[i], d[i]); return 0; }
-IppStatus ippsMulC_32fc_I(Ipp32fc c, Ipp32fc *d, int n) { for (int i = 0; i < n; i++) d[i] = cmul(d[i], c); return 0; }
-/* IPP's Div takes (src1, src2) and gives src2 / src1. */
-IppStatus ippsDiv_32fc(const Ipp32fc *a, const Ipp32fc *b, Ipp32fc *d, int n) { for (int i = 0; i < n; i++) d[i] = cdiv(b[i], a[i]); return 0; }
-IppStatus ippsDivC_32fc_I(Ipp32fc c, Ipp32fc *d, int n) { for (int i = 0; i < n; i++) d[i] = cdiv(d[i], c); return 0; }
 IppStatus ippsConj_32fc(const Ipp32fc *s, Ipp32fc *d, int n) { for (int i = 0; i < n; i++) { d[i].re = s[i].re; d[i].im = -s[i].im; } return 0; }
-IppStatus ippsConj_32fc_I(Ipp32fc *d, int n) { for (int i = 0; i < n; i++) d[i].im = -d[i].im; return 0; }
 IppStatus ippsMagnitude_32fc(const Ipp32fc *s, float *d, int n) { for (int i = 0; i < n; i++) d[i] = hypotf(s[i].re, s[i].im); return 0; }
-IppStatus ippsPhase_32fc(const Ipp32fc *s, float *d, int n) { for (int i = 0; i < n; i++) d[i] = atan2f(s[i].im, s[i].re); return 0; }
 IppStatus ippsCplxToReal_32fc(const Ipp32fc *s, float *re, float *im, int n) { for (int i = 0; i < n; i++) { re[i] = s[i].re; im[i] = s[i].im; } return 0; }
 /* A null imaginary source gives zero imaginary parts. */
 IppStatus ippsRealToCplx_32f(const float *re, const float *im, Ipp32fc *d, int n) {
     for (int i = 0; i < n; i++) { d[i].re = re ? re[i] : 0.f; d[i].im = im ? im[i] : 0.f; } return 0; }
-IppStatus ippsMax_32f(const float *s, int n, float *mx) { float m = s[0]; for (int i = 1; i < n; i++) if (s[i] > m) m = s[i]; *mx = m; return 0; }
-IppStatus ippsMaxIndx_32f(const float *s, int n, float *mx, int *idx) {
-    int k = 0; for (int i = 1; i < n; i++) if (s[i] > s[k]) k = i; *mx = s[k]; *idx = k; return 0; }
-IppStatus ippsMinMax_32f(const float *s, int n, float *mn, float *mx) {
-    float a = s[0], b = s[0]; for (int i = 1; i < n; i++) { if (s[i] < a) a = s[i]; if (s[i] > b) b = s[i]; } *mn = a; *mx = b; return 0; }
-/* Values whose magnitude exceeds the level are clipped to it, keeping the sign. */
-IppStatus ippsThreshold_GTAbs_32f(const float *s, float *d, int n, float level) {
-    for (int i = 0; i < n; i++) d[i] = fabsf(s[i]) > level ? copysignf(level, s[i]) : s[i]; return 0; }
-IppStatus ippsThreshold_GTAbs_32f_I(float *d, int n, float level) { return ippsThreshold_GTAbs_32f(d, d, n, level); }
 
 /* ---- tone ---- */
 IppStatus ippsTone_Direct_32fc(Ipp32fc *d, int n, float magn, float rFreq, float *pPhase, int hint) {
@@ -178,10 +159,7 @@ IppStatus ippsIIRInitAlloc_32fc(IIRState **pp, const Ipp32fc *taps, int order, c
     if (dly) for (int i = 0; i < order; i++) s->z[i] = dly[i].re + I * dly[i].im;
     *pp = s; return 0;
 }
-IppStatus ippsIIRSetTaps_32f(const float *taps, IIRState *s) { iir_taps(s, taps, NULL, 1); return 0; }
 IppStatus ippsIIRSetTaps_32fc(const Ipp32fc *taps, IIRState *s) { iir_taps(s, &taps[0].re, &taps[0].im, 2); return 0; }
-IppStatus ippsIIRSetDlyLine_32f(IIRState *s, const float *dly) {
-    for (int i = 0; i < s->order; i++) s->z[i] = dly ? dly[i] : 0; return 0; }
 IppStatus ippsIIRFree_32f(IIRState *s) { iir_free(s); return 0; }
 IppStatus ippsIIRFree_32fc(IIRState *s) { iir_free(s); return 0; }
 IppStatus ippsIIR_32f_I(float *d, int n, IIRState *s) { for (int i = 0; i < n; i++) d[i] = (float)creal(iir_step(s, d[i])); return 0; }
@@ -189,7 +167,6 @@ IppStatus ippsIIR_32fc_I(Ipp32fc *d, int n, IIRState *s) {
     for (int i = 0; i < n; i++) { double complex y = iir_step(s, d[i].re + I * d[i].im); d[i].re = (float)creal(y); d[i].im = (float)cimag(y); }
     return 0;
 }
-IppStatus ippsIIROne_32f(float x, float *y, IIRState *s) { *y = (float)creal(iir_step(s, x)); return 0; }
 
 /* ---- LMS: one sample through an adaptive FIR; the delay line is 2*len long ---- */
 IppStatus ippsFIRLMSOne_Direct_32f(float src, float refval, float *pDstVal, float *pTapsInv, int len, float mu, float *pDly, int *pDlyIndex) {
@@ -260,10 +237,8 @@ IppStatus ippsFFTGetBufSize_R_32f(const FFTSpec *s, int *size) { *size = (int)si
 
 IppStatus ippsFFTFwd_CToC_32fc(const Ipp32fc *s, Ipp32fc *d, FFTSpec *p, unsigned char *buf) {
     (void)buf; if (d != s) memcpy(d, s, sizeof(Ipp32fc) * p->n); fft_run(p, d, 0); return 0; }
-IppStatus ippsFFTInv_CToC_32fc(const Ipp32fc *s, Ipp32fc *d, FFTSpec *p, unsigned char *buf) {
-    (void)buf; if (d != s) memcpy(d, s, sizeof(Ipp32fc) * p->n); fft_run(p, d, 1); return 0; }
 IppStatus ippsFFTFwd_CToC_32fc_I(Ipp32fc *d, FFTSpec *p, unsigned char *buf) { return ippsFFTFwd_CToC_32fc(d, d, p, buf); }
-IppStatus ippsFFTInv_CToC_32fc_I(Ipp32fc *d, FFTSpec *p, unsigned char *buf) { return ippsFFTInv_CToC_32fc(d, d, p, buf); }
+IppStatus ippsFFTInv_CToC_32fc_I(Ipp32fc *d, FFTSpec *p, unsigned char *buf) { (void)buf; fft_run(p, d, 1); return 0; }
 
 /* Pack format for N real points: R0, R1, I1, ..., R(N/2-1), I(N/2-1), R(N/2). */
 IppStatus ippsFFTFwd_RToPack_32f(const float *s, float *d, FFTSpec *p, unsigned char *buf) {
