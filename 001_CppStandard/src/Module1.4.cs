@@ -3,7 +3,7 @@ using System;
 internal partial class Module1
 {
 	/// <summary>
-	/// Runs the input through a cascade of half-band stages. The factor at 540712 must be a power
+	/// Runs the input through a cascade of half-band stages. The factor DspAudioRatio must be a power
 	/// of two from 1 to 1024; any other value matches no case and leaves Ipp32fcFIRHalfBandOut
 	/// unwritten.
 	/// </summary>
@@ -20,7 +20,7 @@ internal partial class Module1
 				break;
 
 			case 1:
-				// Every chain ends with the stage whose state is at 540776, whatever the depth.
+				// Every chain ends with the stage whose state is Filter.TransFIRDC, whatever the depth.
 				// Its count is the final output length.
 				Module1.ippsFIR_32fc(InputDataSamples, Ipp32fcFIRHalfBandOut, DataLen / 2, t->Filter.TransFIRDC);
 				break;
@@ -129,7 +129,7 @@ internal partial class Module1
 			}
 		}
 		// Picks how the 192 kHz and 48 kHz outputs are filled, by comparing the chosen factor with
-		// the factors stored at 540716 and 540720.
+		// DemodHilbertDecimationStep and DemodbbDecimationStep.
 		int decimation = t->DspAudioRatio;
 		if (decimation == t->DemodHilbertDecimationStep)
 		{
@@ -141,11 +141,11 @@ internal partial class Module1
 		else if (decimation == t->DemodbbDecimationStep)
 		{
 			Module1.ippsCopy_32fc(Ipp32fcFIRHalfBandOut, Ipp32fcFIRHalfBand48kHzOut, t->DemodbbDecimationSamples);
-			// A factor of 1 at 540716 means the 192 kHz rate equals the input rate, so the raw
+			// A DemodHilbertDecimationStep of 1 means the 192 kHz rate equals the input rate, so the raw
 			// input is copied instead of filtered.
 			if (t->DemodHilbertDecimationStep != 1)
 			{
-				// Reads the stage input through the pointer at 737204, not through
+				// Reads the stage input through the pointer Hilbert192In, not through
 				// InputDataSamples. That pointer must already refer to the right intermediate
 				// buffer.
 				Module1.ippsFIR_32fc(t->Hilbert192In, Ipp32fcFIRHalfBand192kHzOut, t->DemodHilbertDecimationSamples, t->TransFIRp);
@@ -166,7 +166,7 @@ internal partial class Module1
 				Module1.ippsCopy_32fc(InputDataSamples, Ipp32fcFIRHalfBand192kHzOut, t->DemodHilbertDecimationSamples);
 			}
 			// Neither output rate matches here, so the 48 kHz output gets its own filter from the
-			// pointer at 737208.
+			// pointer Bb48In.
 			Module1.ippsFIR_32fc(t->Bb48In, Ipp32fcFIRHalfBand48kHzOut, t->DemodbbDecimationSamples, t->TransFIRq);
 		}
 	}
@@ -177,7 +177,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void MixWithOscillator(Receiver* t, Ipp32fc* CplxInput, Ipp32fc* CplxOutput)
 	{
-		// Waits while the flag at 540696 is set, then sets it. This keeps oscillator changes and
+		// Waits while the flag NCO.Busy is set, then sets it. This keeps oscillator changes and
 		// mixing from overlapping. The flag must be cleared on every exit.
 		if ((t->NCO.Busy) == 1)
 		{
@@ -189,7 +189,7 @@ internal partial class Module1
 		}
 		*(sbyte*)&t->NCO.Busy = (sbyte)1;
 		Ipp32fc* toneBuffer = (Ipp32fc*)t->ToneBuffer;
-		// The phase at 540708 is passed by pointer and advanced by the call. This keeps the tone
+		// The phase NCO.Phase is passed by pointer and advanced by the call. This keeps the tone
 		// continuous from one block to the next.
 		Module1.ippsTone_Direct_32fc(toneBuffer, 12288, t->NCO.Magnitude, t->NCO.Rate, (float*)&t->NCO.Phase, (IppHintAlgorithm)0);
 		Module1.ippsMul_32fc(CplxInput, toneBuffer, CplxOutput, 12288);
@@ -227,7 +227,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Holds the flag at 1490876 while filtering, so a filter rebuild in UpdateBandPassFilter
+	/// Holds the flag FilterBusy while filtering, so a filter rebuild in UpdateBandPassFilter
 	/// cannot run in the middle of a frame.
 	/// </summary>
 	internal static unsafe void ProcessFrame(Receiver* t, Ipp32fc* InputDataSamples, Ipp32fc* OutputDataSamples, Ipp32fc* OutputDataSamplesEcssLSB)
@@ -243,7 +243,7 @@ internal partial class Module1
 		*(sbyte*)&t->FilterBusy = (sbyte)1;
 		Ipp32fc* fftBuffer = (Ipp32fc*)t->OverlapFftBuffer;
 		UpdateOverlapBuffer(t, InputDataSamples, fftBuffer, (Ipp32fc*)t->OverlapOld);
-		// In mode 14, the value at 5264584 selects the path. A value of 0 runs only the second
+		// In mode 14, DspECSSSideband selects the path. A value of 0 runs only the second
 		// filter, 1 runs only the first, and any other value runs both.
 		if (!(((t->DemodulatorType) == 14) && ((t->DspECSSSideband) == 0)))
 		{
@@ -320,7 +320,7 @@ internal partial class Module1
 
 			case 3:
 			case 14:
-				// Upper sideband: the pass band starts at the offset at 2535436 and is centred
+				// Upper sideband: the pass band starts at the offset SsbBandwidthNorm and is centred
 				// half a bandwidth above it. Mode 4 mirrors this below zero.
 				centre = (float)((double)NewBPNormBW * 0.5 + t->SsbBandwidthNorm);
 				break;
@@ -376,7 +376,7 @@ internal partial class Module1
 		Ipp32fc* lsbFilter;
 		int shiftOffset, fftLen;
 		Ipp32fc* filter = (Ipp32fc*)t->BandPassFilter;
-		// The FFT length must be at least the tap count. Taps beyond the length at 2555976 stay
+		// The FFT length must be at least the tap count. Taps beyond DspSelectedOverlapSamples stay
 		// zero.
 		Module1.ippsZero_32fc(filter, t->DspSelectedFFTSize);
 		firstTap = 0;

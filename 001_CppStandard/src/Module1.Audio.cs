@@ -165,7 +165,7 @@ internal unsafe partial class Module1
     private static bool OpenMainOutput(int IdxChannel)
     {
         if (MainOut[IdxChannel] == null)
-            MainOut[IdxChannel] = OpenOutput(MainAudioDevId, 48000f, 0.064f, 16, SoundcarAudioFull);
+            MainOut[IdxChannel] = OpenOutput(MainAudioDevId, 48000f, 0.064f, 16, OfflineMode || ChannelOffline[IdxChannel] ? SoundCardAudioFull_OffLine : SoundcarAudioFull);
         return MainOut[IdxChannel] != null;
     }
 

@@ -14,7 +14,6 @@ internal unsafe partial class Module1
     internal static bool ServiceMode;
     internal static ushort DeviceVID, DevicePID;
     internal static string DeviceSerialNumber = "";
-    internal static bool HostIs64BitOS;
     internal static int HwTuningFrequency;
     internal static int DspLibErrorState;
     internal static int ExtIOOpenStatus, ExtIOcntReadUsbError, ExtIOcntWriteUsbError;
@@ -44,7 +43,6 @@ internal unsafe partial class Module1
         DeviceVID = VID;
         DevicePID = PID;
         DeviceSerialNumber = SerialNumber ?? "";
-        HostIs64BitOS = Is64BitOS;
         SMeterCompensation = 0f;
         CalcSMeterCompensation(PID);
         SetServiceMode(ServiceMode && !Offline && DeviceSerialNumber.Length > 0);

@@ -718,7 +718,6 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void SetEcssLowerFilter(Receiver* t, int BandWidth)
     {
-        t->EcssLowBandWidth = BandWidth;
         int taps = t->DspSelectedOverlapSamples;
         float norm = Math.Min(BandWidth / t->SampleRateFMMPX, 1f);
         double omega = 2 * Math.PI * (-0.5 * norm - t->SsbBandwidthNorm);

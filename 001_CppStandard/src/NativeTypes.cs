@@ -348,7 +348,7 @@ internal unsafe struct Receiver
     public float SmeterDbm, AgcEnv, DcIn, DcOut;
     public float PllTheta, PllOmega, PllAlpha, PllBeta;
     public bool PllUseAfc;
-    public int PllLockBw, PllSpeed, EcssLowBandWidth;
+    public int PllLockBw, PllSpeed;
     public Ipp32fc FmLast;
     public float DeempAlpha, DeempL, DeempR, PilotLevel;
     public fixed float NrTaps[32], NrDly[64], NrHist[64], AnTaps[32], AnDly[64], AnHist[64];
@@ -357,7 +357,7 @@ internal unsafe struct Receiver
     public fixed float EqGainDb[10];
     public float RdsClock, RdsAngle, RdsSumRe, RdsSumIm, RdsOnLevel, RdsHalfLevel;
     public fixed float RdsHist[32];
-    public int RdsHistIdx, RdsDecim, RdsPointIdx;
+    public int RdsDecim, RdsPointIdx;
     public ushort RdsPI;
     public fixed byte RdsPS[8], RdsRT[64];
     public tDrmCdLibStatus DrmStatus;
