@@ -80,7 +80,7 @@ namespace FDMSW2
 				// The result is the library version compared against 2.0.0. For example, "2.1.0"
 				// gives 1 and "1.9.0" gives -1. A parse failure also gives -1, so debug setup runs
 				// only for parsable versions of 2.0.0 or later.
-				int tstCmpVer = clsDefForMiraLin.CompareVersionString("2.0.0", BasicUsbLibFx3Version);
+				int tstCmpVer = CompareVersionString("2.0.0", BasicUsbLibFx3Version);
 				if (tstCmpVer >= 0)
 				{
 					// The enable flag is true only when a non-zero debug code was configured.
