@@ -298,12 +298,27 @@ namespace MiraLin
 
             LoadColorsCh1Ch2();
 
+            LoadMemoryList();
+        }
+
+        /// <summary>
+        /// Fills the station list of the selected memory source, as RX2's LoadMemoryList does: the
+        /// checked memory files, the stations of the EiBi or SWSkeds schedule on the air now, or
+        /// the DX cluster spots.
+        /// </summary>
+        private void LoadMemoryList()
+        {
             LoadMemFileList();
             if (memoryType == MemoryTypes.MemFile)
-            {
                 InitStationList(MemFileListTable);
-                SetAllPlotStat();
+            if (memoryType == MemoryTypes.EiBi || memoryType == MemoryTypes.SWSkeds)
+            {
+                StationListTable = GetOnAirStations(memoryType == MemoryTypes.EiBi ? ReadEibiFile(CsvEibiFilePath) : ReadSwskedsFile(CsvSkedsFilePath));
+                InitMemoryDataGridView(StationListTable);
             }
+            if (memoryType == MemoryTypes.DxCluster)
+                RefreshList(LogList);
+            SetAllPlotStat();
         }
 
         /// <summary>
@@ -1583,13 +1598,15 @@ namespace MiraLin
                 SetTuneFreq(ActiveRx, MaxFreq, true, true, false);
             if (ActiveRx.UI_TuningFreq < MinFreq)
                 SetTuneFreq(ActiveRx, MinFreq, true, true, false);
-
-            LoadMemFileList();
-            if (memoryType == MemoryTypes.MemFile)
+            // Every VRX's tuning is kept inside the new limits around the LO (none without a
+            // sampling rate, as the scale above).
+            foreach (VRX Rx in HwFlux.VRXVector)
             {
-                InitStationList(MemFileListTable);
-                SetAllPlotStat();
+                bool match = false;
+                if (SampligFrequency > 0)
+                    Rx.UI_TuningFreq = Math.Max(MinFreq, Math.Min(MaxFreq, CalcDeltaFreq(Rx.UI_TuningFreq, Rx.UI_DemodType, Rx.UI_ECSSType, Rx.UI_FilterBW, ref match)));
             }
+            LoadMemoryList();
 
             UserConfig_Load(clsDefForMiraLin.TFRST_PATH);
             CheckColorInBandTable();
@@ -1624,6 +1641,14 @@ namespace MiraLin
             ResetZoomPreset(ZoomPresetIdx);
             // The demodulation mode saved at the start is written back after the reload.
             comboMode.Text = Management.GetNameFromModeId(DemodType);
+            colDate.HeaderText = DxClusterUseUtcTime ? "UTC" : "Local Time";
+            if (LogFormOpen)
+            {
+                LogForm.ChangeTimeMode(DxClusterUseUtcTime);
+                LogForm.SetTimeoutColumnVisible(ShowLogTimeout);
+                LogForm.SetTimeColumnVisible(ShowLogTime);
+                LogForm.SetMaxContactsValue(MaxContactLength);
+            }
 
             if (RestartTcpServer)
             {
@@ -1674,14 +1699,15 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// The IPv4 addresses of this computer, for the TCP server choice in the setup.
+        /// The IPv4 addresses of this computer, for the TCP server choice in the setup: the loopback
+        /// address (the server's default) first.
         /// </summary>
         public List<string> GetIPAddressList()
         {
-            List<string> AddrList = new List<string>();
+            List<string> AddrList = new List<string> { IPAddress.Loopback.ToString() };
             foreach (IPAddress Addr in Dns.GetHostEntry(Dns.GetHostName()).AddressList)
             {
-                if (Addr.AddressFamily == AddressFamily.InterNetwork)
+                if (Addr.AddressFamily == AddressFamily.InterNetwork && !AddrList.Contains(Addr.ToString()))
                 {
                     AddrList.Add(Addr.ToString());
                 }

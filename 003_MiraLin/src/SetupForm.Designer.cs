@@ -568,6 +568,7 @@ namespace MiraLin
             Row(grpMem, "Label orientation", this.comboAngle = Cmb("comboAngle", "Horizontal", "Oblique", "Vertical"));
             Row(grpMem, "Labels shown on", this.comboLblDisplWin = Cmb("comboLblDisplWin", "Main", "IF", "Main and IF"));
             Row(grpMem, "DRM schedule", this.comboDRM = Cmb("comboDRM", "Default URL", "Custom URL", "INI file"));
+            this.comboDRM.SelectionChangeCommitted += new System.EventHandler(this.comboDRM_SelectionChangeCommitted);
             Row(grpMem, null,
                 this.gridMemFileList = Grid("gridMemFileList", 620, 200, TextCol("colMemFilePath", "Memory file", 480), CheckCol("colMemEnabled", "On", 40)));
             Row(grpMem, null,

@@ -396,6 +396,26 @@ namespace MiraLin
             recExtIOThreadSpeedIdx = cmbRecExtIOThreadSpeed.SelectedIndex;
         }
 
+        /// <summary>
+        /// The user's choice of a DRM schedule of one's own asks for it: the INI file in a file
+        /// dialog, the URL in an input box. Cancel keeps the one stored before.
+        /// </summary>
+        private void comboDRM_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            if (comboDRM.SelectedIndex == (int)DrmSchedules.IniFile)
+            {
+                using (OpenFileDialog dialog = new OpenFileDialog { Title = "DRM schedule", Filter = "INI files (*.ini)|*.ini|All files (*.*)|*.*" })
+                    if (dialog.ShowDialog(this) == DialogResult.OK)
+                        drmSourceSetting_IniFile = dialog.FileName;
+            }
+            else if (comboDRM.SelectedIndex == (int)DrmSchedules.CustomUrl)
+            {
+                string url = Microsoft.VisualBasic.Interaction.InputBox("Schedule URL", "DRM schedule", drmSourceSetting_CustomUrl);
+                if (url != "")
+                    drmSourceSetting_CustomUrl = url;
+            }
+        }
+
         #endregion
 
         #region Preselector tables (ExtIO)

@@ -155,6 +155,37 @@ namespace ReceiverTests
             }
         }
 
+        // EiBi chosen in the setup as the station source: the schedule's stations on the air now
+        // are listed in the main window, and a click tunes to one.
+        [Fact]
+        public void EibiStationsChosenInTheSetupAreListedAndAClickTunesToOne()
+        {
+            string eibi = Path.GetTempFileName();
+            File.WriteAllText(eibi, "kHz;Time(UTC);Days;ITU;Station;Lng;Target\n7100;0000-2400;;I;Radio A;E;Eu\n7130;0000-2400;;I;Radio B;E;Eu\n");
+            try
+            {
+                Offline(main =>
+                {
+                    Assert.Empty(SetupFormTests.Setup(main, f =>
+                    {
+                        Find<ComboBox>(f, "comboSourceType").SelectedIndex = (int)MemoryTypes.EiBi;
+                        Find<TextBox>(f, "txtEibiFilePath").Text = eibi;
+                        Find<Button>(f, "btnApply").PerformClick();
+                        Find<Button>(f, "btnCancel").PerformClick();
+                    }));
+                    var grid = Find<DataGridView>(main, "gridStatList");
+                    Assert.Equal(new[] { "Radio A", "Radio B" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value));
+                    CellClick(grid, 1);
+                    Assert.Equal(7130000L, Call(main, "GetFreq"));
+                });
+            }
+            finally
+            {
+                StartTests.FirstRun();
+                File.Delete(eibi);
+            }
+        }
+
         [Fact]
         public void InputBoxSetsTheFrequency()
         {

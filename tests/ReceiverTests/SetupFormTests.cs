@@ -44,6 +44,22 @@ namespace ReceiverTests
             return boxes;
         }
 
+        // Picks a DRM schedule source as a user does; answer fills in the window of that type it asks with.
+        static void PickDrm(SetupForm f, DrmSchedules choice, string type, Action<Form> answer)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(w => w.GetType().Name == type && w.Visible);
+                if (form == null) return;
+                timer.Dispose();
+                answer(form);
+            };
+            timer.Start();
+            ((ComboBox)Get(f, "comboDRM")).SelectedIndex = (int)choice;
+            f.GetType().GetMethod("comboDRM_SelectionChangeCommitted", Private).Invoke(f, new object[] { f, EventArgs.Empty });
+        }
+
         [Fact]
         public void ApplyWritesAndAppliesThreeTabsAndCancelWritesNothing()
         {
@@ -52,7 +68,8 @@ namespace ReceiverTests
             {
                 main.Show();
                 // A file from an older version holds only some keys: the readers keep their defaults.
-                File.WriteAllText(sw, "<Settings><PlotRefLevelF0>0</PlotRefLevelF0></Settings>");
+                File.WriteAllText(sw, "<Settings><PlotRefLevelF0>0</PlotRefLevelF0><TcpServerIpAddressF0>127.0.0.1</TcpServerIpAddressF0><TcpServerAnyIpUsedF0>0</TcpServerAnyIpUsedF0></Settings>");
+                string ini = Path.GetTempFileName();
                 // Values the files cannot hold from an earlier run.
                 int level = -1 - DateTime.Now.Second, mode = 1 - (int)Get(main, "RecordingMode");
                 string label = "B" + level;
@@ -61,6 +78,18 @@ namespace ReceiverTests
                     ((NumericUpDown)Get(f, "numRefLevel")).Value = level;
                     ((DataGridView)Get(f, "grdPreset")).Rows[3].Cells["colPresetBtnLabel"].Value = label;
                     ((ComboBox)Get(f, "comboRecMode")).SelectedIndex = mode;
+                    // An INI file is asked in a file dialog, a URL in an input box (a plain Form).
+                    PickDrm(f, DrmSchedules.IniFile, "DialogForm", d =>
+                    {
+                        object dialog = d.GetType().GetField("owner", Private).GetValue(d);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = ini;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+                    });
+                    PickDrm(f, DrmSchedules.CustomUrl, "Form", d =>
+                    {
+                        d.Controls.OfType<TextBox>().Single().Text = "http://127.0.0.1/drm.ini";
+                        ((Button)d.AcceptButton).PerformClick();
+                    });
                     ((Button)Get(f, "btnApply")).PerformClick();
                     ((Button)Get(f, "btnCancel")).PerformClick();
                 });
@@ -71,6 +100,13 @@ namespace ReceiverTests
                 Assert.Equal((double)level, Get(main, "PlotRefLevel"));
                 Assert.Equal(mode, Get(main, "RecordingMode"));
                 Assert.Equal(label, ((List<RadioAmBand>)Get(main, "RadioAmBandList"))[3].Label);
+                Assert.Equal(ini, Get(main, "drmSource_IniFile"));
+                Assert.Equal("http://127.0.0.1/drm.ini", Get(main, "drmSource_CustomUrl"));
+                File.Delete(ini);
+                // Unchanged: the server's address and the DX cluster's 100 contacts a first start gives.
+                Assert.Equal("127.0.0.1", Get(main, "TcpServerIpAddress"));
+                Assert.False((bool)Get(main, "TcpServerAnyIpUsed"));
+                Assert.Equal(100, Get(main, "MaxContactLength"));
                 // Offline the device's configuration list is empty: the stored choice stays.
                 Assert.DoesNotContain("<ServerConfigId>-1", File.ReadAllText(Dir + "FDMSW2SwSetup.xml"));
 
