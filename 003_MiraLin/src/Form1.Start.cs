@@ -1641,7 +1641,8 @@ namespace MiraLin
             ResetZoomPreset(ZoomPresetIdx);
             // The demodulation mode saved at the start is written back after the reload.
             comboMode.Text = Management.GetNameFromModeId(DemodType);
-            colDate.HeaderText = DxClusterUseUtcTime ? "UTC" : "Local Time";
+            // The spots' time follows the cluster setting; a schedule's is in UTC.
+            colDate.HeaderText = (DxClusterUseUtcTime || memoryType != MemoryTypes.DxCluster) ? "UTC" : "Local Time";
             if (LogFormOpen)
             {
                 LogForm.ChangeTimeMode(DxClusterUseUtcTime);
