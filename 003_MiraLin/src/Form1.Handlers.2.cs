@@ -1229,12 +1229,11 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// A mouse click also raises MouseClick, which toggles the window; Click acts only for the
-        /// keyboard (Enter/Space).
+        /// MouseClick toggles the window, as the other window buttons do; Click, which a mouse
+        /// click also raises (under Mono with plain EventArgs), does nothing.
         /// </summary>
         private void btnDuo_Click(object sender, EventArgs e)
         {
-            if (!(e is MouseEventArgs)) OpenFDMDuoSync();
         }
 
         private void btnDuo_MouseClick(object sender, MouseEventArgs e)

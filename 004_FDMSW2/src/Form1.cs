@@ -553,9 +553,9 @@ namespace FDMSW2
 					sampler.SerialNumber = "";
 					sampler.OKSerialNumber = "";
 				}
-				// ShowDialog blocks until the receiver window closes, and only then does the
+				// ShowSampler blocks until the receiver window closes, and only then does the
 				// launcher close.
-				sampler.ShowDialog();
+				ShowSampler(sampler);
 				this.Close();
 			}
 
@@ -567,8 +567,23 @@ namespace FDMSW2
 				sampler.ClientMode = false;
 				sampler.SerialNumber = "";
 				sampler.OKSerialNumber = "";
-				sampler.ShowDialog();
+				ShowSampler(sampler);
 				this.Close();
+			}
+		}
+
+		/// <summary>
+		/// Shows the receiver window and waits until it has closed. It is not shown modally: under
+		/// Mono no other window closes (neither by Close nor by its own close box) while a modal
+		/// window is the active one.
+		/// </summary>
+		private void ShowSampler(MiraLin.Form1 sampler)
+		{
+			sampler.Show();
+			while (!sampler.IsDisposed)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
 			}
 		}
 

@@ -52,6 +52,16 @@ namespace ReceiverTests
             return path;
         }
 
+        // A mouse click as Mono's X11 driver delivers it: the button captured on the press, then
+        // released over it.
+        static void Click(Control c, MouseButtons button)
+        {
+            var e = new MouseEventArgs(button, 1, c.Width / 2, c.Height / 2, 0);
+            c.Capture = true;
+            Call(c, "OnMouseDown", e);
+            Call(c, "OnMouseUp", e);
+        }
+
         static MiraLin.Form1 Online()
         {
             Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", Path.GetTempFileName());
@@ -137,8 +147,11 @@ namespace ReceiverTests
                 // btnDuo toggles the window, which the last run may have left to open at start.
                 if ((bool)Get(main, "FDMDuoSyncOpen")) Call(main, "OpenFDMDuoSync");
                 main.GetType().GetField("MacroFolderPath", Any).SetValue(main, folder);
-                Call(main, "OpenFDMDuoSync");
+                // One click opens the window, and it stays open.
+                Click((Button)Get(main, "btnDuo"), MouseButtons.Left);
+                Assert.False(Until(() => !(bool)Get(main, "FDMDuoSyncOpen"), 1000, boxes));
                 var sync = (DuoSyncForm)Get(main, "FDMDuoSync");
+                Assert.True(sync.Visible);
                 ((ListBox)Get(sync, "listMacros")).SelectedIndex = 0;
                 Call(sync, "btnRun_Click", sync, EventArgs.Empty);
                 // The radio's TX power as read back after the macro.
