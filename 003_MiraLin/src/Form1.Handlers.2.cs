@@ -372,7 +372,7 @@ namespace MiraLin
                 HwFlux.UI_TxFreq = rx.UI_TuningFreq;
                 HwFlux.UI_TxInput = rx.TxInput;
                 HwFlux.UI_TxCwInput = rx.TxCwInput;
-                FDMDUO.UI_DuoTxMode = Management.GetModeIdFromName(pan.ComboTxMode.Text, SampligFrequency);
+                FDMDUO.UI_DuoTxMode = Management.GetModeIdFromName(TxPanelMode(rxIdx), SampligFrequency);
                 HwFlux.UI_VrxSelectForTx = rxIdx;
                 if (AdvTxOpen && EnableAdvTxFormNew)
                 {
@@ -456,8 +456,23 @@ namespace MiraLin
             if (AdvTxOpen)
             {
                 AdvTxNew.SetRxSelected(rxIdx);
-                AdvTxNew.SetTxMode(TXDuoPanelList[rxIdx].ComboTxMode.Text);
+                AdvTxNew.SetTxMode(TxPanelMode(rxIdx));
             }
+        }
+
+        /// <summary>
+        /// The panel's TX mode; a panel with none yet takes its receiver's mode where the
+        /// transmitter has it, else USB (as RX2's panels do).
+        /// </summary>
+        private string TxPanelMode(int rxIdx)
+        {
+            ComboBox combo = TXDuoPanelList[rxIdx].ComboTxMode;
+            if (combo.SelectedIndex < 0)
+            {
+                string rxMode = Management.GetNameFromModeId(HwFlux.VRXVector[rxIdx].UI_DemodType);
+                combo.Text = combo.Items.Contains(rxMode) ? rxMode : "USB";
+            }
+            return combo.Text;
         }
 
         private void TxPanelModeChanged(int rxIdx)

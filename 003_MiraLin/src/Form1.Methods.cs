@@ -1474,6 +1474,95 @@ namespace MiraLin
             if (ApplyVrxColorToReceiverParams)
                 lblFtune.ForeColor = plotter1.TuneLineColorVector[ActiveRx.RxIdx];
             plotter1.SelectedVRXId = ActiveRx.RxIdx;
+            RefreshTxPanels();
+        }
+
+        /// <summary>
+        /// Transmit panels (FDM-DUO only): one above the tuning line of each open receiver, with
+        /// its frequency, laid out by DisponiPannelliGrafico (as RX2 shows its own).
+        /// </summary>
+        private void RefreshTxPanels()
+        {
+            if (TXDuoPanelList == null)
+                return;
+            bool duo = DeviceName == "FDM-DUO";
+            Size[] sizes = new Size[4];
+            Point[] locations = new Point[4];
+            for (int i = 0; i < TXDuoPanelList.Length; i++)
+            {
+                TXDuoPanel p = TXDuoPanelList[i];
+                VRX rx = HwFlux.VRXVector[i];
+                p.LblFreq.Text = rx.UI_TuningFreq.ToString(FREQ_FORMAT_HZ);
+                sizes[i] = p.MainPanel.Size;
+                int x = plotter1.Left + plotter1.Width / 2;
+                if (plotter1.StopFreq > plotter1.StartFreq)
+                    x = plotter1.Left + (int)((rx.UI_TuningFreq - plotter1.StartFreq) * plotter1.Width / (plotter1.StopFreq - plotter1.StartFreq));
+                x = Math.Max(plotter1.Left, Math.Min(x - sizes[i].Width / 2, plotter1.Right - sizes[i].Width));
+                locations[i] = new Point(x, p.MainPanel.Top);
+                bool show = duo && VRXStatusVector[i] != VRXButtonStatus.Off;
+                if (p.MainPanel.Visible != show)
+                    p.MainPanel.Visible = show;
+            }
+            if (!duo)
+                return;
+            DisponiPannelliGrafico(sizes, locations);
+            for (int i = 0; i < TXDuoPanelList.Length; i++)
+            {
+                TXDuoPanelList[i].MainPanel.Location = locations[i];
+            }
+        }
+
+        /// <summary>
+        /// Puts the panels on the plot (returns 0), on the waterfall when they overflow the plot (1)
+        /// or when the plot is hidden (2); in Overlap mode the active receiver's panel is in front.
+        /// </summary>
+        private int DisponiPannelliGrafico(Size[] SizeVector, Point[] LocationVector)
+        {
+            int num = 2;
+            if (plotter1.Visible)
+            {
+                RxInfoPanelPosition(0, SizeVector, LocationVector);
+                int bottom = 0;
+                for (int i = 0; i < 4; i++)
+                    bottom = Math.Max(bottom, LocationVector[i].Y + SizeVector[i].Height);
+                num = (bottom > plotter1.Bottom) ? 1 : 0;
+            }
+            if (num != 0)
+                RxInfoPanelPosition(1, SizeVector, LocationVector);
+            if (DuoPanelPosition == FdmDuoPanelPosition.Overlap)
+            {
+                Panel[] panels = { panRx1, panRx2, panRx3, panRx4 };
+                int active = GetActiveRxId();
+                panelMain.Controls.SetChildIndex(panels[active], 0);
+                for (int i = 0, k = 1; i < 4; i++)
+                {
+                    if (i != active)
+                        panelMain.Controls.SetChildIndex(panels[i], k++);
+                }
+            }
+            return num;
+        }
+
+        /// <summary>
+        /// Sets the Y of the panels: mode 0 just above the top of the plot, stacked downwards in
+        /// Stack mode; mode 1 on the bottom edge of the waterfall, stacked upwards.
+        /// </summary>
+        private void RxInfoPanelPosition(int mode, Size[] SizeVector, Point[] LocationVector)
+        {
+            for (int i = 0; i < 4; i++)
+                LocationVector[i].Y = (mode == 0) ? plotter1.Top - 0x23 : evrivexWaterfall1.Bottom;
+            if (DuoPanelPosition != FdmDuoPanelPosition.Stack)
+                return;
+            for (int i = 0; i < 4; i++)
+            {
+                for (int j = 0; j < 4; j++)
+                {
+                    if (i == j || VRXStatusVector[i] == VRXButtonStatus.Off || VRXStatusVector[j] == VRXButtonStatus.Off)
+                        continue;
+                    if (new Rectangle(LocationVector[i], SizeVector[i]).IntersectsWith(new Rectangle(LocationVector[j], SizeVector[j])))
+                        LocationVector[j].Y = (mode == 0) ? LocationVector[i].Y + SizeVector[i].Height + 1 : LocationVector[i].Y - SizeVector[i].Height - 1;
+                }
+            }
         }
 
         /// <summary>

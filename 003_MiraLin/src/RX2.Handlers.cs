@@ -358,6 +358,7 @@ namespace MiraLin
             {
                 p.ChkTxUsb.Checked = true;
                 OpenAdvTx();
+                AdvTx.SetRxSelected(i);
                 AdvTx.SetTxMode(p.ComboTxMode.Text);
             }
             else

@@ -79,14 +79,18 @@ namespace ReceiverTests
             string voice = Tone(1000, 3);
             using (var main = Online())
             {
-                // VRX 1 transmits; right click on its ADV box opens the window.
+                // VRX 1's TX panel shows over the plot; it transmits, and a right click on the
+                // panel's ADV box opens the window on the panel's receiver, TX mode and frequency.
                 var panel = ((Array)Get(main, "TXDuoPanelList")).GetValue(0);
+                var advBox = (CheckBox)Get(panel, "ChkAdv");
+                Assert.True(Until(() => ((Panel)Get(panel, "MainPanel")).Visible && advBox.Visible, 3000, boxes));
                 ((RoundedBasicCheckbox)Get(panel, "ChkTx")).Checked = true;
-                Call(main, "TxPanelAdvMouseDown", 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                Click(advBox, MouseButtons.Right);
                 var adv = (AdvTxFormNew)Get(main, "AdvTxNew");
-                // The window opens on the panel's TX mode.
+                Assert.Equal(0, ((ComboBox)Get(adv, "comboRXsel")).SelectedIndex);
                 Assert.Equal(((ComboBox)Get(panel, "ComboTxMode")).Text, ((ComboBox)Get(adv, "comboTxMode")).Text);
                 Assert.NotEqual("", ((ComboBox)Get(adv, "comboTxMode")).Text);
+                Assert.Equal(((Label)Get(panel, "LblFreq")).Text, ((Label)Get(adv, "lblFreqRx")).Text);
                 ((CheckBox)Get(adv, "chkTxInAdv")).Checked = true;
                 ((CheckBox)Get(adv, "chkCompOn")).Checked = false;
                 ((CheckBox)Get(adv, "chkEqOn")).Checked = true;
