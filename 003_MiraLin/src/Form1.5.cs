@@ -33,6 +33,9 @@ namespace MiraLin
                 Management.CmdStartHw(StartHwOptions);
                 // The start request is consumed after one CmdStartHw call.
                 StartHwFlag = false;
+                // The transmit settings (power, CW speed and delay...) start from the transceiver's.
+                if (DeviceName == "FDM-DUO")
+                    GetDuoTxStatus();
             }
 
             // [DUO DUAL RX]

@@ -59,6 +59,8 @@ static unsigned char i2c_regs[256][256];
 static char cat_reply[17];
 static int cat_pending;
 static char tx_state = '0';
+static double cw_until; /* keyed until then by a CW memory being sent */
+static double now_seconds(void);
 
 static int device_pid(void) {
     const char *s = getenv("FDM_STANDIN_PID");
@@ -239,12 +241,27 @@ int ExtIO_CatWrite(const char *cmd, int len) {
     } else if (!strcmp(key, "GI")) {
         snprintf(cat_reply, sizeof(cat_reply), "GI00000%c000000;", tx_state);
         cat_pending = 1;
+    } else if (!strcmp(key, "SW") && strlen(value) == 4) {
+        /* SWnnn1 sends CW memory nnn (1-10, its CP parts): keyed 12/wpm s a character at the TX
+         * speed of CS; SW0000 stops it. */
+        int msg = atoi(value) / 10, chars = 0;
+        char k[8], *v = cat_var("CS", 0);
+        for (int part = 0; part < 4 && msg >= 1 && msg <= 10 && value[3] == '1'; part++) {
+            snprintf(k, sizeof(k), "CP%d%02d", part, msg - 1);
+            char *text = cat_var(k, 0);
+            int len = text ? (int)strlen(text) : 0;
+            while (len > 0 && text[len - 1] == ' ') len--;
+            chars += len;
+        }
+        int wpm = v ? atoi(v + 3) : 0;
+        cw_until = now_seconds() + (wpm > 0 ? chars * 12.0 / wpm : 0);
     } else if (!strncmp(key, "VS", 2) && !value[0]) {
         snprintf(cat_reply, sizeof(cat_reply), "%s03.10;", key);
         cat_pending = 1;
     } else if (value[0]) {
         char *v = cat_var(key, 1);
-        if (v) snprintf(v, 16, "%s", value);
+        /* CS is set as CS0rrrttt and answers CSrrrttt (RX and TX CW speeds). */
+        if (v) snprintf(v, 16, "%s", value + (!strcmp(key, "CS") && strlen(value) == 7));
     } else {
         char *v = cat_var(key, 0);
         snprintf(cat_reply, sizeof(cat_reply), "%s%s;", key, v ? v : (idx == 3 ? "          " : "0"));
@@ -267,7 +284,7 @@ int ExtIO_CatRead(char *buf, int len) {
 }
 
 /* The driver's status word: bit 0x200 is set while the transceiver is keyed. */
-int ExtIO_GetStatus(void) { return opened && tx_state != '0' ? 0x200 : 0; }
+int ExtIO_GetStatus(void) { return opened && (tx_state != '0' || now_seconds() < cw_until) ? 0x200 : 0; }
 
 /* ---- IQ streaming ---- */
 static double now_seconds(void) {

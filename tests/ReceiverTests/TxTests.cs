@@ -11,7 +11,8 @@ using Xunit;
 namespace ReceiverTests
 {
     // The transmit windows of the transceiver model on the stand-in radio: the advanced TX window
-    // as the ADV box of a TX panel opens it (right click), and the DUO sync window of btnDuo.
+    // as the ADV box of a TX panel opens it (right click), its CW keyer, and the DUO sync window of
+    // btnDuo.
     public class TxTests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
@@ -133,6 +134,38 @@ namespace ReceiverTests
                 Call(adv, "btnPlay1_Click", adv, EventArgs.Empty);
                 Assert.True(Until(() => (int)Call(adv, "CmdGetPlayStatus") == 1, 3000, boxes));
                 Assert.True(Until(() => duo.HW_PTT, 2000, boxes));
+                adv.Close();
+                main.Close();
+            }
+            Assert.Empty(boxes);
+        }
+
+        [Fact]
+        public void CwMessageFromTheTxWindowKeysTheRadioWhileItIsSent()
+        {
+            var boxes = new List<string>();
+            using (var main = Online())
+            {
+                var duo = (FDMDuoSyncClass)Get(main, "FDMDUO");
+                var panel = ((Array)Get(main, "TXDuoPanelList")).GetValue(0);
+                // The transmit settings are the radio's once it has started (the stand-in's 20 wpm).
+                Assert.True(Until(() => duo.HW_FDMDuoSpeedTxCW == 20, 5000, boxes));
+                ((RoundedBasicCheckbox)Get(panel, "ChkTx")).Checked = true;
+                Click((CheckBox)Get(panel, "ChkAdv"), MouseButtons.Right);
+                var adv = (AdvTxFormNew)Get(main, "AdvTxNew");
+                ((ComboBox)Get(adv, "comboTxMode")).Text = "CW";
+                Assert.Equal("20", ((Label)Get(adv, "lblSpeedCW")).Text);
+
+                // Message 1 stored in the radio, then sent: 10 characters at 20 wpm take 6 s, and
+                // ON AIR stays past the window's 3 s check of the radio's keyed state.
+                Call(adv, "btnEditMsg1_Click", adv, EventArgs.Empty);
+                ((TextBox)Get(adv, "txtmsg1")).Text = "CQ CQ TEST";
+                Call(adv, "btnEditMsg1_Click", adv, EventArgs.Empty);
+                Assert.True(Until(() => duo.UI_MsgCWstate == 0, 3000, boxes));
+                Call(adv, "btnSendMsg1_Click", adv, EventArgs.Empty);
+                var onAir = (Label)Get(adv, "lblOnAir");
+                Assert.False(Until(() => !onAir.Visible, 4000, boxes));
+                Assert.True(Until(() => !onAir.Visible, 6000, boxes));
                 adv.Close();
                 main.Close();
             }
