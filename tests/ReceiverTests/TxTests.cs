@@ -11,7 +11,8 @@ using Xunit;
 namespace ReceiverTests
 {
     // The transmit windows of the transceiver model on the stand-in radio: the advanced TX window
-    // as the ADV box of a TX panel opens it (right click), and the DUO sync window of btnDuo.
+    // as the ADV box of a TX panel opens it (right click), its CW keyer, and the DUO sync window of
+    // btnDuo.
     public class TxTests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
@@ -52,6 +53,16 @@ namespace ReceiverTests
             return path;
         }
 
+        // A mouse click as Mono's X11 driver delivers it: the button captured on the press, then
+        // released over it.
+        static void Click(Control c, MouseButtons button)
+        {
+            var e = new MouseEventArgs(button, 1, c.Width / 2, c.Height / 2, 0);
+            c.Capture = true;
+            Call(c, "OnMouseDown", e);
+            Call(c, "OnMouseUp", e);
+        }
+
         static MiraLin.Form1 Online()
         {
             Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", Path.GetTempFileName());
@@ -69,14 +80,18 @@ namespace ReceiverTests
             string voice = Tone(1000, 3);
             using (var main = Online())
             {
-                // VRX 1 transmits; right click on its ADV box opens the window.
+                // VRX 1's TX panel shows over the plot; it transmits, and a right click on the
+                // panel's ADV box opens the window on the panel's receiver, TX mode and frequency.
                 var panel = ((Array)Get(main, "TXDuoPanelList")).GetValue(0);
+                var advBox = (CheckBox)Get(panel, "ChkAdv");
+                Assert.True(Until(() => ((Panel)Get(panel, "MainPanel")).Visible && advBox.Visible, 3000, boxes));
                 ((RoundedBasicCheckbox)Get(panel, "ChkTx")).Checked = true;
-                Call(main, "TxPanelAdvMouseDown", 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                Click(advBox, MouseButtons.Right);
                 var adv = (AdvTxFormNew)Get(main, "AdvTxNew");
-                // The window opens on the panel's TX mode.
+                Assert.Equal(0, ((ComboBox)Get(adv, "comboRXsel")).SelectedIndex);
                 Assert.Equal(((ComboBox)Get(panel, "ComboTxMode")).Text, ((ComboBox)Get(adv, "comboTxMode")).Text);
                 Assert.NotEqual("", ((ComboBox)Get(adv, "comboTxMode")).Text);
+                Assert.Equal(((Label)Get(panel, "LblFreq")).Text, ((Label)Get(adv, "lblFreqRx")).Text);
                 ((CheckBox)Get(adv, "chkTxInAdv")).Checked = true;
                 ((CheckBox)Get(adv, "chkCompOn")).Checked = false;
                 ((CheckBox)Get(adv, "chkEqOn")).Checked = true;
@@ -126,6 +141,38 @@ namespace ReceiverTests
         }
 
         [Fact]
+        public void CwMessageFromTheTxWindowKeysTheRadioWhileItIsSent()
+        {
+            var boxes = new List<string>();
+            using (var main = Online())
+            {
+                var duo = (FDMDuoSyncClass)Get(main, "FDMDUO");
+                var panel = ((Array)Get(main, "TXDuoPanelList")).GetValue(0);
+                // The transmit settings are the radio's once it has started (the stand-in's 20 wpm).
+                Assert.True(Until(() => duo.HW_FDMDuoSpeedTxCW == 20, 5000, boxes));
+                ((RoundedBasicCheckbox)Get(panel, "ChkTx")).Checked = true;
+                Click((CheckBox)Get(panel, "ChkAdv"), MouseButtons.Right);
+                var adv = (AdvTxFormNew)Get(main, "AdvTxNew");
+                ((ComboBox)Get(adv, "comboTxMode")).Text = "CW";
+                Assert.Equal("20", ((Label)Get(adv, "lblSpeedCW")).Text);
+
+                // Message 1 stored in the radio, then sent: 10 characters at 20 wpm take 6 s, and
+                // ON AIR stays past the window's 3 s check of the radio's keyed state.
+                Call(adv, "btnEditMsg1_Click", adv, EventArgs.Empty);
+                ((TextBox)Get(adv, "txtmsg1")).Text = "CQ CQ TEST";
+                Call(adv, "btnEditMsg1_Click", adv, EventArgs.Empty);
+                Assert.True(Until(() => duo.UI_MsgCWstate == 0, 3000, boxes));
+                Call(adv, "btnSendMsg1_Click", adv, EventArgs.Empty);
+                var onAir = (Label)Get(adv, "lblOnAir");
+                Assert.False(Until(() => !onAir.Visible, 4000, boxes));
+                Assert.True(Until(() => !onAir.Visible, 6000, boxes));
+                adv.Close();
+                main.Close();
+            }
+            Assert.Empty(boxes);
+        }
+
+        [Fact]
         public void DuoSyncWindowSendsACatMacroToTheRadio()
         {
             var boxes = new List<string>();
@@ -137,8 +184,11 @@ namespace ReceiverTests
                 // btnDuo toggles the window, which the last run may have left to open at start.
                 if ((bool)Get(main, "FDMDuoSyncOpen")) Call(main, "OpenFDMDuoSync");
                 main.GetType().GetField("MacroFolderPath", Any).SetValue(main, folder);
-                Call(main, "OpenFDMDuoSync");
+                // One click opens the window, and it stays open.
+                Click((Button)Get(main, "btnDuo"), MouseButtons.Left);
+                Assert.False(Until(() => !(bool)Get(main, "FDMDuoSyncOpen"), 1000, boxes));
                 var sync = (DuoSyncForm)Get(main, "FDMDuoSync");
+                Assert.True(sync.Visible);
                 ((ListBox)Get(sync, "listMacros")).SelectedIndex = 0;
                 Call(sync, "btnRun_Click", sync, EventArgs.Empty);
                 // The radio's TX power as read back after the macro.
