@@ -1019,6 +1019,9 @@ namespace MiraLin
                 plotterWeb.YStop = plotter1.YStop;
                 plotterWeb.StartFreq = plotter1.StartFreq;
                 plotterWeb.StopFreq = plotter1.StopFreq;
+                plotterWeb.Trace1Length = plotter1.Trace1Length;
+                plotterWeb.XStart = plotter1.XStart;
+                plotterWeb.XStop = plotter1.XStop;
                 plotterWeb.Xdata1 = plotter1.Xdata1;
                 plotterWeb.Ydata1 = plotter1.Ydata1;
                 plotterWeb.YdataMH = plotter1.YdataMH;

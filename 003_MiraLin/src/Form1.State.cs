@@ -473,7 +473,7 @@ namespace MiraLin
         private DxClusterCommands DxCommandsDefault;
         private DxCluterContactBandConfig DXClusterBandConfig;
         private List<DxLog> LogList;
-        private int MaxContactLength;
+        private int MaxContactLength = 100;
         private int ContactTimeoutSec;
         private bool ExpireWithTimeout;
         private bool ShowLogTime;

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using MiraLin;
 using Xunit;
@@ -23,12 +23,6 @@ namespace ReceiverTests
         static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, Any).Invoke(o, args);
-        }
-
-        static void Pump(int ms)
-        {
-            for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(10))
-                Application.DoEvents();
         }
 
         static void Mouse(AuxForm w, string handler, int x, int y)
@@ -67,22 +61,19 @@ namespace ReceiverTests
                     var left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
                     Call(main, "btnShowAF_MouseClick", main, left);
                     Call(main, "btnShowIF_MouseClick", main, left);
-                    Pump(2500);
                     VRX rx = (VRX)Get(main, "ActiveRx");
                     var af = (AuxForm)Get(main, "AudioForm");
                     var ifw = rx.DemodForm;
 
                     // Both are fed by the data loop: the tone in the AF window, the carrier in the IF window.
-                    Assert.InRange(Peak(af).freq, 950, 1050);
-                    Assert.InRange(Peak(ifw).freq, 7099950, 7100050);
+                    Assert.True(StartTests.Until(5, () => Math.Abs(Peak(af).freq - 1000) <= 50 && Math.Abs(Peak(ifw).freq - 7100000) <= 50));
 
                     // Equalizer on, its 1 kHz band at the lowest: the tone falls in the DSP's audio.
                     double tone = LevelAt(af, 1000);
                     ((CheckBox)Get(af, "chkEqualRx")).Checked = true;
                     var eq = (MB.Controls.ColorSlider)Get(af, "sld1kHz");
                     eq.Value = eq.Minimum;
-                    Pump(1500);
-                    Assert.True(LevelAt(af, 1000) < tone - 6, "equalizer");
+                    Assert.True(StartTests.Until(5, () => LevelAt(af, 1000) < tone - 6), "equalizer");
                     eq.Value = (eq.Minimum + eq.Maximum) / 2;
 
                     // The right edge of the audio filter dragged down to 600 Hz.
@@ -92,9 +83,7 @@ namespace ReceiverTests
                     Mouse(af, "MouseDown", edge, 50);
                     Mouse(af, "MouseMove", afPlot.CalculatePointFreq(600, afPlot.YStart).X, 50);
                     Mouse(af, "MouseUp", afPlot.CalculatePointFreq(600, afPlot.YStart).X, 50);
-                    Pump(1500);
-                    Assert.InRange(rx.HW_AudioFilterStop, 550, 650);
-                    Assert.True(LevelAt(af, 1000) < tone - 20, "audio filter");
+                    Assert.True(StartTests.Until(5, () => Math.Abs(rx.HW_AudioFilterStop - 600) <= 50 && LevelAt(af, 1000) < tone - 20), "audio filter");
 
                     // Marker 1 placed by a click near the carrier snaps to it.
                     var ifPlot = (EVRIVEX_FastPlotterControl)Get(ifw, "plotter1");
@@ -109,10 +98,7 @@ namespace ReceiverTests
                     Mouse(ifw, "MouseMove", from, 100);
                     Mouse(ifw, "MouseDown", from, 100);
                     Mouse(ifw, "MouseUp", to, 100);
-                    Pump(1500);
-                    Assert.InRange(rx.UI_TuningFreq, 7097950, 7098050);
-                    Assert.Equal(rx.UI_DeltaFreq, rx.HW_DeltaFreq);
-                    Assert.InRange(Peak(ifw).freq, 7099950, 7100050);
+                    Assert.True(StartTests.Until(5, () => Math.Abs(rx.UI_TuningFreq - 7098000) <= 50 && rx.UI_DeltaFreq == rx.HW_DeltaFreq && Math.Abs(Peak(ifw).freq - 7100000) <= 50));
                 }
                 finally
                 {
@@ -142,18 +128,20 @@ namespace ReceiverTests
                     var button = (Button)Get(main, "btnMultiPlot");
                     Assert.True(button.Visible);
                     button.PerformClick();
-                    Pump(4000);
                     var wa = (AuxForm)Get(main, "WaterfallHorizForm");
 
                     // The main spectrum, the IF of VRX 1 (the only one running) and the audio get data.
-                    Assert.Equal(new[] { true, true, false, false, false, true }, (bool[])Get(wa, "activePlot_array"));
+                    Assert.True(StartTests.Until(5, () => ((bool[])Get(wa, "activePlot_array")).SequenceEqual(new[] { true, true, false, false, false, true })));
                     // The IF pane spans 48 kHz around the receiver, its carrier in the middle.
                     var plot = (EVRIVEX_FastPlotterControl)Get(wa, "plotter2");
-                    int best = 0;
-                    for (int i = 1; i < plot.Trace1Length; i++)
-                        if (plot.Ydata1[i] > plot.Ydata1[best]) best = i;
-                    Assert.Equal(7076000, plot.StartFreq);
-                    Assert.InRange(plot.StartFreq + best * (plot.StopFreq - plot.StartFreq) / plot.XStop, 7099900, 7100100);
+                    Func<double> carrier = () =>
+                    {
+                        int best = 0;
+                        for (int i = 1; i < plot.Trace1Length; i++)
+                            if (plot.Ydata1[i] > plot.Ydata1[best]) best = i;
+                        return plot.StartFreq + best * (plot.StopFreq - plot.StartFreq) / plot.XStop;
+                    };
+                    Assert.True(StartTests.Until(5, () => plot.StartFreq == 7076000 && Math.Abs(carrier() - 7100000) <= 100));
                 }
                 finally
                 {

@@ -31,14 +31,7 @@ namespace ReceiverTests
         // no message box (one would hold the test).
         static void Offline(Action<MiraLin.Form1> work)
         {
-            Assert.Empty(StartTests.Boxes(() =>
-            {
-                using (var main = StartTests.OpenOffline())
-                {
-                    work(main);
-                    main.Close();
-                }
-            }));
+            Assert.Empty(StartTests.Boxes(() => StartTests.Launch(true, work)));
         }
 
         // Runs an opener that shows its window modally; work runs on the window once it is up.
@@ -188,36 +181,36 @@ namespace ReceiverTests
             });
         }
 
-        // On the stand-in radio's FM station (an S2, which takes the frequency typed in): the RDS
-        // button's window shows the name and PI code the DSP decodes.
+        // On the stand-in radio's FM station: the RDS button's window shows the name and PI code
+        // the DSP decodes, the main window the pilot's stereo.
         [Fact]
         public void RdsWindowShowsWhatTheDspDecodes()
         {
-            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", "0x0611");
-            try
+            StartTests.Online((main, wav) =>
             {
-                Assert.Empty(StartTests.Boxes(() =>
-                {
-                    using (var main = StartTests.OpenOnline())
-                    {
-                        Call(main, "ModifLoFreq", FreqUnits.Hz, "100000000", 0);
-                        Call(main, "ModifTuneFreq", FreqUnits.Hz, "100000000", 0);
-                        Find<ComboBox>(main, "comboMode").SelectedItem = "WB FM";
-                        Call(main, "btnStart_Click", main, EventArgs.Empty);
-                        Call(main, "btnRDS_MouseClick", null, Left);
-                        var rds = Window<RdsForm>();
-                        for (int i = 0; i < 60 && Find<Label>(rds, "lblPS").Text != "STANDIN "; i++)
-                            StartTests.Run(0.1);
-                        Assert.Equal("STANDIN ", Find<Label>(rds, "lblPS").Text);
-                        Assert.Equal("PI Code: 5354", Find<Label>(rds, "lblPICode").Text);
-                        main.Close();
-                    }
-                }));
-            }
-            finally
+                Call(main, "ModifLoFreq", FreqUnits.Hz, "100000000", 0);
+                Call(main, "ModifTuneFreq", FreqUnits.Hz, "100000000", 0);
+                Find<ComboBox>(main, "comboMode").SelectedItem = "WB FM";
+                Call(main, "btnStart_Click", main, EventArgs.Empty);
+                Call(main, "btnRDS_MouseClick", null, Left);
+                var rds = Window<RdsForm>();
+                Assert.True(StartTests.Until(6, () => Find<Label>(rds, "lblPS").Text == "STANDIN "));
+                Assert.Equal("PI Code: 5354", Find<Label>(rds, "lblPICode").Text);
+                Assert.True(StartTests.Until(3, () => Find<Label>(main, "lblStereo").Visible));
+            });
+        }
+
+        // The help button opens the help window in the main window's language.
+        [Fact]
+        public void HelpButtonOpensTheHelpText()
+        {
+            Offline(main =>
             {
-                Environment.SetEnvironmentVariable("FDM_STANDIN_PID", null);
-            }
+                Call(main, "pictHelp_MouseDown", null, Left);
+                var help = Window<HelpForm>();
+                Assert.StartsWith("Keyboard (main, AF and IF windows)", Find<TextBox>(help, "txtHelp").Text);
+                help.Close();
+            });
         }
     }
 }

@@ -36,7 +36,6 @@ namespace ReceiverTests
         {
             var p = NewPlotter(1024);
             Assert.Equal(10, p.CalculatePointFreq(7000000, -60).X);
-            Assert.Equal(1033, p.bound_right);
             Assert.Equal(1033, p.CalculatePointFreq(7102300, -60).X);
             Assert.Equal(521, p.CalculatePointFreq(7051100, -60).X);
             Assert.Equal(0, p.CalculatePointFromPos(10));

@@ -56,15 +56,19 @@ namespace ReceiverTests
             Assert.Equal(500000, bar.DisplValue);
         }
 
+        // 10-20 MHz over 400 px: a tick each MHz (every 40 px) at the top in the grid colour, the
+        // tuned frequency as a line in its colour.
         [Fact]
-        public void PaintsWithTicksAndBands()
+        public void PaintsTicksAndTheTunedLine()
         {
             var bar = NewBar();
+            bar.RealValue = 17500000;
             using (var bmp = new Bitmap(400, 20))
             {
                 bar.DrawToBitmap(bmp, new Rectangle(0, 0, 400, 20));
-                bar.DisplayBandStr = true;
-                bar.DrawToBitmap(bmp, new Rectangle(0, 0, 400, 20));
+                Assert.Equal(bar.GridColor.ToArgb(), bmp.GetPixel(40, 2).ToArgb());
+                Assert.Equal(bar.BackgroundColor.ToArgb(), bmp.GetPixel(60, 2).ToArgb());
+                Assert.Equal(bar.CenterLineColor.ToArgb(), bmp.GetPixel(300, 15).ToArgb());
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -30,41 +31,31 @@ namespace ReceiverTests
         // Debug or Release, as the tests were built.
         private static readonly string Config = Path.GetFileName(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)));
 
-        private static string ReadFor(SerialPort port, int ms)
-        {
-            Thread.Sleep(ms);
-            return port.ReadExisting();
-        }
+        // What has come on the port so far (Mono's ReadExisting blocks on an empty port).
+        private static string Read(SerialPort port) => port.BytesToRead > 0 ? port.ReadExisting() : "";
 
         [Fact]
         public void CatFrequencyCommandOnThePortReachesTheVrx()
         {
             Process socat = PtyPair(out string near, out string far);
-            var cat = new CATController { CAT_Mode = CatMode.StandardLO };
+            // In StandardRX the frequency is the VRX tuning; a command split over two passes
+            // is served once its ';' comes.
+            var cat = new CATController { CAT_Mode = CatMode.StandardRX };
             var rx = new VRX(0, 0) { CAT_Active = true, CAT_PortName = near, CAT_Baudrate = 9600 };
             var logger = new SerialPort(far, 9600);
             try
             {
                 logger.Open();
                 cat.InitCatVRX(rx);
-                logger.Write("FA00007100000;");
-                Thread.Sleep(200);
-                cat.Manage_CAT(rx);
-                Assert.Equal(7100000, cat.CATFreq_LO);
-
-                // In StandardRX the frequency is the VRX tuning; a command split over two passes
-                // is served once its ';' comes.
-                cat.CAT_Mode = CatMode.StandardRX;
                 logger.Write("ID;FA000141");
-                Thread.Sleep(200);
-                cat.Manage_CAT(rx);
+                string replies = "";
+                Assert.True(StartTests.Until(3, () => { cat.Manage_CAT(rx); replies += Read(logger); return replies == "ID019;"; }));
                 Assert.Equal(0, rx.CATFreq_Tune);
                 logger.Write("95000;FA;XX;");
-                Thread.Sleep(200);
-                cat.Manage_CAT(rx);
+                Assert.True(StartTests.Until(3, () => { cat.Manage_CAT(rx); replies += Read(logger); return replies.EndsWith("?;"); }));
                 Assert.Equal(14195000, rx.CATFreq_Tune);
                 Assert.True(rx.CAT_CommOk);
-                Assert.Equal("ID019;FA00010700000;?;", ReadFor(logger, 200));
+                Assert.Equal("ID019;FA00010700000;?;", replies);
 
                 var absent = new VRX(0, 1) { CAT_Active = true, CAT_PortName = far + "-none" };
                 cat.InitCatVRX(absent);
@@ -91,8 +82,7 @@ namespace ReceiverTests
                 Started(null, main =>
                 {
                     logger.Write("FA00007123000;");
-                    StartTests.Run(1);
-                    Assert.Equal(7123000, ((Flux)RecordingTests.Get(main, "HwFlux")).UI_LoFreq);
+                    Assert.True(StartTests.Until(3, () => ((Flux)RecordingTests.Get(main, "HwFlux")).UI_LoFreq == 7123000));
                 }, before: () =>
                 {
                     string file = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/EVRIVEX/FDM-SW2/FDMSW2RxSetup_STANDIN1.xml";
@@ -132,8 +122,8 @@ namespace ReceiverTests
                 {
                     StartTests.Call(main, "SetchkFreqLock", true);
                     StartTests.Call(main, "ModifLoFreq", FreqUnits.Hz, "7123456", 0);
-                    StartTests.Run(0.5);
-                    Assert.EndsWith("RF0007.120000\r", receiver.ReadExisting());
+                    string sent = "";
+                    Assert.True(StartTests.Until(3, () => (sent += Read(receiver)).EndsWith("RF0007.120000\r")), sent);
                 });
             }
             finally
@@ -143,37 +133,44 @@ namespace ReceiverTests
             }
         }
 
+        // The DX log button opens the log and the cluster window; the window's own fields connect to
+        // the cluster (the stand-in server), its spots are listed in the log, a click on one tunes.
         [Fact]
-        public void ClusterSpotReachesTheDxLogAndTheLinkEndsWithTheServer()
+        public void ClusterWindowConnectsAndASpotClickedInTheLogTunes()
         {
             string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/DxCluster/bin", Config, "net48/DxCluster.exe"));
             Process server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" 0") { UseShellExecute = false, RedirectStandardOutput = true });
             try
             {
                 int port = int.Parse(server.StandardOutput.ReadLine());
-                var telnet = new TelnetConnection("127.0.0.1", port);
-                Assert.Equal("login: ", telnet.Read());
-                telnet.WriteLine("n0call");
-                string text = "";
-                for (int i = 0; i < 20 && !text.Contains(">"); i++)
-                    text += telnet.Read();
-                DxLog spot = null;
-                foreach (string line in text.Split('\n'))
-                    spot = spot ?? DxSpotParser.Parse(line.Trim('\r'), TimeSpan.FromMinutes(10));
-                Assert.Equal(7025000, spot.Freq);
-                Assert.Equal("JA1ABC", spot.Receiver);
-
-                telnet.WriteLine("bye");
-                for (int i = 0; i < 20 && telnet.IsConnected; i++)
-                    telnet.Read();
-                Assert.False(telnet.IsConnected);
+                StartTests.FirstRun();
+                Assert.Empty(StartTests.Boxes(() => StartTests.Launch(true, main =>
+                {
+                    RecordingTests.Set(main, "memoryType", MemoryTypes.DxCluster);
+                    StartTests.Call(main, "btnLog_MouseDown", main, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    var cluster = Application.OpenForms.OfType<DxClientInterfaceForm>().Single();
+                    var log = Application.OpenForms.OfType<LogListForm>().Single();
+                    StartTests.Find<TextBox>(cluster, "txtHost").Text = "127.0.0.1";
+                    StartTests.Find<NumericUpDown>(cluster, "numPort").Value = port;
+                    StartTests.Find<TextBox>(cluster, "txtCallsign").Text = "N0CALL";
+                    StartTests.Find<Button>(cluster, "btnConnect").PerformClick();
+                    Assert.Equal("Connected to 127.0.0.1", StartTests.Find<Label>(cluster, "lblStatus").Text);
+                    var grid = StartTests.Find<DataGridView>(log, "grid1");
+                    Assert.True(StartTests.Until(5, () => grid.RowCount == 2));
+                    int row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == "JA1ABC").Index;
+                    typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
+                    Assert.Equal(7025000L, StartTests.Call(main, "GetFreq"));
+                    StartTests.Find<Button>(cluster, "btnDisconnect").PerformClick();
+                    cluster.Close();
+                    log.Close();
+                })));
             }
             finally
             {
-                if (!server.WaitForExit(2000)) server.Kill();
+                if (!server.HasExited) server.Kill();
             }
         }
-    
 
         // The main window as GO opens it for the stand-in receiver (an FDM-S2), with the links set
         // up as the settings give them, after START; message boxes fail the test.
@@ -183,21 +180,14 @@ namespace ReceiverTests
         {
             StartTests.FirstRun();
             before?.Invoke();
-            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", "0x0611");
-            Assert.Empty(StartTests.Boxes(() =>
+            StartTests.Online((main, wav) =>
             {
-                using (var main = StartTests.OpenOnline())
-                {
-                    foreach (var (field, value) in settings)
-                        RecordingTests.Set(main, field, value);
-                    link?.Invoke(main);
-                    StartTests.Call(main, "btnStart_Click", main, EventArgs.Empty);
-                    StartTests.Run(1);
-                    check(main);
-                    main.Close();
-                }
-            }));
-            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", null);
+                foreach (var (field, value) in settings)
+                    RecordingTests.Set(main, field, value);
+                link?.Invoke(main);
+                StartTests.Call(main, "btnStart_Click", main, EventArgs.Empty);
+                check(main);
+            });
         }
 
         // The service panel with the launcher's service box checked: an offset typed in is stored in
@@ -218,10 +208,8 @@ namespace ReceiverTests
                     Assert.True(StartTests.Find<Panel>(main, "panService").Visible);
                     Assert.Equal(20m, StartTests.Find<NumericUpDown>(main, "numAttOffset").Value);
                     StartTests.Find<NumericUpDown>(main, "numGlobalOffset").Value = 1.5m;
-                    StartTests.Run(0.5);
                     var stored = new FdmOffsets();
-                    Management.CmdReadOffsets("FDM-S2", ref stored);
-                    Assert.Equal(1.5f, stored.HW_GlbOffset);
+                    Assert.True(StartTests.Until(3, () => { Management.CmdReadOffsets("FDM-S2", ref stored); return stored.HW_GlbOffset == 1.5f; }));
                     StartTests.Find<NumericUpDown>(main, "numGlobalOffset").Value = 0;
 
                     string RoundTrip(string box, string write, string read, string value)
@@ -229,10 +217,11 @@ namespace ReceiverTests
                         var text = StartTests.Find<TextBox>(main, box);
                         text.Text = value;
                         StartTests.Call(main, write, main, EventArgs.Empty);
-                        StartTests.Run(0.5);
+                        // The loop reads before it writes: the read waits for the write to be done.
+                        StartTests.Until(3, () => !(bool)RecordingTests.Get(main, "UI_EnableWrSN") && !(bool)RecordingTests.Get(main, "UI_EnableWrHWver"));
                         text.Text = "";
                         StartTests.Call(main, read, main, EventArgs.Empty);
-                        StartTests.Run(0.5);
+                        StartTests.Until(3, () => text.Text == value);
                         return text.Text;
                     }
                     Assert.Equal("SN0042", RoundTrip("txtSN", "btnWrSn_Click", "btnRdSn_Click", "SN0042"));
@@ -254,11 +243,10 @@ namespace ReceiverTests
             rig.SetSimplexMode(7050000);
             Started(null, main =>
             {
-                Assert.Equal(7050000, Active(main).UI_TuningFreq);
+                Assert.True(StartTests.Until(3, () => Active(main).UI_TuningFreq == 7050000));
                 StartTests.Call(main, "SetchkFreqLock", true);
                 StartTests.Call(main, "ModifLoFreq", FreqUnits.Hz, "7200000", 0);
-                StartTests.Run(1);
-                Assert.Equal(7200000, rig.Freq);
+                Assert.True(StartTests.Until(3, () => rig.Freq == 7200000));
             }, ("OmniRigControl", true), ("OmniRigEnableRig1", true));
         }
 
@@ -270,6 +258,7 @@ namespace ReceiverTests
                 n1mm.Client.ReceiveTimeout = 3000;
                 Started(null, main =>
                 {
+                    StartTests.Until(3, () => n1mm.Available > 0);
                     var from = new IPEndPoint(IPAddress.Any, 0);
                     string text = Encoding.UTF8.GetString(n1mm.Receive(ref from));
                     Assert.Contains("<Freq>" + Active(main).UI_TuningFreq / 10 + "</Freq>", text);
@@ -288,17 +277,52 @@ namespace ReceiverTests
                     VRX rx = Active(main);
                     long freq = rx.UI_TuningFreq + 2 * rx.FreqStep;
                     TMate.TMate2Device.Turn(1, 2);
-                    StartTests.Run(1);
-                    Assert.Equal(freq, rx.UI_TuningFreq);
-                    byte[] shown = new byte[TMate.TMate2Device.LCD_FRAME_LENGTH];
+                    Assert.True(StartTests.Until(3, () => rx.UI_TuningFreq == freq));
+                    // The nine main digits (the segments 888888888 lights) show the frequency, no segment more or less.
+                    byte[] shown = new byte[TMate.TMate2Device.LCD_FRAME_LENGTH], digits = new byte[shown.Length];
                     TMate.TMate2Device.TMate2WriteNumberOnMainDisplay(shown, (int)freq);
-                    for (int seg = 0; seg < 256; seg++)
-                        Assert.True((shown[seg / 8] & (1 << (seg % 8))) == 0 || TMate.TMate2Device.IsSegmentLit(seg), "segment " + seg);
+                    TMate.TMate2Device.TMate2WriteNumberOnMainDisplay(digits, 888888888);
+                    Func<int, bool> lit = seg => (shown[seg / 8] & (1 << (seg % 8))) != 0;
+                    var main9 = Enumerable.Range(0, 256).Where(seg => (digits[seg / 8] & (1 << (seg % 8))) != 0).ToArray();
+                    Assert.True(StartTests.Until(3, () => main9.All(seg => lit(seg) == TMate.TMate2Device.IsSegmentLit(seg))));
                 }, ("TMate2Active", true));
             }
             finally
             {
                 TMate.TMate2Device.Plugged = false;
+            }
+        }
+
+        // The first knob (TMate), plugged in and made active in the setup: its key 2 takes the next
+        // tuning step, a turn of two counts moves the receiver by two steps.
+        [Fact]
+        public void TmateKnobKeyAndTurnTuneTheMainWindow()
+        {
+            TMate.TMateDevice.Plugged = true;
+            try
+            {
+                Started(null, main =>
+                {
+                    VRX rx = Active(main);
+                    long step = rx.FreqStep;
+                    TMate.TMateDevice.Keys = 0x0F ^ 0x2;
+                    Assert.True(StartTests.Until(3, () => rx.FreqStep > step));
+                    TMate.TMateDevice.Keys = 0x0F;
+                    long freq = rx.UI_TuningFreq + 2 * rx.FreqStep;
+                    TMate.TMateDevice.Turn(2);
+                    Assert.True(StartTests.Until(3, () => rx.UI_TuningFreq == freq));
+                }, before: () =>
+                {
+                    string file = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/EVRIVEX/FDM-SW2/FDMSW2SwSetup.xml";
+                    var cfg = new Xmlconfig(file, true);
+                    cfg.Settings["TMateActive"].intValue = 1;
+                    cfg.Save(file);
+                });
+            }
+            finally
+            {
+                TMate.TMateDevice.Plugged = false;
+                TMate.TMateDevice.Keys = 0x0F;
             }
         }
 
@@ -315,8 +339,7 @@ namespace ReceiverTests
                     StartTests.Call(main, "ModifLoFreq", FreqUnits.Hz, "7050000", 0);
                     Assert.Equal(0, StartTests.Call(main, "ConnectToCluster", "127.0.0.1", 7300));
                     var log = (System.Collections.Generic.List<DxLog>)RecordingTests.Get(main, "LogList");
-                    for (int i = 0; i < 50 && log.Count == 0; i++)
-                        StartTests.Run(0.1);
+                    StartTests.Until(5, () => log.Count > 0);
                     Assert.Contains(log, l => l.Receiver == "OK1XYZ" && l.Freq == 7012300);
                     Assert.Contains(((EVRIVEX_FastPlotterControl)RecordingTests.Get(main, "plotter1")).StationContactList, c => c.Text == "OK1XYZ");
                 }

@@ -23,42 +23,34 @@ namespace ReceiverTests
 
         static MouseEventArgs Mouse(MouseButtons b, int x = 0, int delta = 0) => new MouseEventArgs(b, 1, x, 10, delta);
 
-        // Opens the window on the stand-in radio, tuned to the AM station, and starts it; the
-        // action runs with the window and the audio file; no message box may come up.
-        static void Online(string mode, Action<MiraLin.Form1, string> action, ushort pid = 0x0611)
+        // Opens the window from the launcher on the stand-in radio, tuned to the AM station, and
+        // starts it; the action runs with the window and the audio file; no message box may come up.
+        static void Online(string mode, Action<MiraLin.Form1, string> action, string pid = "0x0611")
         {
-            string wav = Path.GetTempFileName();
-            Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", wav);
-            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", pid.ToString());
             FirstRun();
-            try
+            StartTests.Online((main, wav) =>
             {
-                Assert.Empty(Boxes(() =>
-                {
-                    using (var main = OpenOnline(pid))
-                    {
-                        Call(main, "ModifTuneFreq", FreqUnits.Hz, "7100000", 0);
-                        Call(main, "ModifLoFreq", FreqUnits.Hz, "7110000", 0);
-                        Find<ComboBox>(main, "comboMode").SelectedItem = mode;
-                        Call(main, "btnStart_Click", main, EventArgs.Empty);
-                        Run(1);
-                        action(main, wav);
-                        main.Close();
-                    }
-                }));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", null);
-                Environment.SetEnvironmentVariable("FDM_STANDIN_PID", null);
-            }
+                Call(main, "ModifTuneFreq", FreqUnits.Hz, "7100000", 0);
+                Call(main, "ModifLoFreq", FreqUnits.Hz, "7110000", 0);
+                Find<ComboBox>(main, "comboMode").SelectedItem = mode;
+                Call(main, "btnStart_Click", main, EventArgs.Empty);
+                action(main, wav);
+            }, pid);
         }
 
-        // The audio level after the window has run for half a second.
-        static double Level(string wav, int right = 0)
+        // The level of the 1 kHz tone once it is heard and has settled (two readings 0.2 s apart).
+        static double Level(string wav)
         {
-            Run(0.5);
-            return DspLibTests.Tone(wav, right).amplitude;
+            Assert.True(Until(5, () => DspLibTests.Tone(wav).hz == 1000));
+            double last, now = -1;
+            Until(3, () => { last = now; Run(0.2); now = DspLibTests.Tone(wav).amplitude; return Math.Abs(now - last) < 0.05 * now; });
+            return now;
+        }
+
+        // Waits for the audio level (left, or right) to meet the condition.
+        static bool Heard(string wav, Func<double, bool> level, int right = 0)
+        {
+            return Until(5, () => level(DspLibTests.Tone(wav, right).amplitude));
         }
 
         [Fact]
@@ -66,15 +58,14 @@ namespace ReceiverTests
         {
             Online("AM", (main, wav) =>
             {
+                // The level at the antenna (-26 dBm: S9+40).
+                Assert.True(Until(5, () => Find<Label>(main, "lblSmeter").Text == "S9+40"));
                 double level = ((VRX)Get(main, "ActiveRx")).SmeterVal;
                 Find<CheckBox>(main, "checkBoxATT").Checked = true;
                 Find<CheckBox>(main, "checkBoxLP30MHZ").Checked = true;
-                Run(1);
-                Assert.Equal(1, ExtIO_GetControl("ATT"));
-                Assert.Equal(1, ExtIO_GetControl("LP30"));
-                // The attenuator's offset keeps the reading the level at the antenna (-26 dBm: S9+40).
-                Assert.InRange(((VRX)Get(main, "ActiveRx")).SmeterVal, level - 2, level + 2);
-                Assert.Equal("S9+40", Find<Label>(main, "lblSmeter").Text);
+                Assert.True(Until(3, () => ExtIO_GetControl("ATT") == 1 && ExtIO_GetControl("LP30") == 1));
+                // The attenuator's offset keeps the reading the level at the antenna.
+                Assert.True(Until(3, () => Math.Abs(((VRX)Get(main, "ActiveRx")).SmeterVal - level) <= 2 && Find<Label>(main, "lblSmeter").Text == "S9+40"));
             });
         }
 
@@ -96,22 +87,20 @@ namespace ReceiverTests
                 antenna.SelectedIndex = 1 - Math.Max(0, antenna.SelectedIndex);
                 Find<CheckBox>(main, "chkPreamp").Checked = true;
                 setup(main, new[] { "chkAdcDither", "chkAdcFs" });
-                Run(1);
-                Assert.Equal(antenna.SelectedIndex + 1, ExtIO_GetControl("ANTENNA")); // the device counts from 1
-                Assert.Equal(new[] { 1.0, 1, 1 }, new[] { ExtIO_GetControl("PREAMP"), ExtIO_GetControl("ADC_DITHER"), ExtIO_GetControl("ADC_FS") });
-            }, 0x0628);
+                // The device counts the antennas from 1.
+                Assert.True(Until(3, () => ExtIO_GetControl("ANTENNA") == antenna.SelectedIndex + 1
+                    && ExtIO_GetControl("PREAMP") == 1 && ExtIO_GetControl("ADC_DITHER") == 1 && ExtIO_GetControl("ADC_FS") == 1));
+            }, "0x0628");
             Online("AM", (main, wav) =>
             {
                 setup(main, new[] { "chkAdcCorr" });
-                Run(1);
-                Assert.Equal(1, ExtIO_GetControl("ADC_DCCORR"));
-            }, 0x0610);
+                Assert.True(Until(3, () => ExtIO_GetControl("ADC_DCCORR") == 1));
+            }, "0x0610");
             Online("AM", (main, wav) =>
             {
                 Find<MB.Controls.ColorSlider>(main, "barRFGain").Value = 20;
-                Run(1);
-                Assert.Equal(20, ExtIO_GetControl("RF_GAIN"));
-            }, 0x061A);
+                Assert.True(Until(3, () => ExtIO_GetControl("RF_GAIN") == 20));
+            }, "0x061A");
         }
 
         [Fact]
@@ -121,25 +110,21 @@ namespace ReceiverTests
             {
                 // CW on the plain carrier: the tone is the BFO of the settings.
                 Call(main, "ModifTuneFreq", FreqUnits.Hz, "7130000", 0);
-                Assert.Equal((double)Find<NumericUpDown>(main, "numCwBfoFreq").Value, DspLibTests.Tone(wav).hz, 0);
+                double bfo = (double)Find<NumericUpDown>(main, "numCwBfoFreq").Value;
+                Assert.True(Until(5, () => DspLibTests.Tone(wav).hz == bfo));
                 // USB 1 kHz below it, then a filter narrower than the tone.
                 Find<ComboBox>(main, "comboMode").SelectedItem = "USB";
                 Call(main, "ModifTuneFreq", FreqUnits.Hz, "7129000", 0);
-                Run(0.5);
-                var (hz, amplitude) = DspLibTests.Tone(wav);
-                Assert.Equal(1000, hz, 0);
+                double amplitude = Level(wav);
                 Find<NumericUpDown>(main, "numFilterBW").Value = Find<NumericUpDown>(main, "numFilterBW").Minimum;
-                Run(0.5);
-                Assert.True(DspLibTests.Tone(wav).amplitude < amplitude / 4);
+                Assert.True(Heard(wav, a => a < amplitude / 4));
                 // AM: the squelch over the level closes the audio.
                 Call(main, "ModifTuneFreq", FreqUnits.Hz, "7100000", 0);
                 Find<ComboBox>(main, "comboMode").SelectedItem = "AM";
-                Run(0.5);
-                Assert.True(DspLibTests.Tone(wav).amplitude > 100);
+                Assert.True(Heard(wav, a => a > 100));
                 Find<MB.Controls.ColorSlider>(main, "barRx1Sql").Value = Find<MB.Controls.ColorSlider>(main, "barRx1Sql").Maximum;
                 Find<CheckBox>(main, "chkRx1Sql").Checked = true;
-                Run(0.5);
-                Assert.True(DspLibTests.Tone(wav).amplitude < 10);
+                Assert.True(Heard(wav, a => a < 10));
             });
         }
 
@@ -152,21 +137,20 @@ namespace ReceiverTests
             Online("RTTY", (main, wav) =>
             {
                 Call(main, "ModifTuneFreq", FreqUnits.Hz, "7130000", 0);
-                Run(0.5);
-                Assert.InRange(DspLibTests.Tone(wav).hz, 2100, 2140);
+                Assert.True(Until(5, () => Math.Abs(DspLibTests.Tone(wav).hz - 2120) <= 20));
                 Call(main, "ModifTuneFreq", FreqUnits.Hz, "7100000", 0);
                 Find<ComboBox>(main, "comboMode").SelectedItem = "AM";
                 double tone = Level(wav);
                 Find<NumericUpDown>(main, "numNotch1Bw").Value = Find<NumericUpDown>(main, "numNotch2Bw").Value = 800;
                 Find<NumericUpDown>(main, "numNotch1Freq").Value = 7101000;
                 Find<CheckBox>(main, "checkBoxNotch1").Checked = true;
-                Assert.InRange(Level(wav) / tone, 0.4, 0.8);
+                Assert.True(Heard(wav, a => a / tone > 0.4 && a / tone < 0.8));
                 Find<ComboBox>(main, "comboMode").SelectedItem = "ECSS";
                 Find<RadioButton>(main, "chkEcssH").Checked = true;
-                Assert.True(Level(wav) < tone / 100);
+                Assert.True(Heard(wav, a => a < tone / 100));
                 Find<RadioButton>(main, "chkEcssL").Checked = true;
+                Assert.True(Heard(wav, a => a > tone / 2));
                 double lower = Level(wav);
-                Assert.True(lower > tone / 2);
                 var plot = Find<EVRIVEX_FastPlotterControl>(main, "plotter1");
                 int x = Enumerable.Range(0, plot.Width).OrderBy(p =>
                 {
@@ -178,17 +162,17 @@ namespace ReceiverTests
                 Call(main, "plotter1_MouseClick", plot, Mouse(MouseButtons.Left, x));
                 // The click lands within a pixel of the sideband, inside the notch.
                 Assert.True(Find<CheckBox>(main, "checkBoxNotch2").Checked);
-                Assert.True(Level(wav) < lower / 3);
+                Assert.True(Heard(wav, a => a < lower / 3));
                 Find<CheckBox>(main, "checkBoxNotch1").Checked = Find<CheckBox>(main, "checkBoxNotch2").Checked = false;
                 Find<ComboBox>(main, "comboMode").SelectedItem = "AM";
-                Assert.True(Level(wav) > tone / 2);
+                Assert.True(Heard(wav, a => a > tone / 2));
                 Find<CheckBox>(main, "chkAutoNotch").Checked = true;
-                Assert.True(Level(wav) < tone / 100);
+                Assert.True(Heard(wav, a => a < tone / 100));
                 Find<CheckBox>(main, "chkAutoNotch").Checked = false;
                 Find<ComboBox>(main, "comboBoxAGC").SelectedIndex = 0;
                 var gain = Find<MB.Controls.ColorSlider>(main, "barGain");
                 gain.Value = gain.Minimum;
-                Assert.True(Level(wav) < tone / 10);
+                Assert.True(Heard(wav, a => a < tone / 10));
             });
         }
 
@@ -202,12 +186,12 @@ namespace ReceiverTests
                 double tone = Level(wav);
                 var bar = Find<MB.Controls.ColorSlider>(main, "barRx1Vol1");
                 bar.Value /= 4;
-                Assert.InRange(Level(wav) / tone, 0.2, 0.3);
+                Assert.True(Heard(wav, a => a / tone > 0.2 && a / tone < 0.3));
                 Find<CheckBox>(main, "chkRx1Vol1L").Checked = false;
-                Assert.True(Level(wav) < 1);
-                Assert.InRange(Level(wav, 1) / tone, 0.2, 0.3);
+                Assert.True(Heard(wav, a => a < 1));
+                Assert.True(Heard(wav, a => a / tone > 0.2 && a / tone < 0.3, 1));
                 Find<CheckBox>(main, "chkRx1Mute").Checked = true;
-                Assert.True(Level(wav, 1) < 1);
+                Assert.True(Heard(wav, a => a < 1, 1));
             });
         }
 
@@ -220,23 +204,18 @@ namespace ReceiverTests
             {
                 var status = (VRXButtonStatus[])Get(main, "VRXStatusVector");
                 Call(main, "btnVR2_MouseDown", main, Mouse(MouseButtons.Left));
-                Run(0.5);
-                Assert.Equal(VRXButtonStatus.Selected, status[1]);
-                Assert.Equal(1, ((VRX)Get(main, "ActiveRx")).RxIdx);
+                Assert.True(Until(3, () => status[1] == VRXButtonStatus.Selected && ((VRX)Get(main, "ActiveRx")).RxIdx == 1));
                 // Each receiver has its own tune line and filter on the plot: VRX 2 in USB
                 // 1 kHz lower has its filter above its line, VRX 1 in AM around its own.
                 Find<ComboBox>(main, "comboMode").SelectedItem = "USB";
                 Call(main, "ModifTuneFreq", FreqUnits.Hz, "7099000", 0);
-                Run(0.5);
                 var plot = Find<EVRIVEX_FastPlotterControl>(main, "plotter1");
-                Assert.True(plot.TuningRx[1] < plot.TuningRx[0]);
-                Assert.True(plot.TuningRx[1] <= plot.StartTuning1Rx[1] && plot.StartTuning1Rx[1] < plot.StopTuning1Rx[1]);
-                Assert.True(plot.StartTuning1Rx[0] < plot.TuningRx[0] && plot.TuningRx[0] < plot.StopTuning1Rx[0]);
+                Assert.True(Until(3, () => plot.TuningRx[1] < plot.TuningRx[0]
+                    && plot.TuningRx[1] <= plot.StartTuning1Rx[1] && plot.StartTuning1Rx[1] < plot.StopTuning1Rx[1]
+                    && plot.StartTuning1Rx[0] < plot.TuningRx[0] && plot.TuningRx[0] < plot.StopTuning1Rx[0]));
                 Call(main, "btnVR1_MouseDown", main, Mouse(MouseButtons.Left));
                 Call(main, "btnVR2_MouseDown", main, Mouse(MouseButtons.Right));
-                Run(0.5);
-                Assert.Equal(VRXButtonStatus.Selected, status[0]);
-                Assert.Equal(VRXButtonStatus.Off, status[1]);
+                Assert.True(Until(3, () => status[0] == VRXButtonStatus.Selected && status[1] == VRXButtonStatus.Off));
             });
         }
 
@@ -255,20 +234,16 @@ namespace ReceiverTests
                 Assert.True(plot.Visible && fall.Visible && fall.Top < plot.Top);
                 // Invert puts the spectrum above the waterfall, centre shares the height evenly.
                 Call(main, "invertSpectrumWaterfallToolStripMenuItem_Click", main, EventArgs.Empty);
-                Run(0.2);
-                Assert.True(plot.Top < fall.Top);
+                Assert.True(Until(3, () => plot.Top < fall.Top));
                 Find<MB.Controls.ColorSlider>(main, "trackBar1").Value = 30;
                 Call(main, "centerSpectrumWaterfallToolStripMenuItem_Click", main, EventArgs.Empty);
-                Run(0.2);
-                Assert.InRange(fall.Height - plot.Height, -plot.Height / 5, plot.Height / 5);
+                Assert.True(Until(3, () => Math.Abs(fall.Height - plot.Height) <= plot.Height / 5));
                 double span = plot.StopFreq - plot.StartFreq;
                 Call(main, "btnZoomP_Click", main, EventArgs.Empty);
-                Run(0.3);
-                Assert.True(plot.StopFreq - plot.StartFreq < span);
+                Assert.True(Until(3, () => plot.StopFreq - plot.StartFreq < span));
                 double start = plot.StartFreq;
                 Call(main, "btnPanLeft_Click", main, EventArgs.Empty);
-                Run(0.3);
-                Assert.True(plot.StartFreq < start);
+                Assert.True(Until(3, () => plot.StartFreq < start));
             });
         }
 
@@ -301,9 +276,8 @@ namespace ReceiverTests
                 Find<CheckBox>(main, "chkSnap").Checked = true;
                 Assert.Equal(0, rx.UI_TuningFreq % rx.FreqStep);
                 Call(main, "btnPreset2_Click", main, EventArgs.Empty);
-                Run(0.5);
                 var band = ((System.Collections.Generic.List<RadioAmBand>)Get(main, "RadioAmBandList"))[1];
-                Assert.InRange(((VRX)Get(main, "ActiveRx")).UI_TuningFreq, band.StartFreq, band.StopFreq);
+                Assert.True(Until(3, () => ((VRX)Get(main, "ActiveRx")).UI_TuningFreq >= band.StartFreq && ((VRX)Get(main, "ActiveRx")).UI_TuningFreq <= band.StopFreq));
             });
         }
     }

@@ -18,17 +18,7 @@ namespace ReceiverTests
         static void Call(Form1 f, string method, params object[] args) => typeof(Form1).GetMethod(method, Any).Invoke(f, args);
         static T Find<T>(Form1 f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
-        // Runs the window until the condition holds or the time is up.
-        static bool Until(double seconds, Func<bool> done)
-        {
-            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; System.Threading.Thread.Sleep(10))
-            {
-                Application.DoEvents();
-                if (done())
-                    return true;
-            }
-            return false;
-        }
+        static bool Until(double seconds, Func<bool> done) => StartTests.Until(seconds, done);
 
         // The main window started on the stand-in radio (as the launcher opens it) or offline,
         // recording into a folder of its own, from a first-run settings folder (no test sees another's options).
@@ -96,11 +86,11 @@ namespace ReceiverTests
             Assert.True(Until(2, () => time.Text.StartsWith("0:00:00 / 0:00:0")));
             Assert.True(Until(2, () => time.Text.StartsWith("0:00:01 / ")));
             Assert.Equal("7100000 7110000", ((VRX)Get(p, "ActiveRx")).UI_TuningFreq + " " + ((Flux)Get(p, "HwFlux")).UI_LoFreq);
+            Assert.True(Until(2, () => DspLibTests.Tone(audio).hz == 1000));
             Call(p, "btnStopRec_Click", p, EventArgs.Empty);
             Assert.True(Until(2, () => Status(p) == 0));
             Assert.Empty(boxes);
             p.Close();
-            Assert.Equal(1000, DspLibTests.Tone(audio).hz, 0);
         }
 
         // A 3 s I/Q file played offline and paused: the bar moved to 50 % seeks to 1.5 s; markers

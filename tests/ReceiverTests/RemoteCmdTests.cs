@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using MiraLin;
@@ -49,8 +48,9 @@ namespace ReceiverTests
             config.Save(file);
         }
 
+        // On the stand-in radio (as GO opens it); the web plot shows its carrier above the noise.
         [Fact]
-        public void ClientDrivesVrx1OfTheMainWindowAndTheWebPlotIsWritten()
+        public void ClientDrivesVrx1OfTheMainWindowAndTheWebPlotShowsTheCarrier()
         {
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
@@ -59,21 +59,18 @@ namespace ReceiverTests
             string dir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/EVRIVEX/FDM-SW2/";
             string web = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(web);
-            var main = new MiraLin.Form1 { OfflineMode = true, ClientMode = false, SerialNumber = "", OKSerialNumber = "RCTEST" };
-            try
+            StartTests.FirstRun();
+            StartTests.Online((main, wav) =>
             {
                 // The settings files exist after the first start; the setup's apply starts the server.
-                main.Show();
                 Set(dir + "FDMSW2SwSetup.xml", "PlotWebPath", web);
-                Set(dir + "FDMSW2SwSetup_RCTEST.xml", "TcpServerEnabledF0", "1", "TcpServerPortF0", port.ToString(),
+                Set(dir + "FDMSW2SwSetup_STANDIN1.xml", "TcpServerEnabledF0", "1", "TcpServerPortF0", port.ToString(),
                     "TcpServerAnyIpUsedF0", "0", "TcpServerIpAddressF0", "127.0.0.1");
                 main.GetType().GetMethod("ApplySetupSettings", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(main, new object[] { false, false, true, false, false, null, 0 });
                 main.StartDemodThread(false);
                 main.RemoteCmdGetFreqStep(0, out int before);
-                main.RemoteCmdGetTuning(0, out long tuneBefore);
-                // Away from where the last run left VRX 1.
-                long lo = tuneBefore < 7100000 ? 7150000 : 7050000;
+                long lo = 7150000;
                 List<string> r = Ask(port, "0 LO " + lo, "0 TUNE 0 " + (lo + 1000), "0 MODE 0 0", "0 STEP 0 1",
                     "0 LO", "0 TUNE 0", "0 MODE 0", "0 STEP 0", "0 SMETER 0", "0 VOLUME 0");
                 main.RemoteCmdGetFreqStep(0, out int step);
@@ -82,26 +79,36 @@ namespace ReceiverTests
                 // The tuning may still be brought inside the span shown after the reply.
                 Assert.Matches("^1 -?[0-9]+$", r[8]);
                 Assert.InRange(long.Parse(r[5].Substring(2)), lo, lo + 1000);
-                Assert.Equal(new List<string> { "1", "1", "1", "1", "1 " + lo, r[5], "1 0", "1 " + step, r[8],
-                    "ERR unknown command 0 VOLUME 0" }, r);
+                Assert.Equal(new List<string> { "1", "1", "1", "1", "1 " + lo, "1 0", "1 " + step, "ERR unknown command 0 VOLUME 0" },
+                    new List<string> { r[0], r[1], r[2], r[3], r[4], r[6], r[7], r[9] });
                 Assert.NotEqual(before, step);
                 Assert.InRange(tune, lo, lo + 1000);
                 Assert.Equal(Management.GetNameFromModeId(0), ((ComboBox)main.Controls.Find("comboMode", true)[0]).Text);
 
+                // The plot: the trace's top in the AM carrier's column is well above the noise 60 kHz away.
+                var plot = (EVRIVEX_FastPlotterControl)RecordingTests.Get(main, "plotterWeb");
+                Func<Bitmap, long, int> top = (png, freq) =>
+                {
+                    int x = plot.CalculatePointFreq(freq, 0).X, y = 0;
+                    while (y < png.Height - 1 && png.GetPixel(x, y).ToArgb() != plot.DrawColor.ToArgb()) y++;
+                    return y;
+                };
+                Assert.True(StartTests.Until(5, () =>
+                {
+                    try
+                    {
+                        using (var png = new Bitmap(new MemoryStream(File.ReadAllBytes(web + "/plot.png"))))
+                        {
+                            return top(png, 7100000) < top(png, 7090000) - 40;
+                        }
+                    }
+                    catch (Exception) { return false; }
+                }));
+
                 // The loopback server speaks the same commands.
                 Assert.Equal(new List<string> { "1 " + lo }, Ask(1895, "0 LO"));
-
-                for (DateTime end = DateTime.Now.AddSeconds(5); !File.Exists(web + "/plot.png") && DateTime.Now < end; Thread.Sleep(10))
-                    Application.DoEvents();
-                using (var png = new Bitmap(web + "/plot.png"))
-                    Assert.True(png.Width > 0);
-            }
-            finally
-            {
-                main.Close();
-                main.Dispose();
-                Set(dir + "FDMSW2SwSetup.xml", "PlotWebPath", " ");
-            }
+            });
+            Set(dir + "FDMSW2SwSetup.xml", "PlotWebPath", " ");
             // Closed, the window no longer listens.
             Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", port));
         }

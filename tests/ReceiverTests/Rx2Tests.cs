@@ -46,31 +46,25 @@ namespace ReceiverTests
                     vol.GetType().GetProperty("Value").SetValue(vol, 60);
                     var rx = rx2.HwFlux.VRXVector[0];
                     // Settings reach the DSP on the loop's passes; the audio of AM follows after.
-                    for (int i = 0; i < 50 && rx.HW_DemodType != Management.ID_MODE_AM; i++)
-                        Run(0.1);
-                    Run(2);
-                    Assert.Equal(new[] { Management.ID_MODE_AM, 6000, 60 }, new[] { rx.HW_DemodType, rx.HW_FilterBW, rx.HW_AudioOutVolume });
+                    Assert.True(Until(5, () => rx.HW_DemodType == Management.ID_MODE_AM && rx.HW_FilterBW == 6000 && rx.HW_AudioOutVolume == 60));
                     // The second sound output (channel 1's) writes to <name>.1.
-                    Assert.Equal(1000, DspLibTests.Tone(wav + ".1").hz, 0);
+                    Assert.True(Until(5, () => DspLibTests.Tone(wav + ".1").hz == 1000));
                     var y = (double[])Get(rx2, "Ydata");
                     int n = ((EVRIVEX_FastPlotterControl)Get(rx2, "plotter1")).Trace1Length;
                     long start = (int)Call(rx2, "CalcFreqFromIdx", Get(rx2, "StartSpectrumIdx"));
                     long stop = (int)Call(rx2, "CalcFreqFromIdx", Get(rx2, "StopSpectrumIdx"));
                     Func<long, double> level = f => y[(int)((f - start) * n / (stop - start))];
-                    Assert.True(level(7100000) > level(7060000) + 30);
-                    Assert.True(level(7130000) > level(7060000) + 30);
+                    Assert.True(Until(3, () => level(7100000) > level(7060000) + 30 && level(7130000) > level(7060000) + 30));
 
                     Call(rx2, "btnVR2_MouseDown", null, click);
-                    Run(0.5);
-                    Assert.Equal(1, rx2.ActiveRx.RxIdx);
+                    Assert.True(Until(3, () => rx2.ActiveRx.RxIdx == 1));
 
                     // A stop and start of its loop (an apply) keeps both receivers open without
                     // opening them again; a modal box on the main window leaves RX2 open.
                     rx2.ApplySettings(true);
-                    Run(0.5);
                     MessageBox.Show(main, "modal");
                     Assert.True((bool)Get(main, "Rx2Open") && !rx2.IsDisposed);
-                    Assert.Equal("On,Selected", string.Join(",", ((VRXButtonStatus[])Get(rx2, "VRXStatusVector")).Take(2)));
+                    Assert.True(Until(3, () => string.Join(",", ((VRXButtonStatus[])Get(rx2, "VRXStatusVector")).Take(2)) == "On,Selected"));
 
                     // The web plot goes to <folder>\plot.png.
                     rx2.GetType().GetField("PlotWebPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(rx2, dir.TrimEnd('/'));

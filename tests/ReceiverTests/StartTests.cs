@@ -49,12 +49,35 @@ namespace ReceiverTests
             Directory.CreateDirectory(SettingsDir);
         }
 
-        // As the launcher's "Offline" button opens it.
-        internal static MiraLin.Form1 OpenOffline()
+        // The launcher's GO (for the receiver it lists: FDM_STANDIN_PID) or Offline; work runs on the
+        // main window it opens (modally), which then closes, and the launcher with it.
+        internal static void Launch(bool offline, Action<MiraLin.Form1> work)
         {
-            var main = new MiraLin.Form1 { OfflineMode = true, ClientMode = false, SerialNumber = "", OKSerialNumber = "" };
-            main.Show();
-            return main;
+            MiraLin.Form1 main = null;
+            Exception failed = null;
+            using (var launcher = new FDMSW2.Form1())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    main = Application.OpenForms.OfType<MiraLin.Form1>().FirstOrDefault(f => f.Visible);
+                    if (main == null) return;
+                    timer.Stop();
+                    // Run after the tick: Mono fires no tick while one runs, and a box must still close.
+                    main.BeginInvoke((Action)(() =>
+                    {
+                        try { work(main); }
+                        catch (Exception ex) { failed = ex; }
+                        if (main.Visible) main.Close();
+                    }));
+                };
+                launcher.Show();
+                timer.Start();
+                Call(launcher, offline ? "btnOffline_Click" : "btnGO_Click", launcher, EventArgs.Empty);
+            }
+            main?.Dispose();
+            if (failed != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
         }
 
         [Fact]
@@ -64,7 +87,7 @@ namespace ReceiverTests
             bool att = false;
             var boxes = Boxes(() =>
             {
-                using (var main = OpenOffline())
+                Launch(true, main =>
                 {
                     Assert.Equal("--", Find<Label>(main, "lblSmeter").Text);
                     // Start: the data loop sends every receiver's settings, also to those not open yet.
@@ -75,14 +98,9 @@ namespace ReceiverTests
                     var check = Find<CheckBox>(main, "checkBoxATT");
                     att = !check.Checked;
                     check.Checked = att;
-                    main.Close();
-                }
+                });
                 Assert.Contains("<Att20DBF0>" + (att ? 1 : 0) + "</Att20DBF0>", File.ReadAllText(SettingsDir + "/FDMSW2SwSetup_.xml"));
-                using (var main = OpenOffline())
-                {
-                    Assert.Equal(att, Find<CheckBox>(main, "checkBoxATT").Checked);
-                    main.Close();
-                }
+                Launch(true, main => Assert.Equal(att, Find<CheckBox>(main, "checkBoxATT").Checked));
             });
             Assert.Empty(boxes);
         }
@@ -94,54 +112,78 @@ namespace ReceiverTests
 
         internal static void Run(double seconds)
         {
-            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; System.Threading.Thread.Sleep(10))
-                Application.DoEvents();
+            Until(seconds, () => false);
         }
 
-        // As GO opens it for the stand-in receiver, here an FDM-S2 (a DUO takes its frequency
-        // from the radio's own front panel).
-        internal static MiraLin.Form1 OpenOnline(ushort pid = 0x0611)
+        // Runs the windows until the condition holds or the time is up.
+        internal static bool Until(double seconds, Func<bool> done)
         {
-            var main = new MiraLin.Form1 { DevicePID = pid, DeviceVID = 0x1721, SerialNumber = "STANDIN1", OKSerialNumber = "STANDIN1" };
-            main.Show();
-            return main;
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; System.Threading.Thread.Sleep(10))
+            {
+                Application.DoEvents();
+                if (done())
+                    return true;
+            }
+            return done();
         }
 
-        [Fact]
-        public void MainWindowOnTheStandInRadioPlaysTheAmStationAndKeepsItsTuning()
+        // The stand-in receiver as the launcher lists it, here an FDM-S2 (a DUO takes its frequency
+        // from the radio's own front panel); audio to a new WAV file, given to work.
+        internal static void Online(Action<MiraLin.Form1, string> work, string pid = "0x0611")
         {
             string wav = Path.GetTempFileName();
             Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", wav);
-            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", "0x0611");
-            FirstRun();
+            Environment.SetEnvironmentVariable("FDM_STANDIN_PID", pid);
             try
             {
-                var boxes = Boxes(() =>
-                {
-                    using (var main = OpenOnline())
-                    {
-                        // The frequency typed in, then the LO typed in 10 kHz above: the receiver stays.
-                        Call(main, "ModifTuneFreq", FreqUnits.Hz, "7100000", 0);
-                        Call(main, "ModifLoFreq", FreqUnits.Hz, "7110000", 0);
-                        Find<ComboBox>(main, "comboMode").SelectedItem = "AM";
-                        Call(main, "btnStart_Click", main, EventArgs.Empty);
-                        Run(1.5);
-                        main.Close();
-                    }
-                    Assert.Equal(1000, DspLibTests.Tone(wav).hz, 0);
-                    using (var main = OpenOnline())
-                    {
-                        Assert.Equal("7,100,000", Find<CustomLabelLib.DualFontLabel>(main, "lblFtune").Text1);
-                        main.Close();
-                    }
-                });
-                Assert.Empty(boxes);
+                Assert.Empty(Boxes(() => Launch(false, main => work(main, wav))));
             }
             finally
             {
                 Environment.SetEnvironmentVariable("WINMM_WAVE_OUT", null);
                 Environment.SetEnvironmentVariable("FDM_STANDIN_PID", null);
             }
+        }
+
+        [Fact]
+        public void MainWindowOnTheStandInRadioPlaysTheAmStationAndKeepsItsTuning()
+        {
+            FirstRun();
+            Online((main, wav) =>
+            {
+                // The frequency typed in, then the LO typed in 10 kHz above: the receiver stays.
+                Call(main, "ModifTuneFreq", FreqUnits.Hz, "7100000", 0);
+                Call(main, "ModifLoFreq", FreqUnits.Hz, "7110000", 0);
+                Find<ComboBox>(main, "comboMode").SelectedItem = "AM";
+                Call(main, "btnStart_Click", main, EventArgs.Empty);
+                Assert.True(Until(5, () => DspLibTests.Tone(wav).hz == 1000));
+            });
+            Online((main, wav) => Assert.Equal("7,100,000", Find<CustomLabelLib.DualFontLabel>(main, "lblFtune").Text1));
+        }
+
+        // The power button a second time stops the receiver: the spectrum and the audio stand
+        // still; a third time starts them again.
+        [Fact]
+        public void PowerButtonStopsAndStartsTheReceiver()
+        {
+            FirstRun();
+            Online((main, wav) =>
+            {
+                var plot = Find<EVRIVEX_FastPlotterControl>(main, "plotter1");
+                Func<bool> still = () =>
+                {
+                    long length = new FileInfo(wav).Length;
+                    double[] trace = (double[])plot.Ydata1.Clone();
+                    Run(0.5);
+                    return length == new FileInfo(wav).Length && trace.SequenceEqual(plot.Ydata1);
+                };
+                Call(main, "pictPower_Click", main, EventArgs.Empty);
+                Assert.True(Until(5, () => !still()));
+                Call(main, "pictPower_Click", main, EventArgs.Empty);
+                Assert.True(Until(5, still));
+                Call(main, "pictPower_Click", main, EventArgs.Empty);
+                Assert.True(Until(5, () => !still()));
+            }, "0x061A");
         }
 
         [Fact]
