@@ -70,7 +70,8 @@ namespace ReceiverTests
             Find<CheckBox>(f, "chkFreqLock").Checked = false;
             Call(f, "SetLoFreq", Get(f, "HwFlux"), 7110000L, true, false, false);
             Call(f, "SetTuneFreq", Get(f, "ActiveRx"), 7100000L, true, false, false);
-            Until(0.5, () => false);
+            // The recording's header takes the LO and the tuning once they reach the DSP.
+            Assert.True(Until(3, () => ((Flux)Get(f, "HwFlux")).HW_LoFreq == 7110000 && ((VRX)Get(f, "ActiveRx")).HW_DeltaFreq == -10000));
             Call(f, "btnStartRec_MouseClick", f, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.True(Until(2, () => Status(f) == 1));
             Until(2.5, () => false);
