@@ -51,29 +51,39 @@ namespace ReceiverTests
 
         // The launcher's GO (for the receiver it lists: FDM_STANDIN_PID) or Offline; work runs on the
         // main window it opens (modally), which then closes, and the launcher with it.
-        internal static void Launch(bool offline, Action<MiraLin.Form1> work)
+        internal static void Launch(bool offline, Action<MiraLin.Form1> work) => Launch(offline ? "btnOffline_Click" : "btnGO_Click", work);
+
+        // The same for a launcher button's handler, or none (the launcher opens the window by itself).
+        internal static void Launch(string button, Action<MiraLin.Form1> work)
         {
+            var before = Application.OpenForms.OfType<MiraLin.Form1>().ToList();
             MiraLin.Form1 main = null;
             Exception failed = null;
+            bool done = false;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                // Run from the window's own loop, not in a tick: Mono fires no tick while one runs,
+                // and a box must still close.
+                Application.Idle -= idle;
+                try { work(main); }
+                catch (Exception ex) { failed = ex; }
+                done = true;
+            };
             using (var launcher = new FDMSW2.Form1())
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    main = Application.OpenForms.OfType<MiraLin.Form1>().FirstOrDefault(f => f.Visible);
-                    if (main == null) return;
-                    timer.Stop();
-                    // Run after the tick: Mono fires no tick while one runs, and a box must still close.
-                    main.BeginInvoke((Action)(() =>
-                    {
-                        try { work(main); }
-                        catch (Exception ex) { failed = ex; }
-                        if (main.Visible) main.Close();
-                    }));
+                    if (main == null && (main = Application.OpenForms.OfType<MiraLin.Form1>().FirstOrDefault(f => f.Visible && !before.Contains(f))) != null)
+                        Application.Idle += idle;
+                    else if (done && main.Visible)
+                        main.Close();
                 };
-                launcher.Show();
                 timer.Start();
-                Call(launcher, offline ? "btnOffline_Click" : "btnGO_Click", launcher, EventArgs.Empty);
+                launcher.Show();
+                if (button != null)
+                    Call(launcher, button, launcher, EventArgs.Empty);
             }
             main?.Dispose();
             if (failed != null)
@@ -209,6 +219,17 @@ namespace ReceiverTests
                 Assert.False(Find<Button>(launcher, "btnGO").Enabled);
                 launcher.Close();
             }
+        }
+
+        // With ShowInitForm 0 in the settings and one receiver, the launcher opens it by itself.
+        [Fact]
+        public void LauncherOpensTheOnlyReceiverByItselfWithoutItsForm()
+        {
+            FirstRun();
+            File.WriteAllText(SettingsDir + "/FDMSW2SwSetup.xml", "<Settings><ShowInitForm>0</ShowInitForm></Settings>");
+            string serial = null;
+            Assert.Empty(Boxes(() => Launch((string)null, main => serial = main.SerialNumber)));
+            Assert.Equal("STANDIN1", serial);
         }
 
         // Newer gives 1, the same 0, older -1; a version that does not parse gives -1 after an
