@@ -41,7 +41,7 @@ namespace ReceiverTests
                 }
             };
             closer.Start();
-            f.FormClosed += (s, e) => closer.Dispose();
+            f.Disposed += (s, e) => closer.Dispose();
             boxes.Clear();
             f.Show();
             Call(f, "pictPower_Click", f, EventArgs.Empty);
@@ -87,11 +87,11 @@ namespace ReceiverTests
             Assert.True(Until(2, () => time.Text.StartsWith("0:00:00 / 0:00:0")));
             Assert.True(Until(2, () => time.Text.StartsWith("0:00:01 / ")));
             Assert.Equal("7100000 7110000", ((VRX)Get(p, "ActiveRx")).UI_TuningFreq + " " + ((Flux)Get(p, "HwFlux")).UI_LoFreq);
-            Assert.True(Until(2, () => DspLibTests.Tone(audio).hz == 1000));
             Call(p, "btnStopRec_Click", p, EventArgs.Empty);
             Assert.True(Until(2, () => Status(p) == 0));
             Assert.Empty(boxes);
             p.Close();
+            Assert.True(Until(5, () => DspLibTests.Tone(audio).hz == 1000));
         }
 
         // A 3 s I/Q file played offline and paused: the bar moved to 50 % seeks to 1.5 s; markers

@@ -46,25 +46,25 @@ namespace ReceiverTests
                     vol.GetType().GetProperty("Value").SetValue(vol, 60);
                     var rx = rx2.HwFlux.VRXVector[0];
                     // Settings reach the DSP on the loop's passes; the audio of AM follows after.
-                    Assert.True(Until(5, () => rx.HW_DemodType == Management.ID_MODE_AM && rx.HW_FilterBW == 6000 && rx.HW_AudioOutVolume == 60));
+                    Assert.True(Until(5, () => rx.HW_DemodType == Management.ID_MODE_AM && rx.HW_FilterBW == 6000 && rx.HW_AudioOutVolume == 60), "settings");
                     // The second sound output (channel 1's) writes to <name>.1.
-                    Assert.True(Until(5, () => DspLibTests.Tone(wav + ".1").hz == 1000));
+                    Assert.True(Until(5, () => DspLibTests.Tone(wav + ".1").hz == 1000), "tone");
                     var y = (double[])Get(rx2, "Ydata");
                     int n = ((EVRIVEX_FastPlotterControl)Get(rx2, "plotter1")).Trace1Length;
                     long start = (int)Call(rx2, "CalcFreqFromIdx", Get(rx2, "StartSpectrumIdx"));
                     long stop = (int)Call(rx2, "CalcFreqFromIdx", Get(rx2, "StopSpectrumIdx"));
                     Func<long, double> level = f => y[(int)((f - start) * n / (stop - start))];
-                    Assert.True(Until(3, () => level(7100000) > level(7060000) + 30 && level(7130000) > level(7060000) + 30));
+                    Assert.True(Until(3, () => level(7100000) > level(7060000) + 30 && level(7130000) > level(7060000) + 30), "spectrum");
 
                     Call(rx2, "btnVR2_MouseDown", null, click);
-                    Assert.True(Until(3, () => rx2.ActiveRx.RxIdx == 1));
+                    Assert.True(Until(3, () => rx2.ActiveRx.RxIdx == 1), "VRX 2");
 
                     // A stop and start of its loop (an apply) keeps both receivers open without
                     // opening them again; a modal box on the main window leaves RX2 open.
                     rx2.ApplySettings(true);
                     MessageBox.Show(main, "modal");
                     Assert.True((bool)Get(main, "Rx2Open") && !rx2.IsDisposed);
-                    Assert.True(Until(3, () => string.Join(",", ((VRXButtonStatus[])Get(rx2, "VRXStatusVector")).Take(2)) == "On,Selected"));
+                    Assert.True(Until(3, () => string.Join(",", ((VRXButtonStatus[])Get(rx2, "VRXStatusVector")).Take(2)) == "On,Selected"), "VRX states");
 
                     // The web plot goes to <folder>\plot.png.
                     rx2.GetType().GetField("PlotWebPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(rx2, dir.TrimEnd('/'));
