@@ -18,17 +18,7 @@ namespace ReceiverTests
         static void Call(Form1 f, string method, params object[] args) => typeof(Form1).GetMethod(method, Any).Invoke(f, args);
         static T Find<T>(Form1 f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
-        // Runs the window until the condition holds or the time is up.
-        static bool Until(double seconds, Func<bool> done)
-        {
-            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; System.Threading.Thread.Sleep(10))
-            {
-                Application.DoEvents();
-                if (done())
-                    return true;
-            }
-            return false;
-        }
+        static bool Until(double seconds, Func<bool> done) => StartTests.Until(seconds, done);
 
         // The main window started on the stand-in radio (as the launcher opens it) or offline,
         // recording into a folder of its own, from a first-run settings folder (no test sees another's options).
@@ -51,7 +41,7 @@ namespace ReceiverTests
                 }
             };
             closer.Start();
-            f.FormClosed += (s, e) => closer.Dispose();
+            f.Disposed += (s, e) => closer.Dispose();
             boxes.Clear();
             f.Show();
             Call(f, "pictPower_Click", f, EventArgs.Empty);
@@ -80,7 +70,8 @@ namespace ReceiverTests
             Find<CheckBox>(f, "chkFreqLock").Checked = false;
             Call(f, "SetLoFreq", Get(f, "HwFlux"), 7110000L, true, false, false);
             Call(f, "SetTuneFreq", Get(f, "ActiveRx"), 7100000L, true, false, false);
-            Until(0.5, () => false);
+            // The recording's header takes the LO and the tuning once they reach the DSP.
+            Assert.True(Until(3, () => ((Flux)Get(f, "HwFlux")).HW_LoFreq == 7110000 && ((VRX)Get(f, "ActiveRx")).HW_DeltaFreq == -10000));
             Call(f, "btnStartRec_MouseClick", f, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.True(Until(2, () => Status(f) == 1));
             Until(2.5, () => false);
@@ -100,7 +91,7 @@ namespace ReceiverTests
             Assert.True(Until(2, () => Status(p) == 0));
             Assert.Empty(boxes);
             p.Close();
-            Assert.Equal(1000, DspLibTests.Tone(audio).hz, 0);
+            Assert.True(Until(5, () => DspLibTests.Tone(audio).hz == 1000));
         }
 
         // A 3 s I/Q file played offline and paused: the bar moved to 50 % seeks to 1.5 s; markers
