@@ -644,6 +644,12 @@ namespace MiraLin
         private int StopSampler()
         {
             StopDemodThread();
+            // The loop's pass in progress ends before the channel closes under it; it may be
+            // waiting for this thread in Invoke.
+            while (DemodThread != null && !DemodThread.Join(Delay_ms))
+            {
+                Application.DoEvents();
+            }
             if (Started)
             {
                 Management.StopHW(HwFlux.FluxIdx);

@@ -60,12 +60,10 @@ namespace ReceiverTests
             MiraLin.Form1 main = null;
             Exception failed = null;
             bool done = false;
-            EventHandler idle = null;
-            idle = (s, e) =>
+            EventHandler idle = (s, e) =>
             {
                 // Run from the window's own loop, not in a tick: Mono fires no tick while one runs,
                 // and a box must still close.
-                Application.Idle -= idle;
                 try { work(main); }
                 catch (Exception ex) { failed = ex; }
                 done = true;
@@ -76,7 +74,7 @@ namespace ReceiverTests
                 timer.Tick += (s, e) =>
                 {
                     if (main == null && (main = Application.OpenForms.OfType<MiraLin.Form1>().FirstOrDefault(f => f.Visible && !before.Contains(f))) != null)
-                        Application.Idle += idle;
+                        main.BeginInvoke(idle, main, EventArgs.Empty);
                     else if (done && main.Visible)
                         main.Close();
                 };
