@@ -16,7 +16,7 @@ namespace ReceiverTests
     public class RemoteCmdTests
     {
         // The client runs on another thread while this one, the window's, serves its Invoke calls.
-        static List<string> Ask(int port, params string[] cmds)
+        internal static List<string> Ask(int port, params string[] cmds)
         {
             Task<List<string>> client = Task.Run(() =>
             {

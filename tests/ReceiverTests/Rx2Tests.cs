@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -58,6 +59,8 @@ namespace ReceiverTests
 
                     Call(rx2, "btnVR2_MouseDown", null, click);
                     Assert.True(Until(3, () => rx2.ActiveRx.RxIdx == 1), "VRX 2");
+                    // The loopback server answers for it as window 1.
+                    Assert.Equal(new List<string> { "1 " + rx2.HwFlux.UI_LoFreq }, RemoteCmdTests.Ask(1895, "1 LO"));
 
                     // A stop and start of its loop (an apply) keeps both receivers open without
                     // opening them again; a modal box on the main window leaves RX2 open.
