@@ -24,7 +24,8 @@ namespace ReceiverTests
         static MouseEventArgs Mouse(MouseButtons b, int x = 0, int delta = 0) => new MouseEventArgs(b, 1, x, 10, delta);
 
         // Opens the window from the launcher on the stand-in radio, tuned to the AM station, and
-        // starts it; the action runs with the window and the audio file; no message box may come up.
+        // starts it; once it runs, the action runs with the window and the audio file; no message
+        // box may come up.
         static void Online(string mode, Action<MiraLin.Form1, string> action, string pid = "0x0611")
         {
             FirstRun();
@@ -34,6 +35,8 @@ namespace ReceiverTests
                 Call(main, "ModifLoFreq", FreqUnits.Hz, "7110000", 0);
                 Find<ComboBox>(main, "comboMode").SelectedItem = mode;
                 Call(main, "btnStart_Click", main, EventArgs.Empty);
+                // The data loop has started the device and opened the receivers.
+                Assert.True(Until(5, () => (int)Get(main, "VrxOpenFlag") == 0));
                 action(main, wav);
             }, pid);
         }

@@ -51,10 +51,10 @@ namespace ReceiverTests
 
         // The launcher's GO (for the receiver it lists: FDM_STANDIN_PID) or Offline; work runs on the
         // main window it opens (modally), which then closes, and the launcher with it.
-        internal static void Launch(bool offline, Action<MiraLin.Form1> work) => Launch(offline ? "btnOffline_Click" : "btnGO_Click", work);
+        internal static void Launch(bool offline, Action<MiraLin.Form1> work) => Launch(launcher => Call(launcher, offline ? "btnOffline_Click" : "btnGO_Click", launcher, EventArgs.Empty), work);
 
-        // The same for a launcher button's handler, or none (the launcher opens the window by itself).
-        internal static void Launch(string button, Action<MiraLin.Form1> work)
+        // The same for another press on the launcher, or none (the launcher opens the window by itself).
+        internal static void Launch(Action<FDMSW2.Form1> press, Action<MiraLin.Form1> work)
         {
             var before = Application.OpenForms.OfType<MiraLin.Form1>().ToList();
             MiraLin.Form1 main = null;
@@ -80,8 +80,7 @@ namespace ReceiverTests
                 };
                 timer.Start();
                 launcher.Show();
-                if (button != null)
-                    Call(launcher, button, launcher, EventArgs.Empty);
+                press(launcher);
             }
             main?.Dispose();
             if (failed != null)
@@ -226,8 +225,75 @@ namespace ReceiverTests
             FirstRun();
             File.WriteAllText(SettingsDir + "/FDMSW2SwSetup.xml", "<Settings><ShowInitForm>0</ShowInitForm></Settings>");
             string serial = null;
-            Assert.Empty(Boxes(() => Launch((string)null, main => serial = main.SerialNumber)));
+            Assert.Empty(Boxes(() => Launch(launcher => { }, main => serial = main.SerialNumber)));
             Assert.Equal("STANDIN1", serial);
+        }
+
+        // Enter, or a double click on the receiver's row, opens it as GO does; a double click
+        // below the rows opens nothing.
+        [Fact]
+        public void LauncherOpensTheReceiverOnEnterOrADoubleClickOnItsRow()
+        {
+            FirstRun();
+            var opened = new List<string>();
+            Assert.Empty(Boxes(() =>
+            {
+                Launch(launcher => Call(launcher, "listBox1_KeyDown", launcher, new KeyEventArgs(Keys.Return)), main => opened.Add(main.SerialNumber));
+                foreach (int y in new[] { 5, 70 })
+                    Launch(launcher => Call(launcher, "listBox1_MouseDoubleClick", launcher, new MouseEventArgs(MouseButtons.Left, 2, 5, y, 0)), main => opened.Add(main.SerialNumber));
+            }));
+            Assert.Equal(new[] { "STANDIN1", "STANDIN1" }, opened);
+        }
+
+        // "Select configuration" starts the configuration tool with the listed model (the stand-in
+        // radio is an FDM-DUO), which copies that model's files beside the program.
+        [Fact]
+        public void SelectConfigurationCopiesTheListedModelsFilesBesideTheProgram()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory, copied = Path.Combine(dir, "standin_config.dll");
+            Directory.CreateDirectory(Path.Combine(dir, "Config", "FDM-DUO"));
+            File.WriteAllText(Path.Combine(dir, "Config", "FDM-DUO", "standin_config.dll"), "FDM-DUO");
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                using (var launcher = new FDMSW2.Form1())
+                {
+                    launcher.Show();
+                    Call(launcher, "btnSelConfig_Click", launcher, EventArgs.Empty);
+                    Assert.True(Until(10, () => File.Exists(copied)));
+                    launcher.Close();
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                Directory.Delete(Path.Combine(dir, "Config"), true);
+                File.Delete(copied);
+            }
+        }
+
+        // The installer, run as the README runs it, registers both driver packages (the USB 2 one,
+        // and the FX3 one of the system's folder) in the user's INF store.
+        [Fact]
+        public void InstallerRegistersBothDriverPackages()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory, home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "/usr/lib/mono/4.5/installutil.exe FDMSW2.exe") { WorkingDirectory = dir, UseShellExecute = false };
+            start.EnvironmentVariables["HOME"] = Directory.CreateDirectory(home).FullName;
+            try
+            {
+                using (var installer = System.Diagnostics.Process.Start(start))
+                    Assert.True(installer.WaitForExit(60000) && installer.ExitCode == 0);
+                string[] stored = Directory.GetFiles(Path.Combine(home, ".setupapi", "INF")).OrderBy(f => f).Select(File.ReadAllText).ToArray();
+                Assert.Equal(2, stored.Length);
+                Assert.Equal(File.ReadAllText(Path.Combine(dir, "EVRIVEX_FDM_Driver", "winusb_fdmsampler.inf")), stored[0]);
+                Assert.Contains(stored[1], Directory.GetFiles(Path.Combine(dir, "EVRIVEX_FDM_FX3_Driver"), "eladusb3.inf", SearchOption.AllDirectories).Select(File.ReadAllText));
+            }
+            finally
+            {
+                Directory.Delete(home, true);
+            }
         }
 
         // Newer gives 1, the same 0, older -1; a version that does not parse gives -1 after an
