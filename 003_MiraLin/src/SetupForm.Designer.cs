@@ -214,6 +214,8 @@ namespace MiraLin
             this.tabGeneral = Page("tabGeneral", "General");
             this.grpGeneralSettings = Group(tabGeneral, "grpGeneralSettings", "General Settings");
             Row(grpGeneralSettings, null, this.chkShowHwConfig = Chk("chkShowHwConfig", "Show the hardware configuration window at start-up"));
+            // As the launcher, which shows its list while the settings hold no choice.
+            this.chkShowHwConfig.Checked = true;
             Row(grpGeneralSettings, null, this.chkUseDefaultTable = Chk("chkUseDefaultTable", "Use the frequency configuration table"));
             Row(grpGeneralSettings, null, this.chkLockFrequency = Chk("chkLockFrequency", "Lock Max. Freq."));
             Row(grpGeneralSettings, null, this.chkUseDac = Chk("chkUseDac", "Use the DAC"));

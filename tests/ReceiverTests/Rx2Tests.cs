@@ -49,7 +49,7 @@ namespace ReceiverTests
                     // Settings reach the DSP on the loop's passes; the audio of AM follows after.
                     Assert.True(Until(5, () => rx.HW_DemodType == Management.ID_MODE_AM && rx.HW_FilterBW == 6000 && rx.HW_AudioOutVolume == 60), "settings");
                     // The second sound output (channel 1's) writes to <name>.1.
-                    Assert.True(Until(5, () => DspLibTests.Tone(wav + ".1").hz == 1000), "tone");
+                    Assert.True(Until(5, () => File.Exists(wav + ".1") && DspLibTests.Tone(wav + ".1").hz == 1000), "tone");
                     var y = (double[])Get(rx2, "Ydata");
                     int n = ((EVRIVEX_FastPlotterControl)Get(rx2, "plotter1")).Trace1Length;
                     long start = (int)Call(rx2, "CalcFreqFromIdx", Get(rx2, "StartSpectrumIdx"));

@@ -63,6 +63,7 @@ namespace ReceiverTests
         [Fact]
         public void ApplyWritesAndAppliesThreeTabsAndCancelWritesNothing()
         {
+            StartTests.FirstRun();
             string sw = Dir + "FDMSW2SwSetup_.xml";
             using (var main = new MiraLin.Form1 { OfflineMode = true, ClientMode = false, SerialNumber = "", OKSerialNumber = "" })
             {
@@ -107,8 +108,10 @@ namespace ReceiverTests
                 Assert.Equal("127.0.0.1", Get(main, "TcpServerIpAddress"));
                 Assert.False((bool)Get(main, "TcpServerAnyIpUsed"));
                 Assert.Equal(100, Get(main, "MaxContactLength"));
-                // Offline the device's configuration list is empty: the stored choice stays.
+                // Offline the device's configuration list is empty: the stored choice stays. A first
+                // setup keeps the launcher's list at the next start.
                 Assert.DoesNotContain("<ServerConfigId>-1", File.ReadAllText(Dir + "FDMSW2SwSetup.xml"));
+                Assert.Contains("<ShowInitForm>1</ShowInitForm>", File.ReadAllText(Dir + "FDMSW2SwSetup.xml"));
 
                 // Opened again after Start.
                 main.GetType().GetMethod("btnStart_Click", Private).Invoke(main, new object[] { main, EventArgs.Empty });

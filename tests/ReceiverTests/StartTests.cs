@@ -225,7 +225,14 @@ namespace ReceiverTests
             FirstRun();
             File.WriteAllText(SettingsDir + "/FDMSW2SwSetup.xml", "<Settings><ShowInitForm>0</ShowInitForm></Settings>");
             string serial = null;
-            Assert.Empty(Boxes(() => Launch(launcher => { }, main => serial = main.SerialNumber)));
+            try
+            {
+                Assert.Empty(Boxes(() => Launch(launcher => { }, main => serial = main.SerialNumber)));
+            }
+            finally
+            {
+                FirstRun();
+            }
             Assert.Equal("STANDIN1", serial);
         }
 
