@@ -28,6 +28,8 @@ namespace ReceiverTests
                 {
                     main.Show();
                     Call(main, "pictPower_Click", main, EventArgs.Empty);
+                    // Channel 2 stays in the Nyquist zone of the main window's LO (an earlier test may leave it at VHF).
+                    Call(main, "ModifLoFreq", FreqUnits.Hz, "7110000", 0);
                     var btnRX2 = main.Controls.Find("btnRX2", true)[0];
                     var click = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
                     Assert.True(btnRX2.Visible && btnRX2.Enabled);
@@ -73,6 +75,11 @@ namespace ReceiverTests
                     rx2.GetType().GetField("PlotWebPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(rx2, dir.TrimEnd('/'));
                     Call(rx2, "GeneratePlotPng");
                     Assert.True(new FileInfo(dir + "plot.png").Length > 0);
+
+                    // A main LO at VHF (zone 1) moves channel 2 there; back to HF for what follows.
+                    Call(main, "ModifLoFreq", FreqUnits.Hz, "100000000", 0);
+                    Assert.True(Until(3, () => rx2.MinFreq == 61440000 && rx2.HwFlux.UI_LoFreq >= 61440000), "zone");
+                    Call(main, "ModifLoFreq", FreqUnits.Hz, "7110000", 0);
 
                     Call(main, "btnRX2_MouseClick", btnRX2, click);
                     Assert.False((bool)Get(main, "Rx2Open"));
