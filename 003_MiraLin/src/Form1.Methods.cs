@@ -1924,7 +1924,9 @@ namespace MiraLin
         public DataTable ReadEibiFile(string path)
         {
             DataTable dt = NewScheduleTable();
-            if (string.IsNullOrEmpty(path) || !File.Exists(path))
+            // The setup checks the path trimmed, and keeps " " for a file it did not find.
+            path = (path ?? "").Trim();
+            if (path == "" || !File.Exists(path))
                 return dt;
             foreach (string line in File.ReadAllLines(path))
             {
@@ -1946,7 +1948,9 @@ namespace MiraLin
         public DataTable ReadSwskedsFile(string path)
         {
             DataTable dt = NewScheduleTable();
-            if (string.IsNullOrEmpty(path) || !File.Exists(path))
+            // The setup checks the path trimmed, and keeps " " for a file it did not find.
+            path = (path ?? "").Trim();
+            if (path == "" || !File.Exists(path))
                 return dt;
             foreach (string line in File.ReadAllLines(path))
             {

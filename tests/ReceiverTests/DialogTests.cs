@@ -162,7 +162,8 @@ namespace ReceiverTests
                     Assert.Empty(SetupFormTests.Setup(main, f =>
                     {
                         Find<ComboBox>(f, "comboSourceType").SelectedIndex = (int)MemoryTypes.EiBi;
-                        Find<TextBox>(f, "txtEibiFilePath").Text = eibi;
+                        // Typed after the " " an Apply leaves in the box while no file is found.
+                        Find<TextBox>(f, "txtEibiFilePath").Text = " " + eibi;
                         Find<Button>(f, "btnApply").PerformClick();
                         Find<Button>(f, "btnCancel").PerformClick();
                     }));
