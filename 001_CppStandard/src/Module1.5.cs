@@ -37,7 +37,14 @@ unsafe partial class Module1
         // Ratio of input rate to the mode's output rate. For example, 192000 in at 48000 out gives
         // 4, so DspAudioDecimationSamples becomes 12288 / 4 = 3072.
         t->DspAudioRatio = (Int32)((Double)t->DspSampleRateInput / t->DspSelectedSampleRate);
-        t->DspAudioDecimationSamples = 12288 / t->DspAudioRatio;
+        if(t->DspAudioRatio != 0)
+        {
+            t->DspAudioDecimationSamples = 12288 / t->DspAudioRatio;
+        }
+        else
+        {
+            t->DspAudioDecimationSamples = 0;
+        }
 
         t->DemodbbDecimationStep = (Int32)(t->DspSampleRateInput / 48000.0);
         t->DemodbbDecimationSamples = 12288 / t->DemodbbDecimationStep;
