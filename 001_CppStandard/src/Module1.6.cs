@@ -577,7 +577,11 @@ internal unsafe partial class Module1
             waveInClose((HWAVEIN__*)hWaveIn);
             hWaveIn = null;
         }
-        delete((void*)WaveInHdr);
+        if (WaveInHdr != null)
+        {
+            delete((void*)WaveInHdr);
+            WaveInHdr = null;
+        }
         return 0;
     }
 
