@@ -99,12 +99,15 @@ namespace MiraLin
             else
             {
                 string logText = File.ReadAllText(logbookFilePath);
-                // A file with no <EOH> is treated as unusable. A fresh logbook is then created at
-                // the default path and the given file is left as it is.
+                // A file with no <EOH> is treated as unusable. The default path is then used, a fresh
+                // logbook is created there only if none exists, and the given file is left as it is.
                 if (!FindEndOfHeader(ref logText))
                 {
                     logbookFilePath = string.Format("{0}\\EVRIVEX\\FDM-SW2\\FDMSW2AdifLog.adi", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
-                    CreateNewLogbookFile(logbookFilePath);
+                    if (!File.Exists(logbookFilePath))
+                    {
+                        CreateNewLogbookFile(logbookFilePath);
+                    }
                 }
             }
         }
