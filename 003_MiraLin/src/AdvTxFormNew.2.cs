@@ -94,12 +94,12 @@ namespace MiraLin
             int nBytes = 0;
             int OnOff = 0;
             EladFdmTxInterfaceClass.DecodeCmd(CmdCode.GetVOXStatus, ref Bytes, ref nBytes);
-            // An empty reply reads as VOX off and shows a message box. This runs on the data
-            // thread, so the box appears on that thread and blocks its loop until it is closed.
+            // An empty reply reads as VOX off and writes a debug trace. This runs on the data
+            // thread, so nothing here may wait for the user.
             if (nBytes > 0) 
                 OnOff = Bytes[0];
             else
-                MessageBox.Show("CmdGetVOXStatus");
+                System.Diagnostics.Debug.WriteLine("CmdGetVOXStatus");
             return OnOff;
 
         }
@@ -984,10 +984,10 @@ namespace MiraLin
         {
             DataThread = new Thread(DataThreadLoop);
             DataThread.IsBackground = true;
-            // All pending flags are raised so a fresh thread sends the full EQ, compressor, mode
-            // and filter state. The VOX flag is not raised here, so VOX is sent again only when
-            // its own flag is already set.
+            // All pending flags are raised so a fresh thread sends the full EQ, compressor, mode,
+            // filter and VOX state.
             RunDataThread = true;
+            SetVoxFlag = true;
             SetCompParamFlag = true;
             SetEqParamFlag = true;
             SetModeFlag = true;
