@@ -420,7 +420,7 @@ namespace MiraLin
 
         private void btnPlayLoop_Click(object sender, EventArgs e)
         {
-            PlayLoopOnOff((MouseEventArgs)e);
+            PlayLoopOnOff(e as MouseEventArgs ?? new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
 
