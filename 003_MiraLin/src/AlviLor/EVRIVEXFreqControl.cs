@@ -88,7 +88,7 @@ namespace AlviLor
 
         [System.ComponentModel.Category("Frequency")]
         [System.ComponentModel.Description("Max")]
-        private long maxFreq = 1500000000000;
+        private long maxFreq = 999999999999;
         public long MaxFreq
         {
             // Bounds are applied only in IncrLabel; changing them leaves the current FreqValue as
