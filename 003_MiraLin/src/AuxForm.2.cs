@@ -83,9 +83,9 @@ namespace MiraLin
                 for (int itemSp = 0; itemSp < GraphicPos.Length; itemSp++)
                 {
                     StartSpectrumIdx_array[itemSp] = 0;
-                    // Every channel takes SpectrumPointN, which is channel 0's count, even where
-                    // its own count in SpectrumPointN_array differs.
-                    StopSpectrumIdx_array[itemSp] = SpectrumPointN - 1;
+                    // In multi-channel mode each channel takes its own count from
+                    // SpectrumPointN_array; otherwise every channel takes SpectrumPointN.
+                    StopSpectrumIdx_array[itemSp] = (MainMode == 3 ? SpectrumPointN_array[itemSp] : SpectrumPointN) - 1;
                 }
             }
             else
@@ -95,8 +95,8 @@ namespace MiraLin
                 StopSpectrumIdx = SpectrumPointN - 1;
                 for (int itemSp = 0; itemSp < GraphicPos.Length; itemSp++)
                 {
-                    StartSpectrumIdx_array[itemSp] = SpectrumPointN / 2;
-                    StopSpectrumIdx_array[itemSp] = SpectrumPointN - 1;
+                    StartSpectrumIdx_array[itemSp] = (MainMode == 3 ? SpectrumPointN_array[itemSp] : SpectrumPointN) / 2;
+                    StopSpectrumIdx_array[itemSp] = (MainMode == 3 ? SpectrumPointN_array[itemSp] : SpectrumPointN) - 1;
                 }
             }
 
