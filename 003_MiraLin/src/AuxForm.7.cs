@@ -683,7 +683,7 @@ namespace MiraLin
                         }
 
                         //X div 8192, 4096, 2048, 1024, 512, 256, 128, 64, 
-                        for (int i = 0; i < ZoomPresetVector.Length -2 ; i++)
+                        for (int i = 0; i < ZoomPresetVector.Length -1 ; i++)
                         {
                             // Picks the preset i whose range (next preset, preset] contains the
                             // width. If no pair matches, the previous ZoomPresetIdx stays.
