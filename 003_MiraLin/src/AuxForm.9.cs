@@ -140,7 +140,7 @@ namespace MiraLin
                                 if (Mk2Status == 1)
                                     FindMkFrequency(e.Location, 2);
 
-                                if (TuningEnabled == true && ActiveFilterDrag == 0)
+                                if (TuningEnabled == true && ActiveFilterDrag == 0 && TuningDragActive == true)
                                 {
                                     Int64 TuningDragStopFreq = 0;
                                     Int64 TuningDragDeltaFreq;
@@ -164,7 +164,7 @@ namespace MiraLin
 
                             if (MainMode == 3)
                             {
-                                if (TuningEnabled == true && ActiveFilterDrag == 0)
+                                if (TuningEnabled == true && ActiveFilterDrag == 0 && TuningDragActive == true)
                                 {
                                     Int64 TuningDragStopFreq = 0;
                                     Int64 TuningDragDeltaFreq;
@@ -854,9 +854,11 @@ namespace MiraLin
 
         }
 
+        private bool mHorizSettingsRetry = false;
+
         /// <summary>
         /// Channel 0 and the other channel use separate files. If reading fails, a file with the
-        /// current DivisionNumber is written and then read again.
+        /// current DivisionNumber is written and then read again, once.
         /// </summary>
         private void LoadHorrizontalWaterfallSettings()
         {
@@ -881,8 +883,13 @@ namespace MiraLin
             catch (System.SystemException ex)
             {
                 string msg = ex.Message;
-                SaveHorrizontalWaterfallSettings();    //if not existing create default settings file
-                LoadHorrizontalWaterfallSettings();
+                if (mHorizSettingsRetry == false)
+                {
+                    mHorizSettingsRetry = true;
+                    SaveHorrizontalWaterfallSettings();    //if not existing create default settings file
+                    LoadHorrizontalWaterfallSettings();
+                    mHorizSettingsRetry = false;
+                }
             }
         }
         private void SaveHorrizontalWaterfallSettings()
