@@ -394,10 +394,10 @@ public class EVRIVEX_ScopePlotterControl : System.Windows.Forms.UserControl
     public int CalculatePointFromPos(int x)
     {
         int tmp = 0;
-        // Maps a pixel column to an X data value. With XStart 0 it inverts the X part of
-        // CalculatePoint: x = 512 gives 2400 / 1004 * 502 = 1200. PlotSpan and PlotAreaW are only
+        // Maps a pixel column to an X data value, the inverse of the X part of CalculatePoint.
+        // With XStart 0, x = 512 gives 2400 / 1004 * 502 = 1200. PlotSpan and PlotAreaW are only
         // valid after InitGrid has run.
-        tmp = Convert.ToInt32(PlotSpan / PlotAreaW*( x - (double)bound_left) - xRangeStart);
+        tmp = Convert.ToInt32(PlotSpan / PlotAreaW*( x - (double)bound_left) + xRangeStart);
         return tmp;
     }
     public Point CalculatePoint(float x, float y)
@@ -571,6 +571,7 @@ public class EVRIVEX_ScopePlotterControl : System.Windows.Forms.UserControl
             // Scales b_back to the control size. The result is 32 bpp ARGB, which the
             // 4-bytes-per-pixel indexing depends on. GenerateBackground has run at least once here
             // because SetBgImage starts true.
+            if (GridBitmap != null) GridBitmap.Dispose();
             GridBitmap = new Bitmap(b_back,this.Width,this.Height);
             BitmapData bmpData = GridBitmap.LockBits(new Rectangle(0, 0, this.Width, this.Height),
                                    System.Drawing.Imaging.ImageLockMode.ReadWrite, GridBitmap.PixelFormat);
@@ -660,7 +661,7 @@ public class EVRIVEX_ScopePlotterControl : System.Windows.Forms.UserControl
                 {
                     // Labels are drawn onto GridBitmap so they end up in the cached buffer. Any
                     // failure here is ignored and the grid is still cached.
-                    DrawLabels(System.Drawing.Graphics.FromImage(GridBitmap));
+                    using (Graphics gl = System.Drawing.Graphics.FromImage(GridBitmap)) DrawLabels(gl);
                 }
                 catch
                 {
@@ -669,6 +670,7 @@ public class EVRIVEX_ScopePlotterControl : System.Windows.Forms.UserControl
             
             //here we create a copy of the bitmap containing the Grid, not to be used in the
             //processing operations
+           if (CompleteBitmap != null) CompleteBitmap.Dispose();
            CompleteBitmap = new Bitmap(GridBitmap);
             BitmapData bmpDataComplete = CompleteBitmap.LockBits(new Rectangle(0, 0, this.Width, this.Height),
                                    System.Drawing.Imaging.ImageLockMode.ReadWrite, CompleteBitmap.PixelFormat);
@@ -762,8 +764,8 @@ public class EVRIVEX_ScopePlotterControl : System.Windows.Forms.UserControl
         // Forces a full grid rebuild on every call so changed ranges, divisions and colours take
         // effect. It then draws at once through CreateGraphics instead of waiting for Paint.
         SetGrid = true;
-        InitGrid(CreateGraphics());
-        DrawData(CreateGraphics());
+        using (Graphics gi = CreateGraphics()) InitGrid(gi);
+        using (Graphics gd = CreateGraphics()) DrawData(gd);
     }
     private void EVRIVEX_FastPlotterControl_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
     {
