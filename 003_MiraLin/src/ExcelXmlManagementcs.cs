@@ -37,7 +37,7 @@ namespace MiraLin
                     case "system.decimal": 
                         return Decimal.Parse(input); 
                     case "system.boolean": 
-                        return Boolean.Parse(input); 
+                        return input == "1" || (input != "0" && Boolean.Parse(input)); 
                 } 
                 return input; 
             } 
@@ -67,8 +67,8 @@ namespace MiraLin
                     return new ColumnType(typeof(Decimal)); 
                 case "": 
                     decimal test; 
-                    if (data == null || 
-                        String.IsNullOrEmpty(data.InnerText) || 
+                    if (data != null && 
+                        !String.IsNullOrEmpty(data.InnerText) && 
                         Decimal.TryParse(data.InnerText, out test)) 
                         return new ColumnType(typeof(Decimal)); 
                     else 
@@ -111,10 +111,20 @@ namespace MiraLin
                         if (hasHeaders) 
                         { 
                             // populate column list and columns for the table 
-                            foreach (XmlNode cell in rows[0].SelectNodes("ss:Cell/ss:Data", NameSpaceMgr)) 
+                            int headerOffset = 0; 
+                            foreach (XmlNode headerCell in rows[0].SelectNodes("ss:Cell", NameSpaceMgr)) 
                             { 
+                                if (headerCell.Attributes["ss:Index"] != null) 
+                                    headerOffset = (int.Parse(headerCell.Attributes["ss:Index"].Value) - 1); 
+                                for (int k = dt.Columns.Count; k < headerOffset; k++) 
+                                { 
+                                    cols.Add(new ColumnType(typeof(string))); 
+                                    dt.Columns.Add("Column" + k.ToString(), typeof(string)); 
+                                } 
+                                XmlNode cell = headerCell.SelectSingleNode("ss:Data", NameSpaceMgr); 
                                 cols.Add(new ColumnType(typeof(string))); 
-                                dt.Columns.Add(cell.InnerText, typeof(string)); 
+                                dt.Columns.Add(cell != null ? cell.InnerText : "Column" + headerOffset.ToString(), typeof(string)); 
+                                headerOffset++; 
                             } 
                             // first row containing column headers - don't import as data 
                             start++; 
@@ -170,7 +180,7 @@ namespace MiraLin
                                     cols.Add(type); 
                                 } 
                                 if (data != null) 
-                                    dataRow[offset] = data.InnerText; 
+                                    dataRow[offset] = autoDetectColumnType ? cols[offset].ParseString(data.InnerText) : data.InnerText; 
                                 offset++; 
                             } 
                             dt.Rows.Add(dataRow); 
@@ -281,7 +291,7 @@ namespace MiraLin
                                             xtw.WriteString(row[i].ToString()); 
                                             break; 
                                         default: 
-                                            xtw.WriteString(row[i].ToString()); 
+                                            xtw.WriteString(Convert.ToString(row[i], System.Globalization.CultureInfo.InvariantCulture)); 
                                             break; 
                                     } 
                                     xtw.WriteRaw("</Data></Cell>"); 
