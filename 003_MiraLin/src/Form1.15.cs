@@ -191,6 +191,8 @@ namespace MiraLin
         /// an exception is thrown which is caught, and the default settings are applied to the main form.
         /// </summary>
         /// <returns>Always 0</returns>
+        private bool loadingDefaultMainColors;
+
         private int LoadMainFormColors()
         {
             // Any missing key or unreadable value throws, which sends the whole load to the
@@ -290,12 +292,26 @@ namespace MiraLin
                 // default values
                 InitFormColors();
                 RestoreDefColors();
-                // Defaults are written back with no inversion, then the file is read again. The
-                // file and the screen then end up with the same values.
-                this.SaveMainFormColors(InvertPaletteBackground.No);
-                // Reloading re-enters this method. It succeeds only if the file just written can
-                // be read.
-                LoadMainFormColors();
+                if (!loadingDefaultMainColors)
+                {
+                    loadingDefaultMainColors = true;
+                    try
+                    {
+                        // Defaults are written back with no inversion, then the file is read again. The
+                        // file and the screen then end up with the same values.
+                        this.SaveMainFormColors(InvertPaletteBackground.No);
+                        // Reloading re-enters this method. It succeeds only if the file just written can
+                        // be read.
+                        LoadMainFormColors();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    finally
+                    {
+                        loadingDefaultMainColors = false;
+                    }
+                }
             }
 
             // Runs after both the normal and the fallback path, so the grid reflects whichever
