@@ -14,6 +14,9 @@ namespace MiraLin
 {
     public partial class Form1 : Form, IRemoteCmd, InterfaceSetupForm
     {
+        private bool ifColorsRetrying;
+        private bool audioColorsRetrying;
+
         /// <summary>
         /// Restore main spectrum colors to default
         /// </summary>
@@ -183,8 +186,13 @@ namespace MiraLin
                 SaveIFColors(InvertPaletteBackground.No);
                 // This retry is recursive. If the rewritten file still throws, for example because
                 // a key read above is never written by SaveIFColors, or because applying the
-                // colours to a VRX form fails, the save and load repeat with nothing to stop them.
-                LoadIFColors();
+                // colours to a VRX form fails, the load is not retried again.
+                if (!ifColorsRetrying)
+                {
+                    ifColorsRetrying = true;
+                    try { LoadIFColors(); }
+                    finally { ifColorsRetrying = false; }
+                }
             }
             return 0;
         }
@@ -283,10 +291,14 @@ namespace MiraLin
             catch (Exception ex)
             {
                 // This is the same recovery as for the IF colours: the current audio colours are
-                // written and the load is retried recursively, with no limit on how many times
-                // this happens.
+                // written and the load is retried recursively, at most once.
                 SaveAudioColors(InvertPaletteBackground.No);
-                LoadAudioColors();
+                if (!audioColorsRetrying)
+                {
+                    audioColorsRetrying = true;
+                    try { LoadAudioColors(); }
+                    finally { audioColorsRetrying = false; }
+                }
             }
             return 0;
         }
