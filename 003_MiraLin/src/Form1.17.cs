@@ -770,9 +770,11 @@ namespace MiraLin
                     catch (SystemException e)
                     {
                         // An error in one file shows a message and moves on to the next selected
-                        // file. Culture is restored here as well as after the loop.
+                        // file. Culture is restored for the message, then set back to en-US for
+                        // the remaining files.
                         Thread.CurrentThread.CurrentCulture = ci;
                         MessageBox.Show("Exception in file memory file open\n" + e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        Thread.CurrentThread.CurrentCulture = new CultureInfo("en-us");
                     }
                 }
             }
