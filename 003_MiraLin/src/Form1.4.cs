@@ -63,13 +63,13 @@ namespace MiraLin
 					// previous call. It is repainted only when a bound changes.
 					if (comboMode.Text == "DSB")
 					{
-						// DSB and ECSS "ALL" cover both sidebands, from StartTuning1 to
-						// StopTuning2. ECSS USB uses only band 1, and ECSS LSB uses only band 2.
+						// DSB spans StartTuning1 to StopTuning1. ECSS "ALL" covers both sidebands,
+						// from StartTuning1 to StopTuning2. ECSS USB uses only band 1, and ECSS LSB uses only band 2.
 						if ((freqScrollBar3.StartTuneSpan != StartTuning1) ||
-							(freqScrollBar3.StopTuneSpan != StopTuning2))
+							(freqScrollBar3.StopTuneSpan != StopTuning1))
 						{
 							freqScrollBar3.StartTuneSpan = StartTuning1;
-							freqScrollBar3.StopTuneSpan = StopTuning2;
+							freqScrollBar3.StopTuneSpan = StopTuning1;
 							freqScrollBar3.Refresh();
 						}
 					}
