@@ -230,6 +230,10 @@ namespace MiraLin {
                                             {
                                                 s_label = Label.PadLeft(LABEL_LEN, '0');
                                             }
+                                            else
+                                            {
+                                                s_label = Label.Substring(0, LABEL_LEN);
+                                            }
 
                                             if (mode >= 0)
                                             {
@@ -286,6 +290,10 @@ namespace MiraLin {
                                     {
                                         s_label = Label.PadLeft(LABEL_LEN, '0');
                                     }
+                                    else
+                                    {
+                                        s_label = Label.Substring(0, LABEL_LEN);
+                                    }
                                     if (mode >= 0)
                                     {
                                         format = "D" + MODE_LEN.ToString();
@@ -303,9 +311,9 @@ namespace MiraLin {
                                     mem = mem + s_freq + s_label + s_mode + s_ch_list;
                                     n_record++;
 
-                                    // This bound tests the table index i, not the number of
-                                    // matches collected.
-                                    if (i >= MAX_RECORD) break;
+                                    // This bound tests the number of matches collected, not the
+                                    // table index i.
+                                    if (n_record >= MAX_RECORD) break;
                                 }
                             }
 
