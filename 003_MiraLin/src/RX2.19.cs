@@ -126,7 +126,7 @@ namespace MiraLin
                                 // Presets are compared as a descending list. The first adjacent
                                 // pair that brackets the span picks ZoomPresetIdx. If no pair
                                 // matches, the previous index stays.
-                                for (int i = 0; i < (ZoomPresetVector.Length - 2); i++)
+                                for (int i = 0; i < (ZoomPresetVector.Length - 1); i++)
                                 {
                                     if (((StopZoomIdx - StartZoomIdx) <= ZoomPresetVector[i]) && ((StopZoomIdx - StartZoomIdx) > ZoomPresetVector[i + 1]))
                                     {
@@ -740,7 +740,7 @@ namespace MiraLin
                     if ((HwFlux.Mk2Freq > StartFreq) && (HwFlux.Mk2Freq < StopFreq))
                     {
                         HwFlux.Mk2Index = GetPlotIdxFromFreq((long)HwFlux.Mk2Freq);
-                        plotter1.Mk1Index = HwFlux.Mk1Index;
+                        plotter1.Mk2Index = HwFlux.Mk2Index;
 
 
                         string LevelString = PlotData[HwFlux.Mk2Index].ToString("##0.0") + "dBm";
