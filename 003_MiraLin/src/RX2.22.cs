@@ -145,10 +145,10 @@ namespace MiraLin
             {
                 if (numFilterBW.Enabled)
                 {
-                    // The knob value is clamped to the control range before conversion. In kHz
-                    // mode the same clamped value is then scaled by 0.001, e.g. 2400 becomes 2.4.
-                    if (val < numFilterBW.Minimum) val = (int)numFilterBW.Minimum;
-                    if (val > numFilterBW.Maximum) val = (int)numFilterBW.Maximum;
+                    // In Hz mode the knob value is clamped to the control range. In kHz mode it is
+                    // scaled by 0.001, e.g. 2400 becomes 2.4, before being checked against the range.
+                    if (FreqMeasUnit == FreqUnits.Hz && val < numFilterBW.Minimum) val = (int)numFilterBW.Minimum;
+                    if (FreqMeasUnit == FreqUnits.Hz && val > numFilterBW.Maximum) val = (int)numFilterBW.Maximum;
                     if (FreqMeasUnit == FreqUnits.Hz)
                     {
                         numFilterBW.Value = VerifyNumGUI(val, numFilterBW.Minimum, numFilterBW.Maximum);
@@ -503,10 +503,11 @@ namespace MiraLin
                     catch (Exception ex)
                     {
                         // The culture is restored before showing the message box, so the dialog
-                        // and any later code run in the user's culture. The loop still goes on to
-                        // the next file after the error.
+                        // runs in the user's culture; en-US is set again afterwards. The loop still
+                        // goes on to the next file after the error.
                         Thread.CurrentThread.CurrentCulture = appCulture;
                         MessageBox.Show("Memory file error." + "\n\n" + ex.Message + "\n\n" + ex.StackTrace, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        Thread.CurrentThread.CurrentCulture = new CultureInfo("en-us");
                     }
                 }
             }
@@ -948,7 +949,7 @@ namespace MiraLin
         /// <summary>
         /// Sets the global mute. Server mode pushes volume to every active receiver: muting sends
         /// volume 0 on both sound cards. Unmuting restores card 1 only when UseSoundcard is set,
-        /// and card 2 only for receivers using it. Every receiver gets the active receiver's
+        /// and card 2 only for receivers using it. Every receiver gets its own stored
         /// volume. Client mode only changes the button image.
         /// </summary>
         private void SetAudioMute(bool val)
@@ -979,7 +980,7 @@ namespace MiraLin
                         {
                             if (VRXStatusVector[i] != VRXButtonStatus.Off)
                             {
-                                Management.CmdSetAudioVolume(HwFlux.VRXVector[i], 1, AudioOutDeviceId, ActiveRx.UI_AudioOutVolume, UI_AudioOff, AudioVolumePrescaler);
+                                Management.CmdSetAudioVolume(HwFlux.VRXVector[i], 1, AudioOutDeviceId, HwFlux.VRXVector[i].UI_AudioOutVolume, UI_AudioOff, AudioVolumePrescaler);
                             }
                         }
                     }
@@ -987,7 +988,7 @@ namespace MiraLin
                     {
                         if (HwFlux.VRXVector[i].UseSoundcard2 && VRXStatusVector[i] != VRXButtonStatus.Off)
                         {
-                            Management.CmdSetAudioVolume(HwFlux.VRXVector[i], 2, AudioOutDeviceId, ActiveRx.UI_AudioOutVolume2, UI_AudioOff, AudioVolumePrescaler2);
+                            Management.CmdSetAudioVolume(HwFlux.VRXVector[i], 2, AudioOutDeviceId, HwFlux.VRXVector[i].UI_AudioOutVolume2, UI_AudioOff, AudioVolumePrescaler2);
                         }
                     }
                 }
