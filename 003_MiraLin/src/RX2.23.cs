@@ -669,7 +669,7 @@ namespace MiraLin
                     // Each spot is inserted at the top, so the list is shown newest first.
                     gridStatList.Rows.Insert(0, new object[] { "", strFreq, recv, strTime, tm });
 
-                    var cell = (DataGridViewTextBoxCell)gridStatList.Rows[gridStatList.RowCount - 1].Cells[0];
+                    var cell = (DataGridViewTextBoxCell)gridStatList.Rows[0].Cells[0];
                     cell.Style.BackColor = plotter1.ContactColor;
                 }
             }
@@ -817,7 +817,7 @@ namespace MiraLin
             
             gridStatList.Rows.Insert(0, new object[] { "", strFreq, recv, strTime, tm });
 
-            var cell = (DataGridViewTextBoxCell)gridStatList.Rows[gridStatList.RowCount - 1].Cells[0];
+            var cell = (DataGridViewTextBoxCell)gridStatList.Rows[0].Cells[0];
             cell.Style.BackColor = plotter1.ContactColor;
 
             // A new row at the top moves the selected row down by one. Past MaxContactLength the
