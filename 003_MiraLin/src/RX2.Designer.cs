@@ -257,6 +257,8 @@ namespace MiraLin
             return 0;
         }
 
+        private bool _ifColorsReloading;
+
         private int LoadIFColors()
         {
             try
@@ -313,7 +315,18 @@ namespace MiraLin
             catch (Exception)
             {
                 SaveIFColors(InvertPaletteBackground.No);
-                LoadIFColors();
+                if (!_ifColorsReloading)
+                {
+                    _ifColorsReloading = true;
+                    try
+                    {
+                        LoadIFColors();
+                    }
+                    finally
+                    {
+                        _ifColorsReloading = false;
+                    }
+                }
             }
 
             return 0;
@@ -362,6 +375,8 @@ namespace MiraLin
             mConfig.Save(appDataFolder);
         }
 
+
+        private bool _audioColorsReloading;
 
         private int LoadAudioColors()
         {
@@ -412,7 +427,18 @@ namespace MiraLin
             catch (Exception)
             {
                 SaveAudioColors(InvertPaletteBackground.No);
-                LoadAudioColors();
+                if (!_audioColorsReloading)
+                {
+                    _audioColorsReloading = true;
+                    try
+                    {
+                        LoadAudioColors();
+                    }
+                    finally
+                    {
+                        _audioColorsReloading = false;
+                    }
+                }
             }
 
             return 0;
