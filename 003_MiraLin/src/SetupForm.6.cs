@@ -54,44 +54,52 @@ namespace MiraLin
                         }
                     }
 
-                    if (parseOk)
+                    try
                     {
-                        if (e.ColumnIndex == colStartFreqSfe.Index)
+                        if (parseOk)
                         {
-                            DataGridViewRow row = grdSfe.Rows[e.RowIndex];
-                            // The cell holds formatted text, so it goes through double before int.
-                            // A value past Int32 range throws OverflowException here, which this
-                            // method does not catch.
-                            Int32 startFreq = Convert.ToInt32(Convert.ToDouble(row.Cells[colStartFreqSfe.Index].Value));
-                            Int32 stopFreq = Convert.ToInt32(Convert.ToDouble(row.Cells[colStopFreqSfe.Index].Value));
-                            // Keeps start <= stop by moving the other edge. Example: start
-                            // 7100000, stop 7000000 gives stop 7101000.
-                            if (startFreq > stopFreq)
+                            if (e.ColumnIndex == colStartFreqSfe.Index)
                             {
-                                // The new stop is always 1000 above the start, not the old stop.
-                                // The row gets a fixed 1 kHz width if the cell values are in Hz.
-                                stopFreq = startFreq + 1000;
-                                row.Cells[colStopFreqSfe.Index].Value = stopFreq.ToString(FREQ_FORMAT_HZ);
+                                DataGridViewRow row = grdSfe.Rows[e.RowIndex];
+                                // The cell holds formatted text, so it goes through double before int.
+                                // A value past Int32 range throws OverflowException here, which is
+                                // caught below.
+                                Int32 startFreq = Convert.ToInt32(Convert.ToDouble(row.Cells[colStartFreqSfe.Index].Value));
+                                Int32 stopFreq = Convert.ToInt32(Convert.ToDouble(row.Cells[colStopFreqSfe.Index].Value));
+                                // Keeps start <= stop by moving the other edge. Example: start
+                                // 7100000, stop 7000000 gives stop 7101000.
+                                if (startFreq > stopFreq)
+                                {
+                                    // The new stop is always 1000 above the start, not the old stop.
+                                    // The row gets a fixed 1 kHz width if the cell values are in Hz.
+                                    stopFreq = startFreq + 1000;
+                                    row.Cells[colStopFreqSfe.Index].Value = stopFreq.ToString(FREQ_FORMAT_HZ);
+                                }
                             }
-                        }
-                        if (e.ColumnIndex == colStopFreqSfe.Index)
-                        {
-                            DataGridViewRow row = grdSfe.Rows[e.RowIndex];
-                            Int32 startFreq = Convert.ToInt32(Convert.ToDouble(row.Cells[colStartFreqSfe.Index].Value));
-                            Int32 stopFreq = Convert.ToInt32(Convert.ToDouble(row.Cells[colStopFreqSfe.Index].Value));
-                            // Mirror of the start rule. Example: start 7100000, stop 7000000 gives
-                            // start 6999000. A stop below 1000 gives a negative start, because
-                            // nothing clamps it at zero.
-                            if (stopFreq < startFreq)
+                            if (e.ColumnIndex == colStopFreqSfe.Index)
                             {
-                                startFreq = stopFreq - 1000;
-                                row.Cells[colStartFreqSfe.Index].Value = startFreq.ToString(FREQ_FORMAT_HZ);
+                                DataGridViewRow row = grdSfe.Rows[e.RowIndex];
+                                Int32 startFreq = Convert.ToInt32(Convert.ToDouble(row.Cells[colStartFreqSfe.Index].Value));
+                                Int32 stopFreq = Convert.ToInt32(Convert.ToDouble(row.Cells[colStopFreqSfe.Index].Value));
+                                // Mirror of the start rule. Example: start 7100000, stop 7000000 gives
+                                // start 6999000. A stop below 1000 gives a negative start, because
+                                // nothing clamps it at zero.
+                                if (stopFreq < startFreq)
+                                {
+                                    startFreq = stopFreq - 1000;
+                                    row.Cells[colStartFreqSfe.Index].Value = startFreq.ToString(FREQ_FORMAT_HZ);
+                                }
                             }
                         }
                     }
+                    catch (OverflowException)
+                    {
+                        String message = String.Format("Frequency value out of range at row {0}", Convert.ToString(e.RowIndex + 1));
+                        MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
 
-                    // Restored only on this path. An exception thrown above leaves the flag false,
-                    // and later edits are then ignored.
+                    // An overflow above is caught, so the flag is restored. Any other exception
+                    // thrown above leaves the flag false, and later edits are then ignored.
                     EnableSFEGridValChanged = true;
                 }
             }
@@ -177,9 +185,10 @@ namespace MiraLin
                     MessageBox.Show(message);
                 }
             }
-            // This sets EnableCtrl, not EnableSFEGridValChanged, so the grid's own change handling
-            // stays cleared after a reorder.
+            // Sets EnableCtrl and restores EnableSFEGridValChanged, so the grid's own change
+            // handling is active again after a reorder.
             EnableCtrl = true;
+            EnableSFEGridValChanged = true;
         }
 
         #endregion
