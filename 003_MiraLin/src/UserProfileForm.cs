@@ -173,6 +173,11 @@ namespace MiraLin
             // becomes "Contest2". The name also becomes the folder name, and reloading derives it
             // back from that folder.
             if (nameNewProfile.Length > 8) nameNewProfile = nameNewProfile.Substring(0, 8);
+            if (nameNewProfile.Trim().Trim('.') == "" || nameNewProfile.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+            {
+                MessageBox.Show("Invalid profile name", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
 
             // Relies on selectedProfile being non-negative. The name box is only shown after
             // buttonSaveNewProfile_Click has checked that.
@@ -223,7 +228,7 @@ namespace MiraLin
 
                             // Recursive delete removes the profile folder together with every
                             // copied settings file in it.
-                            if (Directory.Exists(pathProfile[selectedProfile])) System.IO.Directory.Delete(pathProfile[selectedProfile], true);
+                            if (Directory.Exists(pathProfile[selectedProfile]) && Array.FindAll(pathProfile, p => string.Equals(p, pathProfile[selectedProfile], StringComparison.OrdinalIgnoreCase)).Length == 1) System.IO.Directory.Delete(pathProfile[selectedProfile], true);
                             pathProfile[selectedProfile] = null;
                             nameProfile[selectedProfile] = "free";
 
