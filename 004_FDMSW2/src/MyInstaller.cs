@@ -52,6 +52,8 @@ namespace FDMSW2
         }
         public override void Install(System.Collections.IDictionary stateSaver)
         {
+            base.Install(stateSaver);
+
             // RequiredSize is only written by the API and never read, so both calls can share it.
             Int32 RequiredSize = 0;
             Boolean result;
