@@ -112,10 +112,9 @@ namespace MiraLin
 
                                 // Picks the preset whose range holds the selected width, i.e.
                                 // ZoomPresetVector[i+1] < width <= ZoomPresetVector[i], so the
-                                // vector must be in descending order. The loop stops at Length-2,
-                                // so the last pair tested is (Length-3, Length-2). If no pair
-                                // matches, ZoomPresetIdx keeps its previous value.
-                                for (i = 0; i < ZoomPresetVector.Length - 2; i++)
+                                // vector must be in descending order. If no pair matches,
+                                // ZoomPresetIdx keeps its previous value.
+                                for (i = 0; i < ZoomPresetVector.Length - 1; i++)
                                 {
                                     if ((StopZoomIdx - StartZoomIdx) <= ZoomPresetVector[i] && (StopZoomIdx - StartZoomIdx) > ZoomPresetVector[i+1])
                                     {

@@ -641,7 +641,7 @@ namespace MiraLin
                                 // Presets are compared as a descending list. The first adjacent
                                 // pair that brackets the span picks ZoomPresetIdx. If no pair
                                 // matches, the previous index stays.
-                                for (int i = 0; i < (ZoomPresetVector.Length - 2); i++)
+                                for (int i = 0; i < (ZoomPresetVector.Length - 1); i++)
                                 {
                                     if (((StopZoomIdx - StartZoomIdx) <= ZoomPresetVector[i]) && ((StopZoomIdx - StartZoomIdx) > ZoomPresetVector[i + 1]))
                                     {

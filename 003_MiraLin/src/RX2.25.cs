@@ -366,10 +366,9 @@ namespace MiraLin {
                         }
 
                         // The presets are scanned for the interval (next, current] that holds the
-                        // span, and the first match sets ZoomPresetIdx. The loop stops at
-                        // Length-2, so the last interval is never matched. If no interval matches,
+                        // span, and the first match sets ZoomPresetIdx. If no interval matches,
                         // ZoomPresetIdx keeps its previous value.
-                        for (int Idx = 0; Idx < ZoomPresetVector.Length - 2; Idx++) {
+                        for (int Idx = 0; Idx < ZoomPresetVector.Length - 1; Idx++) {
                             if ((StopZoomIdx - StartZoomIdx <= ZoomPresetVector[Idx]) && (StopZoomIdx - StartZoomIdx > ZoomPresetVector[Idx + 1])) {
                                 //Check the closest zoom setup
                                 ZoomPresetIdx = Idx;
