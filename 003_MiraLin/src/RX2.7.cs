@@ -722,6 +722,8 @@ namespace MiraLin
             return 0;
         }
 
+        private bool loadingDefaultMainColors;
+
         private int LoadMainFormColors()
         {
             try
@@ -785,9 +787,23 @@ namespace MiraLin
             catch (Exception)
             {
                 // If any setting cannot be read, the current colours are written to the file and
-                // loading is attempted again.
-                SaveMainFormColors(InvertPaletteBackground.No);
-                LoadMainFormColors();
+                // loading is attempted again, once.
+                if (!loadingDefaultMainColors)
+                {
+                    loadingDefaultMainColors = true;
+                    try
+                    {
+                        SaveMainFormColors(InvertPaletteBackground.No);
+                        LoadMainFormColors();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    finally
+                    {
+                        loadingDefaultMainColors = false;
+                    }
+                }
             }
 
             // The grid redraw and the receiver colours below run whether or not the load
