@@ -1266,12 +1266,11 @@ namespace MiraLin
             int new_startSpectrumIdx = 0;
             int new_stopSpectrumIdx = 0;
 
-            double spectr_width = 16384d * (SpectrBwPercent / 100f);
-            double empty_width = 16384d * ((100 - SpectrBwPercent) / 100f);
+            double empty_width = 16384d * ((100d - SpectrBwPercent) / (2 * 100d));
 
-            // Limits are taken as SpectrBwPercent and 100 - SpectrBwPercent of the 16384 bins.
-            // Example: 80 % gives a stop limit of 13107 and a start limit of 3276.
-            int max_stopzoomIdx = (int)(spectr_width);
+            // Limits are the same hidden side margins as in ZoomPreset.
+            // Example: 80 % gives a start limit of 1638 and a stop limit of SPECTRUM_POINT - 1638.
+            int max_stopzoomIdx = SPECTRUM_POINT - (int)(empty_width);
             int min_startzoomIdx = (int)(empty_width);
 
             if (incr > 0)
