@@ -1474,7 +1474,7 @@ namespace MiraLin
             // For example, 100 MiB and 10 files give 1,048,576,000 bytes.
             long CurrSettingsMem = (long)DefaultMaxRecFileSize * (long)DefaultMaxRecFileCount * (long)Math.Pow(2, 20);
             MaxRecFileCount = DefaultMaxRecFileCount; MaxRecFileSize = DefaultMaxRecFileSize;
-            if (CurrSettingsMem >= (LocDiskFreeSpace - 1))
+            if (LocDiskFreeSpace >= 0 && CurrSettingsMem >= (LocDiskFreeSpace - 1))
             {
                 // When space is short, the file count is reduced to as many whole files as fit.
                 // For example, 500 MiB free with 100 MiB files gives 5 files. If even one file
