@@ -586,12 +586,12 @@ namespace MiraLin
             }
             else
             {
-                // A disabled bandwidth control ignores the request. The value is clamped in Hz
-                // before any unit change.
+                // A disabled bandwidth control ignores the request. In Hz mode the value is
+                // clamped to the control range; in kHz mode it is scaled first.
                 if (numFilterBW.Enabled)
                 {
-                    if (val < numFilterBW.Minimum) val = (int)numFilterBW.Minimum;
-                    if (val > numFilterBW.Maximum) val = (int)numFilterBW.Maximum;
+                    if (FreqMeasUnit == FreqUnits.Hz && val < numFilterBW.Minimum) val = (int)numFilterBW.Minimum;
+                    if (FreqMeasUnit == FreqUnits.Hz && val > numFilterBW.Maximum) val = (int)numFilterBW.Maximum;
 
                     if (FreqMeasUnit == FreqUnits.Hz)
                     {
@@ -600,7 +600,7 @@ namespace MiraLin
                     else
                     {
                         // Outside Hertz mode the control shows kHz, so 2400 is shown as 2.4.
-                        numFilterBW.Value = Convert.ToDecimal(val * 0.001);
+                        numFilterBW.Value = VerifyNumGUI(Convert.ToDecimal(val * 0.001), numFilterBW.Minimum, numFilterBW.Maximum);
                     }
                 }
             }
