@@ -164,6 +164,7 @@ public class EVRIVEXWaterfall : System.Windows.Forms.UserControl
             bufStride = w * PIXEL_WIDTH;
             rgbValues = new byte[bufStride * h];
             for (int i = 3; i < rgbValues.Length; i += PIXEL_WIDTH) rgbValues[i] = 255; //opaque black
+            if (wfBitmap != null) wfBitmap.Dispose();
             wfBitmap = new Bitmap(w, h, PixelFormat.Format32bppArgb);
         }
     }

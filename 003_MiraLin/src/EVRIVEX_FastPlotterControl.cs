@@ -759,6 +759,7 @@ public class EVRIVEX_FastPlotterControl : System.Windows.Forms.UserControl
         {
             CalcBounds();
             if (SetBgImage || b_back == null || b_back.Width != this.Width || b_back.Height != this.Height) { GenerateBackground(); SetBgImage=false; }
+            if (GridBitmap != null) GridBitmap.Dispose();
             GridBitmap = new Bitmap(b_back);
             BitmapData bmpData = GridBitmap.LockBits(new Rectangle(0, 0, this.Width, this.Height),
                                    System.Drawing.Imaging.ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
@@ -796,6 +797,7 @@ public class EVRIVEX_FastPlotterControl : System.Windows.Forms.UserControl
             catch
             {
             }
+            if (CompleteBitmap != null) CompleteBitmap.Dispose();
             CompleteBitmap = new Bitmap(GridBitmap);
             BitmapData bmpDataComplete = CompleteBitmap.LockBits(new Rectangle(0, 0, this.Width, this.Height),
                                    System.Drawing.Imaging.ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
