@@ -60,7 +60,7 @@ namespace ReceiverTests
         public void ProfileSavedAndLoadedRestoresTheSettingsFiles()
         {
             string file = Dir + "FDMSW2SwSetup_.xml";
-            Offline(main =>
+            var boxes = StartTests.Boxes(() => StartTests.Launch(true, main =>
             {
                 var att = Find<CheckBox>(main, "checkBoxATT");
                 Modal<UserProfileForm>(() => Call(main, "pictureProfile_Click", null, EventArgs.Empty), p =>
@@ -83,7 +83,45 @@ namespace ReceiverTests
                     p.Close();
                 });
                 Assert.Contains(saved, File.ReadAllText(file));
-            });
+                // An empty name is refused (its folder would be the settings folder itself, which
+                // deleting the profile removes). The click runs from the window's loop, where the
+                // box can be closed.
+                Modal<UserProfileForm>(() => Call(main, "pictureProfile_Click", null, EventArgs.Empty), p =>
+                {
+                    Find<Button>(p, "btnProfile2").PerformClick();
+                    Find<Button>(p, "buttonSaveNewProfile").PerformClick();
+                    Find<TextBox>(p, "txtNameProfile").Text = "";
+                    p.BeginInvoke((Action)(() => { Find<Button>(p, "btnNewProfile").PerformClick(); p.Close(); }));
+                });
+            }));
+            Assert.Equal(new[] { "Invalid profile name" }, boxes);
+        }
+
+        // The plot menu's "Add log" appends the receiver's frequency and mode to the logbook the
+        // window names. That logbook has no <EOH>, so the manager falls back to the default
+        // logbook, whose contacts stay.
+        [Fact]
+        public void LogEntryIsAppendedAndTheDefaultLogbookKeepsItsContacts()
+        {
+            string given = Path.GetTempFileName(), standard = Dir + "FDMSW2AdifLog.adi";
+            File.WriteAllText(given, "no header\n");
+            try
+            {
+                Offline(main =>
+                {
+                    File.WriteAllText(standard, "<EOH>\n<FREQ:3>7.1<EOR>\n");
+                    typeof(MiraLin.Form1).GetField("LogbookFilePath", Private).SetValue(main, given);
+                    Call(main, "SetFreqFromClickCb", 7055500L, "AM");
+                    Call(main, "addLogToolStripMenuItem_Click", null, EventArgs.Empty);
+                });
+                Assert.Contains("<FREQ:8>7.055500<MODE:2>AM", File.ReadAllText(given));
+                Assert.Equal("<EOH>\n<FREQ:3>7.1<EOR>\n", File.ReadAllText(standard));
+            }
+            finally
+            {
+                File.Delete(given);
+                File.Delete(standard);
+            }
         }
 
         [Fact]
