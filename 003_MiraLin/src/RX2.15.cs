@@ -78,10 +78,10 @@ namespace MiraLin
                     {
                         //Set Status
                         bool b = ((FDMDUO.UI_PTT == true) && (FDMDUO.UI_DuoTxMode != Management.GetModeIdFromName("FM", SamplingFrequency)));
-						// Keying up sends PTT before the IQ flag and releasing sends IQ before
-						// PTT, so the IQ path is never switched on while PTT is still off. This
-						// relies on HW_PTT still holding the previous state here, because it is
-						// only updated after both commands.
+						// Keying up sends the IQ flag before PTT and releasing drops PTT before
+						// IQ, so the IQ setting only changes while PTT is off, as in the main
+						// window. This relies on HW_PTT still holding the previous state here,
+						// because it is only updated after both commands.
 						if (FDMDUO.HW_PTT == true)
                         {
                             Management.CmdSetPTT(FDMDUO.UI_PTT);

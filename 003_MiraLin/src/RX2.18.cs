@@ -472,7 +472,7 @@ namespace MiraLin
             Int64 freq = 0;
 
             // -1 is the result callers see if no index is computed.
-            idx = -1; //Fix Issue #2004626146
+            idx = -1;
             int x_ = x;
             if (x_ > plotter1.bound_right)
             {
@@ -621,7 +621,7 @@ namespace MiraLin
             }
         }
 
-        /** \brief: This function corrects plotter1.Xoffset after a forced plot zooming; Fix Issue #2002240716 */
+        /** \brief: This function corrects plotter1.Xoffset after a forced plot zooming */
         private int RestorePlotLimit()
         {
             plotter1.Xoffset = 0;
