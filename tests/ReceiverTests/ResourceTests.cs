@@ -11,7 +11,7 @@ namespace ReceiverTests
 {
     public class ResourceTests
     {
-        // Image names the code builds at run time (RX2.24/25.cs, AuxForm.8.cs, AdvTxFormNew.cs) before it reads "<part>.Resource1".
+        // Image names the code builds at run time (RX2.VolumePanHandlers.cs, RX2.WaterfallAndSamEcss.cs, AuxForm.ScaleAndVolume.cs, AdvTxFormNew.cs) before it reads "<part>.Resource1".
         static readonly string[] BuiltNames = { "MonoOn", "MonoOff", "btnLoop", "btnLoopOn", "btnLeftOn", "btnLeftOff", "btnLeftDis", "btnRightOn", "btnRightOff", "btnRightDis" };
 
         [Fact]
