@@ -18,10 +18,10 @@ namespace ReceiverTests
         public void EveryResourceTheUserInterfaceReadsLoads()
         {
             var sets = new HashSet<string>();
-            Assert.Empty(Unresolved(typeof(MiraLin.Management).Assembly, "003_MiraLin", sets));
+            Assert.Empty(Unresolved(typeof(MiraLin.Management).Assembly, "MiraLin", sets));
             Assert.Equal(new[] { "MiraLin.AuxForm", "MiraLin.DRMStationsForm", "MiraLin.Form1", "MiraLin.PlayPresetForm",
                 "MiraLin.Properties.Resources", "MiraLin.RX2", "MiraLin.Resource1", "MiraLin.UserProfileForm" }, new SortedSet<string>(sets, StringComparer.Ordinal));
-            Assert.Empty(Unresolved(typeof(FDMSW2.Form1).Assembly, "004_FDMSW2", sets));
+            Assert.Empty(Unresolved(typeof(FDMSW2.Form1).Assembly, "FDMSW2", sets));
         }
 
         // Collects (set, name) from the part's sources: ComponentResourceManager/ResourceManager readers,
@@ -32,7 +32,7 @@ namespace ReceiverTests
             while (!File.Exists(Path.Combine(dir, "Receiver.sln"))) dir = Path.GetDirectoryName(dir);
             string ns = asm.GetName().Name, res1 = ns + ".Resource1";
             var names = new List<KeyValuePair<string, string>>();
-            if (part == "003_MiraLin") foreach (string n in BuiltNames) names.Add(new KeyValuePair<string, string>(res1, n));
+            if (part == "MiraLin") foreach (string n in BuiltNames) names.Add(new KeyValuePair<string, string>(res1, n));
             foreach (string file in Directory.GetFiles(Path.Combine(dir, part, "src"), "*.cs", SearchOption.AllDirectories))
             {
                 string code = File.ReadAllText(file);
