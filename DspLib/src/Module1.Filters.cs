@@ -247,11 +247,11 @@ internal partial class Module1
 		// filter, 1 runs only the first, and any other value runs both.
 		if (!(((t->DemodulatorType) == 14) && ((t->DspECSSSideband) == 0)))
 		{
-			wi(t, fftBuffer, (Ipp32fc*)t->BandPassFilter, OutputDataSamples);
+			FilterOverlapSave(t, fftBuffer, (Ipp32fc*)t->BandPassFilter, OutputDataSamples);
 		}
 		if (((t->DemodulatorType) == 14) && ((t->DspECSSSideband) != 1))
 		{
-			wi(t, fftBuffer, (Ipp32fc*)t->BandPassFilterLsb, OutputDataSamplesEcssLSB);
+			FilterOverlapSave(t, fftBuffer, (Ipp32fc*)t->BandPassFilterLsb, OutputDataSamplesEcssLSB);
 		}
 		*(sbyte*)&t->FilterBusy = (sbyte)0;
 	}

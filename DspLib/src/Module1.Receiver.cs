@@ -12,8 +12,8 @@ internal unsafe partial class Module1
     private const int AudioChunk = 9;
 
     /// <summary>
-    /// The Module1.5 case (and decimation path) each mode runs, in Management's numbering (0 CW ..
-    /// 14 ECSS). Module1.5 names its cases after another version's modes, but the code at each
+    /// The Module1.Demodulation case (and decimation path) each mode runs, in Management's numbering (0 CW ..
+    /// 14 ECSS). Module1.Demodulation names its cases after another version's modes, but the code at each
     /// case fits the mode of the same number here: 6 is the discriminator (FM), 8 the stereo
     /// 192 kHz path (WB FM), 13 the 6 kHz path (CW NW), 14 ECSS. SYNC AM, DSB and WB FM+ have no
     /// case of their own and take the coherent sideband cases 1 and 3 and the WB FM case.
@@ -112,7 +112,7 @@ internal unsafe partial class Module1
 
         t->BandWidthSet = 6000;
         t->SsbBandwidthSet = 100;
-        ul(t, 5);
+        SetDemodulator(t, 5);
         SetCwFrequencies(t, 800, 800);
         SetRttyBfoFrequency(t, 2125);
         SetSsbStartFrequency(t, 100);
@@ -138,10 +138,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Prepares the mode before the decimation is configured: the Module1.5 path, the rate the
+    /// Prepares the mode before the decimation is configured: the ConfigureDecimation path, the rate the
     /// band-pass runs at, the bandwidth normalised to it, and the SSB filter start.
     /// </summary>
-    internal static void vi(Receiver* InputData, int SsbBandwidthSet)
+    internal static void SetModeRates(Receiver* InputData, int SsbBandwidthSet)
     {
         InputData->DspModeSelected = DspModeOfMode[InputData->DemodulatorType];
         InputData->SampleRateFMMPX = InputData->DspModeSelected == modes.modeIQ ? 192000f : InputData->DspModeSelected == modes.modeWAMdsa ? 6000f : 48000f;
@@ -151,7 +151,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Sets the demodulation mode (0..14) and rebuilds everything that depends on it.</summary>
-    internal static void ul(Receiver* InputData, int Mode)
+    internal static void SetDemodulator(Receiver* InputData, int Mode)
     {
         InputData->DemodulatorType = Mode;
         InputData->AccumCount = 0;
@@ -162,9 +162,9 @@ internal unsafe partial class Module1
         SetTuning(InputData, InputData->InFreq);
         if (Mode <= 2 || Mode == 13)
         {
-            yf(InputData);
-            yg(InputData);
-            yh(InputData);
+            SetCwResonator(InputData);
+            SetCwShiftResonator(InputData);
+            SetCwNarrowResonator(InputData);
         }
         if (Mode == 9 || Mode == 14)
             SetPllParam(InputData, InputData->PllUseAfc ? 1 : 0, InputData->PllLockBw, InputData->PllSpeed);
@@ -203,7 +203,7 @@ internal unsafe partial class Module1
     /// Overlap-save step: the FFT of the buffer times the filter's spectrum, back to time. The
     /// whole FFT-size result goes to OutputDataSamples; its valid part starts at the overlap.
     /// </summary>
-    internal static void wi(Receiver* t, Ipp32fc* FftBuffer, Ipp32fc* FreqDomainFilter, Ipp32fc* OutputDataSamples)
+    internal static void FilterOverlapSave(Receiver* t, Ipp32fc* FftBuffer, Ipp32fc* FreqDomainFilter, Ipp32fc* OutputDataSamples)
     {
         ippsFFTFwd_CToC_32fc(FftBuffer, OutputDataSamples, t->pstSelectedFFTSpec, t->pSelectedFFTWorkBuffer);
         ippsMul_32fc_I(FreqDomainFilter, OutputDataSamples, t->DspSelectedFFTSize);
@@ -402,7 +402,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Module1.5's case 6, which is FM here: frequency discriminator (5 kHz deviation is full
+    /// Module1.Demodulation's case 6, which is FM here: frequency discriminator (5 kHz deviation is full
     /// scale), squelch and output amplitude; FM needs no AGC.
     /// </summary>
     internal static void DemodulateCw(Receiver* t, Ipp32fc* ModulatedBuffer, float* DemodulatedBuffer)
@@ -426,7 +426,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Module1.5's case 8, which is WB FM here: discriminator on the 192 kHz signal (75 kHz
+    /// Module1.Demodulation's case 8, which is WB FM here: discriminator on the 192 kHz signal (75 kHz
     /// deviation is full scale), then the MPX through the mono and 38 kHz filters. The 19 kHz
     /// pilot, when present, gives the reference that turns the 38 kHz band into L-R (unless mono
     /// is forced) and the 57 kHz one into RDS. De-emphasis, squelch and output amplitude follow;
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
     /// multiplied by x^325, so a block carrying offset word A, B, C, C' or D gives 984, 980, 604,
     /// 972 or 600.
     /// </summary>
-    internal static int xy(Receiver* t, uint Block)
+    internal static int RdsSyndrome(Receiver* t, uint Block)
     {
         if (syndromeRows == null)
         {
@@ -578,7 +578,7 @@ internal unsafe partial class Module1
     /// A group is in the four sync words: PI from block A, the programme service name from
     /// groups 0A/0B, the radio text from groups 2A/2B.
     /// </summary>
-    internal static void xz(Receiver* t)
+    internal static void DecodeRdsGroup(Receiver* t)
     {
         int b = t->SyncWord1 >> 10 & 0xFFFF, c = t->SyncWord2 >> 10 & 0xFFFF, d = t->SyncWord3 >> 10 & 0xFFFF;
         t->RdsPI = (ushort)(t->SyncWord0 >> 10 & 0xFFFF);
@@ -628,7 +628,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>After a DRM restart: no service is known to be valid and no status holds.</summary>
-    internal static void yr(Receiver* InputData, DrmInfoState* DrmInfo)
+    internal static void ResetDrmInfo(Receiver* InputData, DrmInfoState* DrmInfo)
     {
         for (int i = 0; i < 4; i++)
             DrmInfo->IsServiceValid[i] = 0;
@@ -637,40 +637,41 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// CW resonator (ConfigureCwResonator): one-pole complex resonator, pole radius CwResQval, at
-    /// the tone's place in the band-pass output: yf for CW (BFO), yg for CW SH+/- (the shift),
-    /// yh for CW NW (BFO at 6 kHz). ApplyDemodIirFilter runs it while the resonator is on.
+    /// the tone's place in the band-pass output: SetCwResonator for CW (BFO), SetCwShiftResonator
+    /// for CW SH+/- (the shift), SetCwNarrowResonator for CW NW (BFO at 6 kHz).
+    /// ApplyDemodIirFilter runs it while the resonator is on.
     /// </summary>
-    internal static void yf(Receiver* InputData)
+    internal static void SetCwResonator(Receiver* InputData)
     {
         InputData->DemodIirEnabled = (byte)(InputData->CwResOn ? 1 : 0);
         SetResonator(&InputData->DemodIirStateMode0, InputData->CwBfoFrequencyNorm, InputData->CwResQval, 1);
     }
 
-    internal static void yg(Receiver* InputData)
+    internal static void SetCwShiftResonator(Receiver* InputData)
     {
         float shift = InputData->DemodulatorType == 2 ? -InputData->CwShDeltaFrequencyNorm : InputData->CwShDeltaFrequencyNorm;
         SetResonator(&InputData->DemodIirStateSideband, shift, InputData->CwResQval, 1);
     }
 
-    internal static void yh(Receiver* InputData)
+    internal static void SetCwNarrowResonator(Receiver* InputData)
     {
         SetResonator(&InputData->DemodIirStateMode13, InputData->CwBfoFrequencyNormSmall, InputData->CwResQval, 1);
     }
 
     /// <summary>ConfigureCwResonatorAlt's designs: the same three places, two poles each.</summary>
-    internal static void yi(Receiver* InputData)
+    internal static void SetCwResonatorAlt(Receiver* InputData)
     {
         InputData->DemodIirEnabled = (byte)(InputData->CwResOn ? 1 : 0);
         SetResonator(&InputData->DemodIirStateMode0, InputData->CwBfoFrequencyNorm, InputData->CwResQval, 2);
     }
 
-    internal static void yj(Receiver* InputData)
+    internal static void SetCwShiftResonatorAlt(Receiver* InputData)
     {
         float shift = InputData->DemodulatorType == 2 ? -InputData->CwShDeltaFrequencyNorm : InputData->CwShDeltaFrequencyNorm;
         SetResonator(&InputData->DemodIirStateSideband, shift, InputData->CwResQval, 2);
     }
 
-    internal static void yk(Receiver* InputData)
+    internal static void SetCwNarrowResonatorAlt(Receiver* InputData)
     {
         SetResonator(&InputData->DemodIirStateMode13, InputData->CwBfoFrequencyNormSmall, InputData->CwResQval, 2);
     }

@@ -208,7 +208,7 @@ internal partial class Module1
 	internal static unsafe void SetSampleRate(Receiver* InputData, float SampleRate)
 	{
 		InputData->SampleRate = SampleRate;
-		vi(InputData, InputData->SsbBandwidthSet);
+		SetModeRates(InputData, InputData->SsbBandwidthSet);
 		ConfigureDecimation(InputData);
 		int num = InputData->DemodulatorType;
 		switch (num)
@@ -252,7 +252,7 @@ internal partial class Module1
 			InputData->PartABLenForMSCDecoder = 0;
 			InputData->FAC_BlockCounter = InputData->FAC_BlockCounterInit;
 			(InputData->DrmDll).DrmControl.RSCLevel = 1;
-			yr(InputData, &InputData->DrmInfo);
+			ResetDrmInfo(InputData, &InputData->DrmInfo);
 		}
 		int num2 = InputData->DemodulatorType;
 		switch (num2)
@@ -419,7 +419,7 @@ internal partial class Module1
 			InputData->FilterOptDuringFMMPX = Mode;
 			if (InputData->DemodulatorType == 14)
 			{
-				ul(InputData, 14);
+				SetDemodulator(InputData, 14);
 			}
 		}
 	}
@@ -465,9 +465,9 @@ internal partial class Module1
 			CwResQfactorIdx = 100;
 		}
 		InputData->CwResQval = (float)((double)((float)CwResQfactorIdx) * 1.8999999156221747E-4 + 0.9800000190734863);
-		yf(InputData);
-		yg(InputData);
-		yh(InputData);
+		SetCwResonator(InputData);
+		SetCwShiftResonator(InputData);
+		SetCwNarrowResonator(InputData);
 	}
 
 	internal static unsafe void ConfigureCwResonatorAlt(Receiver* InputData, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool CwResOn, int CwResQfactorIdx)
@@ -482,9 +482,9 @@ internal partial class Module1
 			CwResQfactorIdx = 100;
 		}
 		InputData->CwResQval = (float)((double)((float)CwResQfactorIdx) * 1.8999999156221747E-4 + 0.9800000190734863);
-		yi(InputData);
-		yj(InputData);
-		yk(InputData);
+		SetCwResonatorAlt(InputData);
+		SetCwShiftResonatorAlt(InputData);
+		SetCwNarrowResonatorAlt(InputData);
 	}
 
 	internal static unsafe void DesignBandpassFilter(Receiver* InputData, int FilterFreqStart, int FilterFreqStop)

@@ -144,7 +144,7 @@ internal unsafe partial class Module1
     {
         Ipp32fc* _overlap = (Ipp32fc*)t->FilterOverlapBuffer;
         UpdateOverlapBuffer(t, InputDataSamples, _overlap, (Ipp32fc*)t->FilterOverlapHistory);
-        wi(t, _overlap, Ipp32fcSAMFreqDomainFilter, OutputDataSamples);
+        FilterOverlapSave(t, _overlap, Ipp32fcSAMFreqDomainFilter, OutputDataSamples);
     }
 
     internal static void ResetPeakLevels(Receiver* t, float TuningFreq)
@@ -221,12 +221,12 @@ internal unsafe partial class Module1
         {
             // Each check uses the low 26 bits (67108863 = 2^26 - 1). All four syndromes must match
             // in order, and the third accepts either of two values.
-            if (xy(t, (uint)(*_word0 & 67108863)) == 984 && xy(t, (uint)(*_word1 & 67108863)) == 980)
+            if (RdsSyndrome(t, (uint)(*_word0 & 67108863)) == 984 && RdsSyndrome(t, (uint)(*_word1 & 67108863)) == 980)
             {
-                int _syndrome = xy(t, (uint)(*_word2 & 67108863));
-                if ((_syndrome == 604 || _syndrome == 972) && xy(t, _l & 67108863u) == 600)
+                int _syndrome = RdsSyndrome(t, (uint)(*_word2 & 67108863));
+                if ((_syndrome == 604 || _syndrome == 972) && RdsSyndrome(t, _l & 67108863u) == 600)
                 {
-                    xz(t);
+                    DecodeRdsGroup(t);
                     *_counter = 104;
                     return;
                 }

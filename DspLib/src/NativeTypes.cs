@@ -184,7 +184,8 @@ internal enum modes
 }
 
 /// <summary>
-/// One virtual receiver. Module1.3/1.5 reach it by these names and Module1.2/1.4/1.6 reached it by
+/// One virtual receiver. Module1.ReceiverSettings and Module1.Demodulation reach it by these names,
+/// and Module1.Channels, Module1.Filters and Module1.SignalPath reached it by
 /// x86 byte offsets, now rewritten to the same names (the x86 offset is noted beside each). The
 /// large buffers are pointers into the same allocation, after the struct: LayoutReceiver sets them
 /// and ReceiverAllocSize is what CreateReceiver allocates, so one delete frees it all.
@@ -286,7 +287,7 @@ internal unsafe struct Receiver
     public byte InputBufferBusy;              // +6022964
     public byte DemodBufferBusy;              // +6022965
 
-    // Reached by name only (Module1.3, Module1.5).
+    // Reached by name only (Module1.ReceiverSettings, Module1.Demodulation).
     public float SampleRate;
     public float SampleRateFMMPX;
     public int InFreq;
@@ -362,7 +363,7 @@ internal unsafe struct Receiver
     public fixed byte RdsPS[8], RdsRT[64];
     public tDrmCdLibStatus DrmStatus;
 
-    // Module1.5's names.
+    // Module1.Demodulation's names.
     public modes DspModeSelected;
     public int DspInputType, DspInputMuted;
     public int DspWAMTimePtrInt, DspWAMTimePtrFrac;
@@ -392,7 +393,7 @@ internal unsafe struct Receiver
     public fixed float RXFFTBuffer1[4096];
     public fixed float RXFFTBuffer3[4096];
 
-    // Module1.3 names for the same FFT specs and buffers that Module1.5 names.
+    // Module1.ReceiverSettings names for the same FFT specs and buffers that Module1.Demodulation names.
     public FFTSpec_C_32fc* FFTSpecRev { get => pstFFTSpec0; set => pstFFTSpec0 = value; }
     public FFTSpec_C_32fc* FilterSpecRev { get => pstFFTSpec1; set => pstFFTSpec1 = value; }
     public FFTSpec_C_32fc* FreqPlotSpecRev { get => pstFFTSpec2; set => pstFFTSpec2 = value; }

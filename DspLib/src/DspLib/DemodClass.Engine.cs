@@ -127,7 +127,7 @@ namespace DspLib
                 if (rx == null)
                     return KeepUntilOpen(Data, SetDemodMode);
                 if (rx->DemodulatorType != mode)
-                    Module1.ul(rx, mode);
+                    Module1.SetDemodulator(rx, mode);
             }
             return 0;
         }
@@ -154,9 +154,9 @@ namespace DspLib
             int bfo = BitConverter.ToInt32(Data, 8);
             Module1.SetCwFrequencies(rx, Data[16] != 0 ? -bfo : bfo, BitConverter.ToInt32(Data, 12));
             Module1.SetTuning(rx, rx->InFreq);
-            Module1.yf(rx);
-            Module1.yg(rx);
-            Module1.yh(rx);
+            Module1.SetCwResonator(rx);
+            Module1.SetCwShiftResonator(rx);
+            Module1.SetCwNarrowResonator(rx);
             return 0;
         }
 
