@@ -615,10 +615,10 @@ internal unsafe partial class Module1
         if (t->DrmDll.isLoaded == 1)
         {
             tDrmCdLibStatus status;
-            if (DrmCdLibProcess(&t->DrmDll.DrmControl, pcm, len, (a.DrmCdLibBuffer*)a.DrmCdLibBuffer.Shared, &frames, &status) == 0)
+            if (DrmCdLibProcess(&t->DrmDll.DrmControl, pcm, len, (DrmDecoder.DrmCdLibBuffer*)DrmDecoder.DrmCdLibBuffer.Shared, &frames, &status) == 0)
                 t->DrmStatus = status;
         }
-        short* audio = (short*)a.DrmCdLibBuffer.Shared;
+        short* audio = (short*)DrmDecoder.DrmCdLibBuffer.Shared;
         for (int i = 0; i < 3072; i++)
         {
             bool have = i < frames && IsSquelchOpen(t);

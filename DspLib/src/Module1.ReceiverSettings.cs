@@ -431,7 +431,7 @@ internal partial class Module1
 
 	internal static unsafe void InitDrm(Receiver* InputData)
 	{
-		(InputData->DrmDll).lpDrmCdLibInit = DrmCdLibInit((sbyte*)(InputData->DrmDll).FileName, a.DrmCdLibBuffer.Shared);
+		(InputData->DrmDll).lpDrmCdLibInit = DrmCdLibInit((sbyte*)(InputData->DrmDll).FileName, DrmDecoder.DrmCdLibBuffer.Shared);
 		DrmCdLibClearControl(&(InputData->DrmDll).DrmControl);
 		(InputData->DrmDll).DrmControl.Service = (short)(InputData->ActiveServiceIdx);
 	}

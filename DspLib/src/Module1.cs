@@ -18,7 +18,7 @@ internal partial class Module1
   /// chain; keep them updated together or readers can see a half-moved chain.
   /// </summary>
   [FixedAddressValueType]
-  internal static b.Progress.State ProgressStateHead;
+  internal static CppRuntime.Progress.State ProgressStateHead;
 
   /// <summary>
   /// Read and written from both managed and native sides through its fixed address, so it must stay
@@ -28,16 +28,16 @@ internal partial class Module1
   internal static Boolean ProgressActiveFlag;
 
   [FixedAddressValueType]
-  internal static b.Progress.State ProgressStateTail;
+  internal static CppRuntime.Progress.State ProgressStateTail;
 
   [FixedAddressValueType]
   internal static Int32 ProgressCount;
 
   [FixedAddressValueType]
-  internal static b.Progress.State ProgressStateCurrent;
+  internal static CppRuntime.Progress.State ProgressStateCurrent;
 
   [FixedAddressValueType]
-  internal static b.Progress.State ProgressStateNext;
+  internal static CppRuntime.Progress.State ProgressStateNext;
 
   /// <summary>
   /// Count of slots in the per-domain exit list. It must agree with the span from
@@ -668,7 +668,7 @@ internal partial class Module1
   [DllImport("DrmCdLib", CallingConvention = CallingConvention.Cdecl, EntryPoint = "DrmCdLibProcess", SetLastError = true)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
-  internal static unsafe extern Int32 DrmCdLibProcess(tDrmCdLibControl* p0, Int16* p1, Int32 p2, a.DrmCdLibBuffer* p3, Int32* p4, tDrmCdLibStatus* p5);
+  internal static unsafe extern Int32 DrmCdLibProcess(tDrmCdLibControl* p0, Int16* p1, Int32 p2, DrmDecoder.DrmCdLibBuffer* p3, Int32* p4, tDrmCdLibStatus* p5);
 
   [DllImport("ipps", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ippsFFTFree_R_32f")]
   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]

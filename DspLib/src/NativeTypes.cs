@@ -524,7 +524,7 @@ internal unsafe struct _SECURITY_ATTRIBUTES
     public int bInheritHandle;
 }
 
-namespace a
+namespace DrmDecoder
 {
     /// <summary>Work buffer handed to the DRM decoder at init and with each block.</summary>
     internal unsafe struct DrmCdLibBuffer
@@ -536,7 +536,7 @@ namespace a
 }
 
 // C++ runtime plumbing named by Module1.cs (start-up statics and externs nothing calls).
-namespace b
+namespace CppRuntime
 {
     internal static class Progress
     {

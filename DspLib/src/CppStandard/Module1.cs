@@ -71,7 +71,7 @@ namespace CppStandard
     }
 }
 
-namespace b
+namespace CppRuntime
 {
     [Serializable]
     internal class Exception : System.Exception
