@@ -185,14 +185,14 @@ namespace MiraLin
             return 0;
         }
 
+        private bool loadingDefaultMainColors;
+
         /// <summary>
         /// The function loads the main form colors from the MainColorSetup.xml
         /// file. If the file is corrupt, not found, or there is an error while loading,
         /// an exception is thrown which is caught, and the default settings are applied to the main form.
         /// </summary>
         /// <returns>Always 0</returns>
-        private bool loadingDefaultMainColors;
-
         private int LoadMainFormColors()
         {
             // Any missing key or unreadable value throws, which sends the whole load to the

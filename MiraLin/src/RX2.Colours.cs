@@ -257,7 +257,7 @@ namespace MiraLin
             return 0;
         }
 
-        private bool _ifColorsReloading;
+        private bool ifColorsRetrying;
 
         private int LoadIFColors()
         {
@@ -315,16 +315,16 @@ namespace MiraLin
             catch (Exception)
             {
                 SaveIFColors(InvertPaletteBackground.No);
-                if (!_ifColorsReloading)
+                if (!ifColorsRetrying)
                 {
-                    _ifColorsReloading = true;
+                    ifColorsRetrying = true;
                     try
                     {
                         LoadIFColors();
                     }
                     finally
                     {
-                        _ifColorsReloading = false;
+                        ifColorsRetrying = false;
                     }
                 }
             }
@@ -376,7 +376,7 @@ namespace MiraLin
         }
 
 
-        private bool _audioColorsReloading;
+        private bool audioColorsRetrying;
 
         private int LoadAudioColors()
         {
@@ -427,16 +427,16 @@ namespace MiraLin
             catch (Exception)
             {
                 SaveAudioColors(InvertPaletteBackground.No);
-                if (!_audioColorsReloading)
+                if (!audioColorsRetrying)
                 {
-                    _audioColorsReloading = true;
+                    audioColorsRetrying = true;
                     try
                     {
                         LoadAudioColors();
                     }
                     finally
                     {
-                        _audioColorsReloading = false;
+                        audioColorsRetrying = false;
                     }
                 }
             }
