@@ -30,19 +30,30 @@ namespace ReceiverTests
             Call(w, "plotter1_" + handler, Get(w, "plotter1"), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
+        // A window's trace once filled: the data thread hands the plot a new array each frame and
+        // fills it in index order, so a trace read meanwhile still holds zeros at its end.
+        static double[] Trace(AuxForm w)
+        {
+            var plot = (EVRIVEX_FastPlotterControl)Get(w, "plotter1");
+            double[] y = plot.Ydata1;
+            StartTests.Until(1, () => (y = plot.Ydata1)[plot.Trace1Length - 1] != 0);
+            return y;
+        }
+
         // Frequency (Hz) of the highest point of a window's trace, and that level (dB).
         static (long freq, double level) Peak(AuxForm w)
         {
             var plot = (EVRIVEX_FastPlotterControl)Get(w, "plotter1");
+            double[] y = Trace(w);
             int best = 0;
             for (int i = 1; i < plot.Trace1Length; i++)
-                if (plot.Ydata1[i] > plot.Ydata1[best]) best = i;
-            return ((long)Call(w, "CalcFreqFromPlotIdx", best), plot.Ydata1[best]);
+                if (y[i] > y[best]) best = i;
+            return ((long)Call(w, "CalcFreqFromPlotIdx", best), y[best]);
         }
 
         static double LevelAt(AuxForm w, long freq)
         {
-            return ((EVRIVEX_FastPlotterControl)Get(w, "plotter1")).Ydata1[(int)Call(w, "GetPlotIdxFromFreq", freq)];
+            return Trace(w)[(int)Call(w, "GetPlotIdxFromFreq", freq)];
         }
 
         [Fact]
