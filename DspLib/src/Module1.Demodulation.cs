@@ -382,9 +382,8 @@ unsafe partial class Module1
             for (sample = 0; sample < 3072; sample = sample + 1)
             {
                 ippsFIRLMSOne_Direct_32f(t->RXBassBoostInput[sample], t->RXBassBoostInput[sample], &AudioDataSamples[sample], t->RXBassBoostFilter, 128, BassBoostMu, t->RXBassBoostDelay, &t->RXBassBoostDPos);
-                // The taps are rescaled by the gain after every sample, so the adaptation and the
-                // scaling interleave per sample.
-                ippsMulC_32f_I(BassBoostGain, t->RXBassBoostFilter, 128);
+                // The gain scales this sample's output; the taps stay as the LMS adapts them.
+                ippsMulC_32f_I(BassBoostGain, &AudioDataSamples[sample], 1);
             }
 
             for (sample = 0; sample < 3072; sample = sample + 1)
