@@ -296,14 +296,14 @@ namespace MiraLin
             try
             {
                 BtnFilterMan(0);
-                // MainMode 3 runs the same handling for plots 1 to 5 as well.
+                // MainMode 3 redraws the audio filter on plots 1 to 5 as well; the flag flips once.
                 if (MainMode == 3)
                 {
-                    BtnFilterMan(1);
-                    BtnFilterMan(2);
-                    BtnFilterMan(3);
-                    BtnFilterMan(4);
-                    BtnFilterMan(5);
+                    SetAudioFilter(AudioFilterStart, AudioFilterStop, true, 1);
+                    SetAudioFilter(AudioFilterStart, AudioFilterStop, true, 2);
+                    SetAudioFilter(AudioFilterStart, AudioFilterStop, true, 3);
+                    SetAudioFilter(AudioFilterStart, AudioFilterStop, true, 4);
+                    SetAudioFilter(AudioFilterStart, AudioFilterStop, true, 5);
                 }
             }
             catch (Exception ex)
@@ -712,9 +712,9 @@ namespace MiraLin
                             {
                                 if (plotter1.DisplayFilterRectRx[0] == true)
                                 {
-                                    // For AM and ECSS the outer edges p1 and p4 both map to drag
-                                    // mode 2, so one value changes both sides together.
-                                    if (DemodType == (int)DemodMode.am || DemodType == (int)DemodMode.ecss)
+                                    // For AM the outer edges p1 and p4 both map to drag mode 2, so
+                                    // one value changes both sides together.
+                                    if (DemodType == (int)DemodMode.am)
                                     {
                                         if (e.Location.X > p1 - 5 && e.Location.X < p1 + 5 || ((e.Location.X > p4 - 5 && e.Location.X < p4 + 5)))
                                         {

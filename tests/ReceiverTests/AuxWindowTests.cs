@@ -25,9 +25,9 @@ namespace ReceiverTests
             return o.GetType().GetMethod(name, Any).Invoke(o, args);
         }
 
-        static void Mouse(AuxForm w, string handler, int x, int y)
+        static void Mouse(AuxForm w, string handler, int x, int y, string control = "plotter1")
         {
-            Call(w, "plotter1_" + handler, Get(w, "plotter1"), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            Call(w, control + "_" + handler, Get(w, control), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         // A window's trace once filled: the data thread hands the plot a new array each frame and
@@ -110,6 +110,21 @@ namespace ReceiverTests
                     Mouse(ifw, "MouseDown", from, 100);
                     Mouse(ifw, "MouseUp", to, 100);
                     Assert.True(StartTests.Until(5, () => Math.Abs(rx.UI_TuningFreq - 7098000) <= 50 && rx.UI_DeltaFreq == rx.HW_DeltaFreq && Math.Abs(Peak(ifw).freq - 7100000) <= 50));
+
+                    // ECSS (Lock To CF off) on the lower side: the band's inner edge drags on the
+                    // waterfall too, 500 Hz down narrows it.
+                    ((CheckBox)Get(main, "chkFreqLock")).Checked = false;
+                    ((ComboBox)Get(main, "comboMode")).SelectedItem = "ECSS";
+                    ((RadioButton)Get(main, "chkEcssL")).Checked = true;
+                    int inner = 0, bw = rx.UI_FilterBW;
+                    Assert.True(StartTests.Until(5, () => (int)Get(ifw, "DemodSubType") == 0 && rx.HW_PLL_FREQ != 0 && ifPlot.StopTuning1Rx[0] > ifPlot.StartTuning1Rx[0]
+                        && (inner = ifPlot.CalculatePoint(ifPlot.StopTuning1Rx[0], ifPlot.YStart).X) > 0), "ECSS band");
+                    int lower = inner - (ifPlot.CalculatePointFreq(7100000, 0).X - ifPlot.CalculatePointFreq(7099500, 0).X);
+                    Mouse(ifw, "MouseMove", inner, 100, "evrivexWaterfall1");
+                    Mouse(ifw, "MouseDown", inner, 100, "evrivexWaterfall1");
+                    Mouse(ifw, "MouseMove", lower, 100, "evrivexWaterfall1");
+                    Mouse(ifw, "MouseUp", lower, 100, "evrivexWaterfall1");
+                    Assert.True(StartTests.Until(5, () => rx.UI_FilterBW < bw - 300), "ECSS inner edge");
                 }
                 finally
                 {
