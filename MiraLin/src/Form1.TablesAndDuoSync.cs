@@ -134,7 +134,7 @@ namespace MiraLin
             {
                 case (int)IRemoteCmd.InfoIdx.DEVICE_VID:
                     // The reply is four hex digits, for example 0x1A2B gives "1A2B".
-                    rxValue = DevicePID.ToString("X4");
+                    rxValue = DeviceVID.ToString("X4");
                     // On success the return value is the requested index itself rather than an OK
                     // code. Only the default branch reports OP_FAILED.
                     rc = (int)IRemoteCmd.InfoIdx.DEVICE_VID;

@@ -72,15 +72,16 @@ namespace ReceiverTests
                 main.RemoteCmdGetFreqStep(0, out int before);
                 long lo = 7150000;
                 List<string> r = Ask(port, "0 LO " + lo, "0 TUNE 0 " + (lo + 1000), "0 MODE 0 0", "0 STEP 0 1",
-                    "0 LO", "0 TUNE 0", "0 MODE 0", "0 STEP 0", "0 SMETER 0", "0 VOLUME 0");
+                    "0 LO", "0 TUNE 0", "0 MODE 0", "0 STEP 0", "0 SMETER 0", "0 VOLUME 0", "0 STATE 0");
                 main.RemoteCmdGetFreqStep(0, out int step);
                 main.RemoteCmdGetTuning(0, out long tune);
                 // The S-meter moves with the data loop: its reply only has to be a level.
                 // The tuning may still be brought inside the span shown after the reply.
                 Assert.Matches("^1 -?[0-9]+$", r[8]);
                 Assert.InRange(long.Parse(r[5].Substring(2)), lo, lo + 1000);
-                Assert.Equal(new List<string> { "1", "1", "1", "1", "1 " + lo, "1 0", "1 " + step, "ERR unknown command 0 VOLUME 0" },
-                    new List<string> { r[0], r[1], r[2], r[3], r[4], r[6], r[7], r[9] });
+                // The device information 0 is the USB vendor ID (the radio's is 1721 hex).
+                Assert.Equal(new List<string> { "1", "1", "1", "1", "1 " + lo, "1 0", "1 " + step, "ERR unknown command 0 VOLUME 0", "0 1721" },
+                    new List<string> { r[0], r[1], r[2], r[3], r[4], r[6], r[7], r[9], r[10] });
                 Assert.NotEqual(before, step);
                 Assert.InRange(tune, lo, lo + 1000);
                 Assert.Equal(Management.GetNameFromModeId(0), ((ComboBox)main.Controls.Find("comboMode", true)[0]).Text);
