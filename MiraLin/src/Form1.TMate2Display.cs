@@ -444,9 +444,9 @@ namespace MiraLin
             // $000D - SYNC AM
             if (ActiveRx.UI_DemodType == (int)DemodMode.sam) TMate2SetSegment(LCD_Display, SEG_SAM, 1);
             //$0904 - USB
-            if (ActiveRx.UI_DemodType == (int)DemodMode.usb) TMate2SetSegment(LCD_Display, SEG_LSB, 1);
+            if (ActiveRx.UI_DemodType == (int)DemodMode.usb) TMate2SetSegment(LCD_Display, SEG_USB, 1);
             //$080B - LSB
-            if (ActiveRx.UI_DemodType == (int)DemodMode.lsb) TMate2SetSegment(LCD_Display, SEG_USB, 1);
+            if (ActiveRx.UI_DemodType == (int)DemodMode.lsb) TMate2SetSegment(LCD_Display, SEG_LSB, 1);
             // $0101 - CW
             if (ActiveRx.UI_DemodType == (int)DemodMode.cw || ActiveRx.UI_DemodType == (int)DemodMode.cwn)
                 TMate2SetSegment(LCD_Display, SEG_CW, 1);

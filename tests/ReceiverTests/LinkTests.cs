@@ -5,6 +5,7 @@ using System.IO.Ports;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -285,6 +286,13 @@ namespace ReceiverTests
                     Func<int, bool> lit = seg => (shown[seg / 8] & (1 << (seg % 8))) != 0;
                     var main9 = Enumerable.Range(0, 256).Where(seg => (digits[seg / 8] & (1 << (seg % 8))) != 0).ToArray();
                     Assert.True(StartTests.Until(3, () => main9.All(seg => lit(seg) == TMate.TMate2Device.IsSegmentLit(seg))));
+                    // In AM neither sideband sign is lit; in USB the USB sign is lit and the LSB sign dark.
+                    Func<string, bool> signLit = name => TMate.TMate2Device.IsSegmentLit((int)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+                    var mode = StartTests.Find<ComboBox>(main, "comboMode");
+                    mode.SelectedItem = "AM";
+                    Assert.True(StartTests.Until(3, () => !signLit("SEG_USB") && !signLit("SEG_LSB")), "AM");
+                    mode.SelectedItem = "USB";
+                    Assert.True(StartTests.Until(3, () => signLit("SEG_USB") && !signLit("SEG_LSB")), "USB sign");
                 }, ("TMate2Active", true));
             }
             finally
