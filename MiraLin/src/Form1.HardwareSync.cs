@@ -1475,9 +1475,9 @@ namespace MiraLin
             if ((RX.UI_GainBarVal != RX.HW_GainBarVal) || (RX.ForceSettings))
             {
                 RX.HW_GainBarVal = RX.UI_GainBarVal;
-                // The change is detected on UI_GainBarVal, but the values sent are barGain's value
-                // and range at the time of the call.
-                Management.SetManGainValue(RX.FluxIdx, RX.RxIdx, barGain.Value, barGain.Minimum, barGain.Maximum);
+                // The stored gain goes out with barGain's range: the shared bar shows the threshold
+                // while an AGC is on.
+                Management.SetManGainValue(RX.FluxIdx, RX.RxIdx, RX.UI_GainBarVal, barGain.Minimum, barGain.Maximum);
 
             }
 
@@ -1486,7 +1486,7 @@ namespace MiraLin
             {
 
                 RX.HW_AgcThrBarVal = RX.UI_AgcThrBarVal;
-                Management.SetAgcThrValue(RX.FluxIdx, RX.RxIdx, barGain.Value, barGain.Minimum, barGain.Maximum);
+                Management.SetAgcThrValue(RX.FluxIdx, RX.RxIdx, RX.UI_AgcThrBarVal, barGain.Minimum, barGain.Maximum);
             }
 
 

@@ -487,16 +487,16 @@ namespace MiraLin
 			if ((RX.UI_GainBarVal != RX.HW_GainBarVal) || (RX.ForceSettings == true))
 			{
 				RX.HW_GainBarVal = RX.UI_GainBarVal;
-				// The hardware receives the gain slider's value and range rather than the stored
-				// bar value.
-				Management.SetManGainValue(RX.FluxIdx, RX.RxIdx, barGain.Value, barGain.Minimum, barGain.Maximum);
+				// The stored gain goes out with the shared slider's range: the slider shows the
+				// threshold while an AGC is on.
+				Management.SetManGainValue(RX.FluxIdx, RX.RxIdx, RX.UI_GainBarVal, barGain.Minimum, barGain.Maximum);
         }
 			if ((RX.UI_AgcThrBarVal != RX.HW_AgcThrBarVal) || (RX.ForceSettings == true))
 			{
 				RX.HW_AgcThrBarVal = RX.UI_AgcThrBarVal;
-				// The AGC threshold is sent using the gain slider's value and range, not the
-				// threshold bar value that is compared above.
-				Management.SetAgcThrValue(RX.FluxIdx, RX.RxIdx, barGain.Value, barGain.Minimum, barGain.Maximum);
+				// The stored threshold, with the shared slider's range (it shows the gain while the
+				// AGC is off).
+				Management.SetAgcThrValue(RX.FluxIdx, RX.RxIdx, RX.UI_AgcThrBarVal, barGain.Minimum, barGain.Maximum);
         }
 			
 			RestorePlotLimit();

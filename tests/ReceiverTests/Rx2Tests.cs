@@ -52,6 +52,20 @@ namespace ReceiverTests
                     Assert.True(Until(5, () => rx.HW_DemodType == Management.ID_MODE_AM && rx.HW_FilterBW == 6000 && rx.HW_AudioOutVolume == 60), "settings");
                     // The second sound output (channel 1's) writes to <name>.1.
                     Assert.True(Until(5, () => File.Exists(wav + ".1") && DspLibTests.Tone(wav + ".1").hz == 1000), "tone");
+                    // AGC off with a low gain, an AGC with the threshold at the top; an apply sends
+                    // both again (and tunes to the LO): back on the carrier with the AGC off, the
+                    // tone plays at the low gain, unclipped.
+                    var agc = rx2.Controls.Find("comboBoxAGC", true).Cast<ComboBox>().Single();
+                    var gain = (MB.Controls.ColorSlider)Get(rx2, "barGain");
+                    agc.SelectedIndex = 0;
+                    gain.Value = gain.Minimum + (gain.Maximum - gain.Minimum) / 10;
+                    agc.SelectedIndex = 2;
+                    gain.Value = gain.Maximum;
+                    rx2.ApplySettings(true);
+                    Assert.True(Until(5, () => !rx.ForceSettings));
+                    Call(rx2, "SetFreqFromClickCb", 7100000L, "");
+                    agc.SelectedIndex = 0;
+                    Assert.True(Until(5, () => DspLibTests.Tone(wav + ".1").hz == 1000), "AGC off gain");
                     var y = (double[])Get(rx2, "Ydata");
                     int n = ((EVRIVEX_FastPlotterControl)Get(rx2, "plotter1")).Trace1Length;
                     long start = (int)Call(rx2, "CalcFreqFromIdx", Get(rx2, "StartSpectrumIdx"));
