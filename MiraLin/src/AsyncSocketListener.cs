@@ -329,7 +329,7 @@ namespace MiraLin
 		        	decoder.AddRemoteCmdInterfaceItem(_cmdInterfaceList[i]);
 		        }
 		        //Add the Decoder to list
-		        _cmdDecoderList.Add(decoder);	
+		        lock (_cmdDecoderList) _cmdDecoderList.Add(decoder);	
 		      	//Listening begin
 		        _receiveDone.Reset();
 		        clientSocket.BeginReceive(so._buffer, 
@@ -344,11 +344,13 @@ namespace MiraLin
 		    }
 		    catch(SocketException)
 		    {
-		    	//do not anything 
+		    	// A failed accept or client set-up still starts the next accept (which fails in
+		    	// turn once the listener is closed).
+		    	try { BeginListening(); } catch(Exception) {}
 		    }
 		    catch(Exception)
 		    {
-		    	//do not anything 
+		    	try { BeginListening(); } catch(Exception) {}
 		    }		   
 	    }
 
@@ -401,12 +403,15 @@ namespace MiraLin
 				        if (clientSocket .Connected == true)	
 				        {
 					        int encType = 0 ;
+					        // A copy, as other clients join and leave on other threads meanwhile.
+					        List<RemoteCmdDecoder> decoders;
+					        lock (_cmdDecoderList) decoders = new List<RemoteCmdDecoder>(_cmdDecoderList);
 					        //Find proper RemoteCmdDecoder
-					        for(int n = 0 ; n < _cmdDecoderList.Count;n++)	
+					        for(int n = 0 ; n < decoders.Count;n++)	
 					        {
-						        if(string.Compare(_cmdDecoderList[n].GetID(), so._name) == 0)	
+						        if(string.Compare(decoders[n].GetID(), so._name) == 0)	
 						        {
-							        outStr = _cmdDecoderList[n].DecodeCommand(content,out encType);
+							        outStr = decoders[n].DecodeCommand(content,out encType);
 							        response += outStr;
 							        Send(so, response, encType);
 						        }
@@ -493,6 +498,7 @@ namespace MiraLin
 	    
 	    private void RemoveRemoteCmdDecoder(string id)	
 	    {
+	    	lock (_cmdDecoderList)
 	    	for(int i = 0 ; i < _cmdDecoderList.Count ; i++)	
 	    	{
 	    		if (string.Compare(_cmdDecoderList[i].GetID(),id) == 0)	
@@ -643,6 +649,7 @@ namespace MiraLin
 	    	int i = 0;
 		    while (_isRunInterfanceThread && (_isDecodeDone != 0))	
 		    {	
+			    lock (_cmdDecoderList)
 			    for(int n = 0; n < _cmdDecoderList.Count;n++)	
 			    {
 				    if (_cmdDecoderList[n].RemoveAllRemoteCmdInterfaceItem() == true)	
