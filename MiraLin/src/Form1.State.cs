@@ -445,8 +445,9 @@ namespace MiraLin
         private TcpListener TcpListener;
         private bool RunTcpServer;
         private Thread ServerThread;
-        private TcpClient tcpClient;
-        private NetworkStream clientStream;
+        // Each loopback client's thread (HandleClientComm) has its own client and stream.
+        [ThreadStatic] private static TcpClient tcpClient;
+        [ThreadStatic] private static NetworkStream clientStream;
         private bool RunPipeServer;
         // OmniRig, DUO manager port, N1MM, CW Skimmer.
         private bool OmniRigControl;

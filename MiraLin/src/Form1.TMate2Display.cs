@@ -780,7 +780,7 @@ namespace MiraLin
         }
 
         /// <summary>
-        /// Sends one reply line ending in CR LF on the current client stream. Characters outside
+        /// Sends one reply line ending in CR LF on this thread's client stream. Characters outside
         /// ASCII become '?'. An exception propagates if the stream has closed.
         /// </summary>
         private void SendResponse(string RespStr)
@@ -799,8 +799,8 @@ namespace MiraLin
         /// </summary>
         private void HandleClientComm(object client)
         {
-            // The client and stream are stored in fields, and SendResponse writes to whichever
-            // client connected last.
+            // The client and stream are stored in this thread's fields, where SendResponse
+            // writes.
             tcpClient = (TcpClient)client;
             clientStream = tcpClient.GetStream();
             byte[] message = new byte[4096];
@@ -824,7 +824,15 @@ namespace MiraLin
 
                 ASCIIEncoding encoder = new ASCIIEncoding();
                 string cmdStr = encoder.GetString(message, 0, bytesRead);
-                DecodeTcpCommand(cmdStr);
+                try
+                {
+                    DecodeTcpCommand(cmdStr);
+                }
+                catch (System.IO.IOException)
+                {
+                    // The client left before its reply was written.
+                    break;
+                }
 
 
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -106,8 +107,20 @@ namespace ReceiverTests
                     catch (Exception) { return false; }
                 }));
 
-                // The loopback server speaks the same commands.
+                // The loopback server speaks the same commands, to each of its clients at once.
                 Assert.Equal(new List<string> { "1 " + lo }, Ask(1895, "0 LO"));
+                var clients = Task.WhenAll(Enumerable.Range(0, 10).Select(i => Task.Run(() =>
+                {
+                    using (var c = new TcpClient("127.0.0.1", 1895))
+                    {
+                        c.ReceiveTimeout = 5000;
+                        byte[] b = Encoding.ASCII.GetBytes("0 LO\r\n");
+                        c.GetStream().Write(b, 0, b.Length);
+                        return new StreamReader(c.GetStream(), Encoding.ASCII).ReadLine();
+                    }
+                })));
+                StartTests.Until(20, () => clients.IsCompleted);
+                Assert.All(clients.Result, reply => Assert.Equal("1 " + lo, reply));
             });
             Set(dir + "FDMSW2SwSetup.xml", "PlotWebPath", " ");
             // Closed, the window no longer listens.
